@@ -1,0 +1,180 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Windows.Forms;
+using Telerik.OpenAccess;
+using Telerik.Reporting;
+using Telerik.Reporting.Processing;
+using Telerik.WinControls;
+using Telerik.WinControls.UI;
+using Telerik.WinControls.UI.Localization;
+using Image = System.Drawing.Image;
+using System.Drawing;
+using System.IO;
+using System.Data.Sql;
+using System.Text;
+using iTextSharp.text;
+using iTextSharp.text.pdf;
+using System.Diagnostics;
+using System.Globalization;
+
+namespace NORVEVEX
+{
+    public partial class PROCESSOSPT : Form
+    {
+        private void radButton11_Click_1(object sender, EventArgs e)
+        {
+            // A zero nprocesso means no case is selected.
+            if (nprocesso != 0)
+            {
+                using (DADOS _contexto = new DADOS())
+                {
+                    WaitingDialog.ShowDialog("Carregando ...");
+
+                    var processos = _contexto.Tb_processos.Where(pr => pr.Processo_id == nprocesso).FirstOrDefault();
+
+                    // Only documents whose photos are both included and imported, and whose
+                    // Quantospdf is still null, are converted.
+                    var listadocumento = _contexto.Tb_capadocumentos.Where(tc => tc.Processo_id == processos.Processo_id && tc.Quantospdf == null && tc.Fotosincluidas == true && tc.Fotosimportadas == true).ToList();
+
+                    foreach (var todas in listadocumento)
+                    {
+                        // Holds up to 10000 page paths for this document; slots that stay null are
+                        // dropped before merging.
+                        var pdfs = new string[10000];
+                        int indexpdf = 0;
+                        var listaitemservico = _contexto.Tb_itemservicos.Where(ir => ir.Capadocumento_id == todas.Capadocumento_id).ToList();
+
+                        foreach (var itemservico in listaitemservico)
+                        {
+                            FOTOJPG report = new FOTOJPG();
+                            report.ReportParameters["Itemservico_id"].Value = itemservico.Itemservico_id;
+
+                            // define o novo arquivo
+                            string nome = itemservico.Nomefoto;
+
+                            // processa o relatório, convertendo ele para PDF
+                            Telerik.Reporting.Report consolidada = report.Report;
+                            ReportProcessor processador2aviacao = new ReportProcessor();
+                            // An empty table means no extra rendering settings are passed.
+                            System.Collections.Hashtable parametroDeEntrada2aviacao = new Hashtable();
+
+                            RenderingResult resultado2aviacao = processador2aviacao.RenderReport("PDF", consolidada, parametroDeEntrada2aviacao);
+
+                            string arquivo2aviacao = nome + "." + resultado2aviacao.Extension;
+
+                            // salva o arquivo conforme parametros
+                            var path2aviacao = System.IO.Path.Combine(@"C:\NORVEVEX\temp\"+processos.Nomeprocesso+"\\"+todas.Nomecapa , arquivo2aviacao);
+
+                            // Salva o relatório
+                            using (FileStream fs = new FileStream(path2aviacao, FileMode.Create))
+                                fs.Write(resultado2aviacao.DocumentBytes, 0, resultado2aviacao.DocumentBytes.Length);
+                            // This must be the same path the file was just written to, since the
+                            // PDF renderer's extension is "pdf".
+                            pdfs[indexpdf] = @"C:\NORVEVEX\temp\" +processos.Nomeprocesso+"\\"+todas.Nomecapa+"\\" + itemservico.Nomefoto  + ".pdf";
+                            consolidada.Dispose();
+                            report.Dispose();
+                            indexpdf++;
+                        }
+                        // Unused slots would otherwise reach MergeFiles as empty entries.
+                        pdfs = pdfs.Where(x => !string.IsNullOrEmpty(x)).ToArray();
+                        // The same merged PDF is written twice: to the temp folder and to the
+                        // final INDIVIDUAL folder.
+                        MergeFiles(@"C:\NORVEVEX\temp\" + processos.Nomeprocesso + "\\" + todas.Nomecapa + "\\" + todas.Nomecapa + ".pdf", pdfs);
+                        MergeFiles(@"C:\NORVEVEX\FILES\" + processos.Nomeprocesso + "\\INDIVIDUAL\\" + todas.Nomecapa + ".pdf", pdfs);
+                        // Saved once per document, so documents already merged stay marked as done
+                        // even if a later one throws.
+                        todas.Arquivojpgcriado = true;
+                        _contexto.SaveChanges();
+                    }
+                    WaitingDialog.CloseDialog();
+
+                    // The grid is reloaded with every imported document, ordered by Indexar, so it
+                    // shows the new done flags.
+                    grdPdf.DataSource = _contexto.Tb_capadocumentos.Where(c => c.Processo_id == nprocesso && c.Fotosimportadas == true).OrderBy(c => c.Indexar).ToList();
+                    System.Windows.Forms.MessageBox.Show("O arquivo foi gerado com sucesso.");
+                }
+            }
+            else
+            {
+                System.Windows.Forms.MessageBox.Show("Por favor selecione o documento.");
+            }
+            
+        }
+
+        private void grdPdf_CommandCellClick(object sender, EventArgs e)
+        {
+
+            GridCommandCellElement commandCell = (GridCommandCellElement)sender;
+            // Only the command column at index 8 opens the file.
+            if (commandCell.ColumnIndex == 8)
+            {
+                using (DADOS _contexto = new DADOS())
+                {
+                    var selecionado = grdPdf.Rows.IndexOf(grdPdf.CurrentRow);
+                    long pesquisa_id = Convert.ToInt64(grdPdf.Rows[selecionado].Cells["Capadocumento_id"].Value);
+                    Tb_capadocumento capadocumento = _contexto.Tb_capadocumentos.Where(pr => pr.Capadocumento_id == Convert.ToInt64(pesquisa_id)).FirstOrDefault();
+                    if(capadocumento.Arquivojpgcriado == true)
+                   {
+                        axAcroPDF1.Visible = true;
+                        // Opens the stored path in whatever application Windows associates with
+                        // it.
+                        Process init = Process.Start(capadocumento.Caminho);
+                    }
+                    else 
+                   {
+                        MessageBox.Show("Para visualizar o documento é preciso converter a imagem para pdf.");
+                   }
+                }
+            }
+        }
+
+        private void grdPdf_Click(object sender, EventArgs e)
+        {
+        using (DADOS _contexto = new DADOS())
+            {
+                try
+                {
+                    var selecionado = grdPdf.Rows.IndexOf(grdPdf.CurrentRow);
+
+                    // IndexOf returns -1 when there is no current row.
+                    if (!(selecionado < 0))
+                    {
+                        long pesquisa_id = Convert.ToInt64(grdPdf.Rows[selecionado].Cells["Capadocumento_id"].Value);
+                        Tb_capadocumento capadocumento = _contexto.Tb_capadocumentos.Where(pr => pr.Capadocumento_id == Convert.ToInt64(pesquisa_id)).FirstOrDefault();
+                       if(capadocumento.Arquivojpgcriado == true)
+                       {
+                            axAcroPDF1.Visible = true;
+                            axAcroPDF1.src = capadocumento.Caminho;
+                        }
+                        else 
+                       {
+                             MessageBox.Show("Para visualizar o documento é preciso converter a imagem para pdf.");
+                       }
+                    }
+                }catch{}
+            }
+        }
+
+        /// <summary>
+        /// FormD splits each accented letter into a base letter and a combining mark, and the loop
+        /// drops the marks, e.g. "ação" becomes "acao".
+        /// </summary>
+        private string RemoverAcentos(string texto)
+        {
+            string normalizedString = texto.Normalize(NormalizationForm.FormD);
+            StringBuilder stringBuilder = new StringBuilder();
+
+            for (int i = 0; i < normalizedString.Length; i++)
+            {
+                UnicodeCategory unicodeCategory = CharUnicodeInfo.GetUnicodeCategory(normalizedString[i]);
+                if (unicodeCategory != UnicodeCategory.NonSpacingMark)
+                {
+                    stringBuilder.Append(normalizedString[i]);
+                }
+            }
+
+            return stringBuilder.ToString();
+        }
+    }
+}

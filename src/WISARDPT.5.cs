@@ -1,0 +1,89 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Telerik.OpenAccess;
+using Telerik.WinControls.UI;
+
+namespace NORVEVEX
+{
+    public partial class WISARDPT : Form
+    {
+
+        public long nprocesso;
+        
+
+        /// <summary>
+        /// On close, rebuilds every grid of the open PROCESSOSPT window for job nprocesso from the
+        /// same DADOS context. If no Tb_processo has that id, nothing is refreshed.
+        /// </summary>
+        private void WISARD_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            using (DADOS dc = new DADOS())
+            {
+                var processo = dc.Tb_processos.Where(p => p.Processo_id == nprocesso).FirstOrDefault();
+                
+                if (processo != null)
+                {
+                    // Looked up by form name among open forms; the cast and the field accesses
+                    // assume that window is still open.
+                    PROCESSOSPT processos = (PROCESSOSPT)Application.OpenForms["PROCESSOSPT"];
+                    // ToList runs each query now, before the context is disposed, so the grids
+                    // bind to loaded lists rather than live queries.
+                    processos.grdProcessos.DataSource = Enumerable.ToList<Tb_processo>(dc.Tb_processos.OrderByDescending<Tb_processo, Int64>(d => d.Processo_id));
+
+                    processos.lblNomeProcesso.Text = processo.Nomeprocesso;
+
+
+                    processos.grdCapas.DataSource = Enumerable.ToList<Tb_capadocumento>(dc.Tb_capadocumentos.Where(c => c.Processo_id == nprocesso).OrderBy(c=>c.Indexar));
+                    // Covers with at least one photo or one PDF; a cover with zero of both appears
+                    // only in grdCapas.
+                    processos.grdCapasReduzidos.DataSource = Enumerable.ToList<Tb_capadocumento>(dc.Tb_capadocumentos.Where(c => c.Processo_id == nprocesso&&(c.Quantasfotos>0 ||c.Quantospdf>0)).OrderBy<Tb_capadocumento, int?>(c => c.Indexar));
+
+                    // Photos only: items flagged as PDF files are excluded and the rest follow
+                    // photo number.
+                    processos.grdFotos.DataSource = Enumerable.ToList<Tb_itemservico>(dc.Tb_itemservicos.Where(c => c.Processo_id == nprocesso&&c.Arquivopdf==false).OrderBy<Tb_itemservico, Int64?>(c => c.Numero_foto));
+                    processos.grdPdf.DataSource = Enumerable.ToList<Tb_capadocumento>(dc.Tb_capadocumentos.Where(c => c.Processo_id == nprocesso&&c.Fotosimportadas==true).OrderBy(c=>c.Indexar));
+
+                    processos.grdArquivos.DataSource = Enumerable.ToList<Tb_arquivo>(dc.Tb_arquivos.Where(c => c.Processo_id == nprocesso));
+                    // Keeps the main window's job id in step with the lists just loaded.
+                    processos.nprocesso = nprocesso;
+                }
+            }
+        }
+
+
+
+        private void radLabel3_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void radLabel4_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void radLabel7_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void radLabel9_Click(object sender, EventArgs e)
+        {
+
+        }
+
+
+
+        private void panel16_Paint(object sender, PaintEventArgs e)
+        {
+
+        }
+
+
+
+
+
+    }
+}
