@@ -6,6 +6,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using static NORVEVEX.FUNCOES;
 namespace NORVEVEX
 {
     public partial class PROCESSOS : Form

@@ -17,6 +17,7 @@ using iTextSharp.text;
 using iTextSharp.text.pdf;
 using System.Diagnostics;
 using System.Globalization;
+using static NORVEVEX.FUNCOES;
 
 namespace NORVEVEX
 {
@@ -154,27 +155,6 @@ namespace NORVEVEX
                     }
                 }catch{}
             }
-        }
-
-        /// <summary>
-        /// FormD splits each accented letter into a base letter and a combining mark, and the loop
-        /// drops the marks, e.g. "ação" becomes "acao".
-        /// </summary>
-        private string RemoverAcentos(string texto)
-        {
-            string normalizedString = texto.Normalize(NormalizationForm.FormD);
-            StringBuilder stringBuilder = new StringBuilder();
-
-            for (int i = 0; i < normalizedString.Length; i++)
-            {
-                UnicodeCategory unicodeCategory = CharUnicodeInfo.GetUnicodeCategory(normalizedString[i]);
-                if (unicodeCategory != UnicodeCategory.NonSpacingMark)
-                {
-                    stringBuilder.Append(normalizedString[i]);
-                }
-            }
-
-            return stringBuilder.ToString();
         }
     }
 }

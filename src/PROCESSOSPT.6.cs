@@ -9,6 +9,7 @@ using Telerik.Reporting;
 using iTextSharp.text.pdf;
 using System.Data;
 using iTextSharp.text.xml;
+using static NORVEVEX.FUNCOES;
 namespace NORVEVEX
 {
     public partial class PROCESSOSPT : Form

@@ -19,6 +19,7 @@ using System.Text;
 using Telerik.WinControls.UI.Docking;
 using Telerik.OpenAccess.Linq;
 using Telerik.OpenAccess;
+using static NORVEVEX.FUNCOES;
 
 namespace NORVEVEX
 {

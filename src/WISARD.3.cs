@@ -5,6 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using static NORVEVEX.FUNCOES;
 
 namespace NORVEVEX
 {

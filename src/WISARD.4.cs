@@ -22,6 +22,7 @@ using Telerik.Reporting.Processing;
 using Telerik.OpenAccess;
 using Telerik.OpenAccess.Metadata;
 using Telerik.OpenAccess.Extensions;
+using static NORVEVEX.FUNCOES;
 
 
 namespace NORVEVEX

@@ -23,6 +23,7 @@ using iTextSharp.text;
 using iTextSharp.text.pdf;
 using iTextSharp.text.xml;
 using System.Security.Cryptography;
+using static NORVEVEX.FUNCOES;
 
 namespace NORVEVEX
 {

@@ -13,6 +13,7 @@ using Telerik.Reporting;
 using Telerik.Reporting.Processing;
 using Image = System.Drawing.Image;
 using Font = System.Drawing.Font;
+using static NORVEVEX.FUNCOES;
 
 namespace NORVEVEX
 {
