@@ -109,7 +109,7 @@ namespace NORVEVEX
                                                // Only the target path is recorded here, and no file
                                                // is copied by this method. Caminhooriginal keeps
                                                // where the file was picked from.
-                                               string caminhoservidor = Path.Combine("C:\\NORVEVEX\\temp\\", processoatual.Nomeprocesso + "\\" + selecaocapa.Nomecapa + "\\" + arquivoorigem.Name); // Path Windows Desktop
+                                               string caminhoservidor = Path.Combine("C:/NORVEVEX/temp/", processoatual.Nomeprocesso + "/" + selecaocapa.Nomecapa + "/" + arquivoorigem.Name); // Path Windows Desktop
 
                                                Tb_itemservico Foto = new Tb_itemservico
                                                {
@@ -138,11 +138,11 @@ namespace NORVEVEX
                                            // this upload. It does not add to an earlier value.
                                            selecaocapa.Quantasfotos = fotostaguardar;
                                            selecaocapa.Fotosincluidas = true;
-                                           string caminhopdf = Path.Combine("C:\\NORVEVEX\\temp\\", processoatual.Nomeprocesso + "\\" + selecaocapa.Nomecapa); //Path Windows Desktop
+                                           string caminhopdf = Path.Combine("C:/NORVEVEX/temp/", processoatual.Nomeprocesso + "/" + selecaocapa.Nomecapa); //Path Windows Desktop
                                            // The section file is named after the section inside
                                            // its own folder. For case "P1" and section "RG" this
-                                           // gives C:\NORVEVEX\temp\P1\RG\RG.pdf.
-                                           selecaocapa.Caminho = caminhopdf + "\\" + selecaocapa.Nomecapa + ".pdf";
+                                           // gives C:/NORVEVEX/temp/P1/RG/RG.pdf.
+                                           selecaocapa.Caminho = caminhopdf + "/" + selecaocapa.Nomecapa + ".pdf";
                                            db.SaveChanges();
 
                                            grdCapas.DataSource = db.Tb_capadocumentos.Where(c => c.Processo_id == this.nprocesso).OrderBy(c => c.Indexar).ToList();
@@ -157,7 +157,7 @@ namespace NORVEVEX
                                            foreach (string file in openFileDialog1.FileNames)
                                            {
                                                FileInfo arquivoorigem = new FileInfo(file);
-                                               string caminhodesktop = Path.Combine("C:\\NORVEVEX\\temp\\", processoatual.Nomeprocesso + "\\" + selecaocapa.Nomecapa + "\\" + arquivoorigem.Name);   //Path Windows Desktop
+                                               string caminhodesktop = Path.Combine("C:/NORVEVEX/temp/", processoatual.Nomeprocesso + "/" + selecaocapa.Nomecapa + "/" + arquivoorigem.Name);   //Path Windows Desktop
 
                                                Tb_itemservico Foto = new Tb_itemservico
                                                {
@@ -189,8 +189,8 @@ namespace NORVEVEX
                                            selecaocapa.Fotosincluidas = true;
                                            db.SaveChanges();
 
-                                           string caminhopdf = Path.Combine("C:\\NORVEVEX\\temp\\", processoatual.Nomeprocesso + "\\" + selecaocapa.Nomecapa); //Path Windows Desktop
-                                           selecaocapa.Caminho = caminhopdf + "\\" + selecaocapa.Nomecapa + ".pdf";
+                                           string caminhopdf = Path.Combine("C:/NORVEVEX/temp/", processoatual.Nomeprocesso + "/" + selecaocapa.Nomecapa); //Path Windows Desktop
+                                           selecaocapa.Caminho = caminhopdf + "/" + selecaocapa.Nomecapa + ".pdf";
                                            db.SaveChanges();
 
                                            grdCapas.DataSource = db.Tb_capadocumentos.Where(c => c.Processo_id == this.nprocesso).OrderBy(c => c.Indexar).ToList();
@@ -318,7 +318,7 @@ namespace NORVEVEX
                         if (processosel != null)
                         {
                             // 4 passo - deletar pasta da capa
-                            string caminhodopdfapagar = Path.Combine("C:\\NORVEVEX\\temp\\", processosel.Nomeprocesso + "\\" + exCapa.Nomecapa);
+                            string caminhodopdfapagar = Path.Combine("C:/NORVEVEX/temp/", processosel.Nomeprocesso + "/" + exCapa.Nomecapa);
 
                             try
                             {
@@ -402,7 +402,7 @@ namespace NORVEVEX
                     // 3 passo - localizar processo
                     Tb_processo processosel = db.Tb_processos.Where(pr => pr.Processo_id == nprocesso).FirstOrDefault();
                     // 4 passo - deletar pasta do processo
-                    string caminhodopdfapagar = Path.Combine("C:\\NORVEVEX\\temp\\", processosel.Nomeprocesso);
+                    string caminhodopdfapagar = Path.Combine("C:/NORVEVEX/temp/", processosel.Nomeprocesso);
                     try
                     {
                         // Each section's items are deleted before the section itself, and

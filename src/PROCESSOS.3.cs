@@ -146,9 +146,9 @@ namespace NORVEVEX
 
                     PictureBox pictureBox1 = new PictureBox();
 
-                    // The preview path is C:\NORVEVEX\temp\<case name>\<section name>\<photo file
+                    // The preview path is C:/NORVEVEX/temp/<case name>/<section name>/<photo file
                     // name>.
-                    string caminho = Path.Combine(@"C:\NORVEVEX\temp\", post.Nomeprocesso + @"\" + capadoc.Nomecapa + @"\" + Registro.Nomefoto);
+                    string caminho = Path.Combine("C:/NORVEVEX/temp/", post.Nomeprocesso + "/" + capadoc.Nomecapa + "/" + Registro.Nomefoto);
 
                     pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
 
@@ -184,7 +184,7 @@ namespace NORVEVEX
 
                     PictureBox pictureBox1 = new PictureBox();
 
-                    string caminho = Path.Combine(@"C:\NORVEVEX\temp\", post.Nomeprocesso + @"\" + capadoc.Nomecapa + @"\" + Registro.Nomefoto);
+                    string caminho = Path.Combine("C:/NORVEVEX/temp/", post.Nomeprocesso + "/" + capadoc.Nomecapa + "/" + Registro.Nomefoto);
 
                     pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
 
@@ -242,7 +242,7 @@ namespace NORVEVEX
 
                         PictureBox pictureBox1 = new PictureBox();
 
-                        string caminho = Path.Combine(@"C:\NORVEVEX\temp\", processo.Nomeprocesso + @"\" + capa.Nomecapa + @"\" + foto.Nomefoto);
+                        string caminho = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + foto.Nomefoto);
 
                         pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
 
@@ -306,7 +306,7 @@ namespace NORVEVEX
 
                         PictureBox pictureBox1 = new PictureBox();
 
-                        string caminho = Path.Combine(@"C:\NORVEVEX\temp\", processo.Nomeprocesso + @"\" + capa.Nomecapa + @"\" + foto.Nomefoto);
+                        string caminho = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + foto.Nomefoto);
 
                         pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
 
@@ -350,7 +350,7 @@ namespace NORVEVEX
 
                     Tb_processo processo = Mydata.Tb_processos.Where(pr => pr.Processo_id == nprocesso).FirstOrDefault();
 
-                    string caminho = Path.Combine(@"C:\NORVEVEX\temp\", processo.Nomeprocesso + @"\" + capadoc.Nomecapa + @"\" + post.Nomefoto);
+                    string caminho = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + capadoc.Nomecapa + "/" + post.Nomefoto);
 
                     try
                     {

@@ -94,8 +94,8 @@ namespace NORVEVEX
                                             {
                                             FileInfo fileInfo = new FileInfo(file);
                                                 // Example: process "P1", type "RG" and file "a.jpg"
-                                                // give C:\NORVEVEX\temp\P1\RG\a.jpg.
-                                                string destination = Path.Combine("C:\\NORVEVEX\\temp\\", qualprocesso.Nomeprocesso + "\\" + capa.Nomecapa + "\\" + fileInfo.Name);
+                                                // give C:/NORVEVEX/temp/P1/RG/a.jpg.
+                                                string destination = Path.Combine("C:/NORVEVEX/temp/", qualprocesso.Nomeprocesso + "/" + capa.Nomecapa + "/" + fileInfo.Name);
 
                                                 Tb_itemservico fi = new Tb_itemservico();
                                                 fi.Processo_id = nprocesso;
@@ -124,11 +124,11 @@ namespace NORVEVEX
                                             // the Select button for the type. Because of that,
                                             // Quantasfotos above holds only this upload's count.
                                             capa.Fotosincluidas = true;
-                                            string pth = "C:\\NORVEVEX\\temp\\";
-                                           string dir =  Path.Combine(pth, qualprocesso.Nomeprocesso + "\\" + capa.Nomecapa);
+                                            string pth = "C:/NORVEVEX/temp/";
+                                           string dir =  Path.Combine(pth, qualprocesso.Nomeprocesso + "/" + capa.Nomecapa);
                                             // Caminho names a PDF after the document type for
                                             // photo uploads as well as PDF uploads.
-                                            capa.Caminho = dir + "\\" + capa.Nomecapa + ".pdf";
+                                            capa.Caminho = dir + "/" + capa.Nomecapa + ".pdf";
 
                                             _context.SaveChanges();
 
@@ -146,7 +146,7 @@ namespace NORVEVEX
                                             foreach (string file in openFileDialog1.FileNames)
                                             {
                                                 FileInfo fileInfo = new FileInfo(file);
-                                                string destination = Path.Combine("C:\\NORVEVEX\\temp\\", qualprocesso.Nomeprocesso + "\\" + capa.Nomecapa + "\\" + fileInfo.Name);
+                                                string destination = Path.Combine("C:/NORVEVEX/temp/", qualprocesso.Nomeprocesso + "/" + capa.Nomecapa + "/" + fileInfo.Name);
 
                                                 Tb_itemservico fi = new Tb_itemservico();
                                                 fi.Processo_id = nprocesso;
@@ -176,9 +176,9 @@ namespace NORVEVEX
                                             capa.Quantospdf = 1;
                                             capa.Fotosincluidas = true;
                                             _context.SaveChanges();
-                                            string pth = "C:\\NORVEVEX\\temp\\";
-                                            string dir = Path.Combine(pth, qualprocesso.Nomeprocesso + "\\" + capa.Nomecapa);
-                                            capa.Caminho = dir + "\\" + capa.Nomecapa + ".pdf";
+                                            string pth = "C:/NORVEVEX/temp/";
+                                            string dir = Path.Combine(pth, qualprocesso.Nomeprocesso + "/" + capa.Nomecapa);
+                                            capa.Caminho = dir + "/" + capa.Nomecapa + ".pdf";
                                             _context.SaveChanges();
                                            
                                             grdCapas.DataSource = _context.Tb_capadocumentos.Where(c => c.Processo_id == nprocesso).OrderBy(c => c.Indexar).ToList();
@@ -299,7 +299,7 @@ namespace NORVEVEX
                         if (qualprocesso != null) {
 
 
-                            string dir = Path.Combine("C:\\NORVEVEX\\temp\\", qualprocesso.Nomeprocesso + "\\" + capa.Nomecapa);
+                            string dir = Path.Combine("C:/NORVEVEX/temp/", qualprocesso.Nomeprocesso + "/" + capa.Nomecapa);
                             try
                             {
                                 // The folder is removed first. If that throws (for example, the
@@ -368,7 +368,7 @@ namespace NORVEVEX
                     // DELETAR NO BANCO E NO DIRETORIO
 
                     var qualprocesso = (from pr in _context.Tb_processos where pr.Processo_id == nprocesso select pr).FirstOrDefault();
-                    string dir = Path.Combine("C:\\NORVEVEX\\temp\\", qualprocesso.Nomeprocesso);
+                    string dir = Path.Combine("C:/NORVEVEX/temp/", qualprocesso.Nomeprocesso);
                     try
                     {
                         // Items go before their document type, and every delete is committed

@@ -165,7 +165,7 @@ namespace NORVEVEX
                     PictureBox pictureimagem = new PictureBox();
                     // The image path is temp folder, then process name, then section name, then
                     // file name. The move and delete handlers build the same path.
-                    string caminhoimagem = System.IO.Path.Combine(@"C:\NORVEVEX\temp" + System.IO.Path.DirectorySeparatorChar, processo.Nomeprocesso + @"\" + capa.Nomecapa + @"\" + foto.Nomefoto);
+                    string caminhoimagem = System.IO.Path.Combine("C:/NORVEVEX/temp" + System.IO.Path.DirectorySeparatorChar, processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + foto.Nomefoto);
                     pictureimagem.SizeMode = PictureBoxSizeMode.StretchImage;
                     this.pictureBox1.ImageLocation = caminhoimagem;
                 }
@@ -202,7 +202,7 @@ namespace NORVEVEX
                                 select ca).FirstOrDefault();
 
                     PictureBox pictureimagem = new PictureBox();
-                    string caminhoimagem = System.IO.Path.Combine(@"C:\NORVEVEX\temp" + System.IO.Path.DirectorySeparatorChar, processo.Nomeprocesso + @"\" + capa.Nomecapa + @"\" + foto.Nomefoto);
+                    string caminhoimagem = System.IO.Path.Combine("C:/NORVEVEX/temp" + System.IO.Path.DirectorySeparatorChar, processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + foto.Nomefoto);
                     pictureimagem.SizeMode = PictureBoxSizeMode.StretchImage;
                     this.pictureBox1.ImageLocation = caminhoimagem;
                 }
@@ -262,7 +262,7 @@ namespace NORVEVEX
                         contexto.SaveChanges();
 
                         PictureBox pictureimagem = new PictureBox();
-                        string caminhoimagem = System.IO.Path.Combine(@"C:\NORVEVEX\temp" + System.IO.Path.DirectorySeparatorChar, processo.Nomeprocesso + @"\" + capa.Nomecapa + @"\" + foto.Nomefoto);
+                        string caminhoimagem = System.IO.Path.Combine("C:/NORVEVEX/temp" + System.IO.Path.DirectorySeparatorChar, processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + foto.Nomefoto);
                         pictureimagem.SizeMode = PictureBoxSizeMode.StretchImage;
                         this.pictureBox1.ImageLocation = caminhoimagem;
 
@@ -333,7 +333,7 @@ namespace NORVEVEX
                         contexto.SaveChanges();
 
                         PictureBox pictureimagem = new PictureBox();
-                        string caminhoimagem = System.IO.Path.Combine(@"C:\NORVEVEX\temp" + System.IO.Path.DirectorySeparatorChar, processo.Nomeprocesso + @"\" + capa.Nomecapa + @"\" + foto.Nomefoto);
+                        string caminhoimagem = System.IO.Path.Combine("C:/NORVEVEX/temp" + System.IO.Path.DirectorySeparatorChar, processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + foto.Nomefoto);
                         pictureimagem.SizeMode = PictureBoxSizeMode.StretchImage;
                         this.pictureBox1.ImageLocation = caminhoimagem;
 
@@ -380,7 +380,7 @@ namespace NORVEVEX
                                     where pr.Processo_id == this.nprocesso
                                     select pr).FirstOrDefault();
 
-                    string path = System.IO.Path.Combine(@"C:\NORVEVEX\temp" + System.IO.Path.DirectorySeparatorChar, processo.Nomeprocesso + @"\" + capa.Nomecapa + @"\" + foto.Nomefoto);
+                    string path = System.IO.Path.Combine("C:/NORVEVEX/temp" + System.IO.Path.DirectorySeparatorChar, processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + foto.Nomefoto);
 
                     try
                     { 

@@ -65,14 +65,14 @@ namespace NORVEVEX
                             string arquivo2aviacao = nome + "." + resultado2aviacao.Extension;
 
                             // salva o arquivo conforme parametros
-                            var path2aviacao = System.IO.Path.Combine(@"C:\NORVEVEX\temp\"+processos.Nomeprocesso+"\\"+todas.Nomecapa , arquivo2aviacao);
+                            var path2aviacao = System.IO.Path.Combine("C:/NORVEVEX/temp/"+processos.Nomeprocesso+"/"+todas.Nomecapa , arquivo2aviacao);
 
                             // Salva o relatório
                             using (FileStream fs = new FileStream(path2aviacao, FileMode.Create))
                                 fs.Write(resultado2aviacao.DocumentBytes, 0, resultado2aviacao.DocumentBytes.Length);
                             // This must be the same path the file was just written to, since the
                             // PDF renderer's extension is "pdf".
-                            pdfs[indexpdf] = @"C:\NORVEVEX\temp\" +processos.Nomeprocesso+"\\"+todas.Nomecapa+"\\" + itemservico.Nomefoto  + ".pdf";
+                            pdfs[indexpdf] = "C:/NORVEVEX/temp/" +processos.Nomeprocesso+"/"+todas.Nomecapa+"/" + itemservico.Nomefoto  + ".pdf";
                             consolidada.Dispose();
                             report.Dispose();
                             indexpdf++;
@@ -81,8 +81,8 @@ namespace NORVEVEX
                         pdfs = pdfs.Where(x => !string.IsNullOrEmpty(x)).ToArray();
                         // The same merged PDF is written twice: to the temp folder and to the
                         // final INDIVIDUAL folder.
-                        MergeFiles(@"C:\NORVEVEX\temp\" + processos.Nomeprocesso + "\\" + todas.Nomecapa + "\\" + todas.Nomecapa + ".pdf", pdfs);
-                        MergeFiles(@"C:\NORVEVEX\FILES\" + processos.Nomeprocesso + "\\INDIVIDUAL\\" + todas.Nomecapa + ".pdf", pdfs);
+                        MergeFiles("C:/NORVEVEX/temp/" + processos.Nomeprocesso + "/" + todas.Nomecapa + "/" + todas.Nomecapa + ".pdf", pdfs);
+                        MergeFiles("C:/NORVEVEX/FILES/" + processos.Nomeprocesso + "/INDIVIDUAL/" + todas.Nomecapa + ".pdf", pdfs);
                         // Saved once per document, so documents already merged stay marked as done
                         // even if a later one throws.
                         todas.Arquivojpgcriado = true;
@@ -120,7 +120,7 @@ namespace NORVEVEX
                         axAcroPDF1.Visible = true;
                         // Opens the stored path in whatever application Windows associates with
                         // it.
-                        Process init = Process.Start(capadocumento.Caminho);
+                        Process init = Process.Start("xdg-open", capadocumento.Caminho);
                     }
                     else 
                    {

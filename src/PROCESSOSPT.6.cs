@@ -50,7 +50,7 @@ namespace NORVEVEX
                                     PROCESSOSPT processosPT = new PROCESSOSPT();
                                     try
                                     {
-                                        var outFileName = Path.Combine(@"C:\NORVEVEX\temp\" + processo.Nomeprocesso + @"\" + capa.Nomecapa + @"\" + item.Nomefoto + "");
+                                        var outFileName = Path.Combine("C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + item.Nomefoto + "");
                                         Image finalImagem = Image.FromFile(item.Caminhooriginal);
                                         int finalWidth = Image.FromFile(item.Caminhooriginal).Width;
                                         int finalHeight = Image.FromFile(item.Caminhooriginal).Height;
@@ -101,7 +101,7 @@ namespace NORVEVEX
                                 Tb_capadocumento cap = Modelo.Tb_capadocumentos.Where(nc => nc.Capadocumento_id == capa.Capadocumento_id).FirstOrDefault();
                                 string newstr = itemservico.Nomefoto.Replace("%", "");
                                 string newstr1 = newstr.Replace(".pdf", "");
-                                var outFileName = Path.Combine(@"C:\NORVEVEX\temp\" + processo.Nomeprocesso + @"\" + cap.Nomecapa + @"\" + RemoverAcentos(newstr1) + "_adj.pdf");
+                                var outFileName = Path.Combine("C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + cap.Nomecapa + "/" + RemoverAcentos(newstr1) + "_adj.pdf");
                                 PdfReader pdfFiles = new PdfReader(itemservico.Caminhooriginal);
                                 int num = pdfFiles.NumberOfPages;
                                 quantidade += num;
@@ -130,8 +130,8 @@ namespace NORVEVEX
 
                                     string newstr = itemservico.Nomefoto.Replace("%", "");
                                     string newstr1 = newstr.Replace(".pdf", "");
-                                    var outFileName = Path.Combine(@"C:\NORVEVEX\temp\" + processo.Nomeprocesso + @"\" + cap.Nomecapa + @"\" + RemoverAcentos(newstr1) + "_adj.pdf");
-                                    var outFileNameImages = Path.Combine(@"C:\NORVEVEX\temp\" + processo.Nomeprocesso + @"\" + cap.Nomecapa); id = cap.Capadocumento_id;
+                                    var outFileName = Path.Combine("C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + cap.Nomecapa + "/" + RemoverAcentos(newstr1) + "_adj.pdf");
+                                    var outFileNameImages = Path.Combine("C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + cap.Nomecapa); id = cap.Capadocumento_id;
 
                                     if (!File.Exists(outFileName))
                                     {
@@ -170,8 +170,8 @@ namespace NORVEVEX
                                             PROCESSOSPT processosPT = new PROCESSOSPT();
                                             try
                                             {
-                                                var outFileName1 = Path.Combine(@"C:\NORVEVEX\temp\" + processo.Nomeprocesso + @"\" + cap.Nomecapa + @"\" + RemoverAcentos(newstr1) + "_adj_" + nfile + ".jpg");
-                                                var outFileName2 = Path.Combine(@"C:\NORVEVEX\temp\" + processo.Nomeprocesso + @"\" + cap.Nomecapa + @"\" + RemoverAcentos(newstr1) + @"-" + nfile + ".jpg");
+                                                var outFileName1 = Path.Combine("C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + cap.Nomecapa + "/" + RemoverAcentos(newstr1) + "_adj_" + nfile + ".jpg");
+                                                var outFileName2 = Path.Combine("C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + cap.Nomecapa + "/" + RemoverAcentos(newstr1) + @"-" + nfile + ".jpg");
                                                 var limiteTamanho = Convert.ToInt32(Convert.ToDecimal(ddlMaximoPagina.Text) * Convert.ToDecimal(0.9));
                                                 Image img = Image.FromFile(outFileName1);
                                                 Image finalImage = ScaleDownToKb(img, limiteTamanho, 100);
@@ -219,12 +219,12 @@ namespace NORVEVEX
                                         var finalName1 = itemservico.Nomefoto.Replace(@".pdf", "");
                                         RenderingResult result = reportProcessor.RenderReport("PDF", report, deviceInfo);
                                         string fileName1 = finalName1 + "." + result.Extension;
-                                        string path2 = System.IO.Path.Combine(@"C:\NORVEVEX\temp\" + processo.Nomeprocesso + @"\" + cap.Nomecapa, fileName1);
+                                        string path2 = System.IO.Path.Combine("C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + cap.Nomecapa, fileName1);
                                         using (FileStream fs = new FileStream(path2, FileMode.Create))
                                         {
                                             fs.Write(result.DocumentBytes, 0, result.DocumentBytes.Length);
                                         }
-                                        files[ind] = @"C:\NORVEVEX\temp\" + processo.Nomeprocesso + @"\" + cap.Nomecapa + @"\" + itemservico.Nomefoto;
+                                        files[ind] = "C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + cap.Nomecapa + "/" + itemservico.Nomefoto;
 
                                         report.Dispose();
                                         foto.Dispose();
@@ -233,8 +233,8 @@ namespace NORVEVEX
                                     }
                                     else
                                     {
-                                        string path1 = @"C:\NORVEVEX\temp\" + processo.Nomeprocesso + @"\" + capa.Nomecapa + @"\" + capa.Nomecapa + ".pdf";
-                                        string path2 = @"C:\NORVEVEX\FILES\" + processo.Nomeprocesso + @"\INDIVIDUAL\" + capa.Nomecapa + ".pdf";
+                                        string path1 = "C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + capa.Nomecapa + ".pdf";
+                                        string path2 = "C:/NORVEVEX/FILES/" + processo.Nomeprocesso + "/INDIVIDUAL/" + capa.Nomecapa + ".pdf";
                                         if (!File.Exists(path1))
                                         {
                                             File.Copy(itemservico.Caminhooriginal, path1);
@@ -243,7 +243,7 @@ namespace NORVEVEX
                                         {
                                             File.Copy(itemservico.Caminhooriginal, path2);
                                         }
-                                        files[ind] = @"C:\NORVEVEX\temp\" + processo.Nomeprocesso + @"\" + cap.Nomecapa + @"\" + RemoverAcentos(newstr1) + "_adj.pdf";
+                                        files[ind] = "C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + cap.Nomecapa + "/" + RemoverAcentos(newstr1) + "_adj.pdf";
                                         ind = ind + 1;
                                     }
 
@@ -254,8 +254,8 @@ namespace NORVEVEX
                                 files = files.Where(x => !string.IsNullOrEmpty(x)).ToArray();
 
                                 //faz o merge dos pdfs temporarios que foram criandos
-                                string path12 = @"C:\NORVEVEX\temp\" + processo.Nomeprocesso + @"\" + capa.Nomecapa + @"\" + capa.Nomecapa + ".pdf";
-                                string path22 = @"C:\NORVEVEX\FILES\" + processo.Nomeprocesso + @"\INDIVIDUAL\" + capa.Nomecapa + ".pdf";
+                                string path12 = "C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + capa.Nomecapa + ".pdf";
+                                string path22 = "C:/NORVEVEX/FILES/" + processo.Nomeprocesso + "/INDIVIDUAL/" + capa.Nomecapa + ".pdf";
                                 MergeFiles(path12, files);
                                 MergeFiles(path22, files);
 

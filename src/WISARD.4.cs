@@ -107,7 +107,7 @@ namespace NORVEVEX
                                             // The compressed photo keeps its stored name but is
                                             // placed in the temp folder for this process and
                                             // cover.
-                                            string nomearquivo = Path.Combine(@"C:\NORVEVEX\temp\", processo.Nomeprocesso + @"\" + capa.Nomecapa + @"\" + pfd.Nomefoto);
+                                            string nomearquivo = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + pfd.Nomefoto);
 
                                             System.Drawing.Image fd1 = System.Drawing.Image.FromFile(pfd.Caminhooriginal);
 
@@ -210,7 +210,7 @@ namespace NORVEVEX
                                     string nomearquivo12 = pfd.Nomefoto.Replace("%", "");
                                     string nomearquivo22 = nomearquivo12.Replace(".pdf", "");
 
-                                    string filename22 = Path.Combine(@"C:\NORVEVEX\temp\", processo.Nomeprocesso + @"\" + niusquetion1.Nomecapa + @"\" + RemoverAcentos(nomearquivo22) + @"_adj.pdf");
+                                    string filename22 = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + niusquetion1.Nomecapa + "/" + RemoverAcentos(nomearquivo22) + @"_adj.pdf");
 
 
                                     PdfReader teste12 = new PdfReader(pfd.Caminhooriginal);
@@ -264,9 +264,9 @@ namespace NORVEVEX
                                         string nomearquivo1 = pfd.Nomefoto.Replace("%", "");
                                         string nomearquivo2 = nomearquivo1.Replace(".pdf", "");
 
-                                        string filename = Path.Combine(@"C:\NORVEVEX\temp\", processo.Nomeprocesso + @"\" + niusquetion.Nomecapa + @"\" + RemoverAcentos(nomearquivo2) + @"_adj.pdf");
+                                        string filename = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + niusquetion.Nomecapa + "/" + RemoverAcentos(nomearquivo2) + @"_adj.pdf");
 
-                                        string filename222 = Path.Combine(@"C:\NORVEVEX\temp\", processo.Nomeprocesso + @"\" + niusquetion.Nomecapa);
+                                        string filename222 = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + niusquetion.Nomecapa);
 
                                         capacole = niusquetion.Capadocumento_id;
 
@@ -343,9 +343,9 @@ namespace NORVEVEX
                                                 try
                                                 {
 
-                                                    string nomearquivo123 = Path.Combine(@"C:\NORVEVEX\temp\", processo.Nomeprocesso + @"\" + niusquetion.Nomecapa + @"\" + RemoverAcentos(nomearquivo2) + "_adj_" + pcount + ".jpg");
+                                                    string nomearquivo123 = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + niusquetion.Nomecapa + "/" + RemoverAcentos(nomearquivo2) + "_adj_" + pcount + ".jpg");
 
-                                                    string nomearquivo1234 = Path.Combine(@"C:\NORVEVEX\temp\", processo.Nomeprocesso + @"\" + niusquetion.Nomecapa + @"\" + RemoverAcentos(nomearquivo2) + "-" + pcount + ".jpg");
+                                                    string nomearquivo1234 = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + niusquetion.Nomecapa + "/" + RemoverAcentos(nomearquivo2) + "-" + pcount + ".jpg");
 
                                                     int calcpdf = Convert.ToInt32((Convert.ToDecimal(ddlMaximoPagina.Text) * Convert.ToDecimal(0.9)));
 
@@ -422,7 +422,7 @@ namespace NORVEVEX
 
                                             string filename12 = nomesemext + "." + result.Extension;
 
-                                            string filenameout = Path.Combine(@"C:\NORVEVEX\temp\" + processo.Nomeprocesso + "\\" + niusquetion.Nomecapa, filename12);
+                                            string filenameout = Path.Combine("C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + niusquetion.Nomecapa, filename12);
 
                                             using (FileStream fileStream = new FileStream(filenameout, FileMode.Create))
                                             {
@@ -432,7 +432,7 @@ namespace NORVEVEX
                                             // The rebuilt report is written under the original
                                             // file name with ".pdf" removed, and this entry points
                                             // at that rebuilt file, not at the "_adj.pdf" copy.
-                                            imagesList2[x] = @"C:\NORVEVEX\temp\" + processo.Nomeprocesso + @"\" + niusquetion.Nomecapa + @"\" + pfd.Nomefoto;
+                                            imagesList2[x] = "C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + niusquetion.Nomecapa + "/" + pfd.Nomefoto;
 
                                             rpt123.Dispose();
 
@@ -449,9 +449,9 @@ namespace NORVEVEX
                                             // These copies are only made if the target does not
                                             // exist yet; the MergeFiles calls further down use the
                                             // same two paths.
-                                            string filenamefinal = @"C:\NORVEVEX\temp\" + processo.Nomeprocesso + "\\" + niusquetion.Nomecapa + "\\" + niusquetion.Nomecapa + ".pdf";
+                                            string filenamefinal = "C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + niusquetion.Nomecapa + "/" + niusquetion.Nomecapa + ".pdf";
 
-                                            string filenamefinal_individual = @"C:\NORVEVEX\FILES\" + processo.Nomeprocesso + "\\" + "INDIVIDUAL\\" + niusquetion.Nomecapa + ".pdf";
+                                            string filenamefinal_individual = "C:/NORVEVEX/FILES/" + processo.Nomeprocesso + "/" + "INDIVIDUAL/" + niusquetion.Nomecapa + ".pdf";
 
                                             if (!File.Exists(filenamefinal))
                                             {
@@ -465,7 +465,7 @@ namespace NORVEVEX
 
                                             // When no page is oversized, the unchanged "_adj.pdf"
                                             // copy is what goes into the merge.
-                                            imagesList2[x] = @"C:\NORVEVEX\temp\" + processo.Nomeprocesso + @"\" + niusquetion.Nomecapa + @"\" + RemoverAcentos(nomearquivo2) + "_adj.pdf";
+                                            imagesList2[x] = "C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + niusquetion.Nomecapa + "/" + RemoverAcentos(nomearquivo2) + "_adj.pdf";
 
                                             x++;
 
@@ -485,9 +485,9 @@ namespace NORVEVEX
 
                                     // The merged cover PDF is written both to the temp folder and
                                     // to the INDIVIDUAL folder under FILES.
-                                    MergeFiles(@"C:\NORVEVEX\temp\" + processo.Nomeprocesso + "\\" + capa.Nomecapa + "\\" + capa.Nomecapa + ".pdf", imagesList2);
+                                    MergeFiles("C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + capa.Nomecapa + ".pdf", imagesList2);
 
-                                    MergeFiles(@"C:\NORVEVEX\FILES\" + processo.Nomeprocesso + "\\INDIVIDUAL\\" + capa.Nomecapa + ".pdf", imagesList2);
+                                    MergeFiles("C:/NORVEVEX/FILES/" + processo.Nomeprocesso + "/INDIVIDUAL/" + capa.Nomecapa + ".pdf", imagesList2);
 
 
                                     // The cover is marked as imported only if at least one of its

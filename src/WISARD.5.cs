@@ -111,7 +111,7 @@ namespace NORVEVEX
                     varitem2.Numero_foto = numeronaimagem;
                     db.SaveChanges();
                     PictureBox pb = new PictureBox();
-                    String nomenovo = System.IO.Path.Combine("C:\\NORVEVEX\\temp\\", varprocesso.Nomeprocesso + "\\" + varcapa.Nomecapa + "\\" + varitem.Nomefoto);
+                    String nomenovo = System.IO.Path.Combine("C:/NORVEVEX/temp/", varprocesso.Nomeprocesso + "/" + varcapa.Nomecapa + "/" + varitem.Nomefoto);
                     pb.SizeMode = PictureBoxSizeMode.StretchImage;
                     pictureBox1.ImageLocation = nomenovo;
                     grdFotos.DataSource = db.Tb_itemservicos.Where(c => c.Processo_id == nprocesso && c.Arquivopdf == false).OrderBy(c => c.Numero_foto).ToList();
@@ -167,7 +167,7 @@ namespace NORVEVEX
                     varitem2.Numero_foto = numeronaimagem;
                     db.SaveChanges();
                     PictureBox pb = new PictureBox();
-                    String nomenovo = System.IO.Path.Combine("C:\\NORVEVEX\\temp\\", varprocesso.Nomeprocesso + "\\" + varcapa.Nomecapa + "\\" + varitem.Nomefoto);
+                    String nomenovo = System.IO.Path.Combine("C:/NORVEVEX/temp/", varprocesso.Nomeprocesso + "/" + varcapa.Nomecapa + "/" + varitem.Nomefoto);
                     pb.SizeMode = PictureBoxSizeMode.StretchImage;
                     pictureBox1.ImageLocation = nomenovo;
                     grdFotos.DataSource = db.Tb_itemservicos.Where(c => c.Processo_id == nprocesso && c.Arquivopdf == false).OrderBy(c => c.Numero_foto).ToList();
@@ -287,7 +287,7 @@ namespace NORVEVEX
                     PictureBox pb = new PictureBox();
                     // Photos live under temp/case name/section name/photo file name, built from
                     // the stored names.
-                    String nomenovo = System.IO.Path.Combine("C:\\NORVEVEX\\temp\\", varprocesso.Nomeprocesso + "\\" + varcapa.Nomecapa + "\\" + varitem.Nomefoto);
+                    String nomenovo = System.IO.Path.Combine("C:/NORVEVEX/temp/", varprocesso.Nomeprocesso + "/" + varcapa.Nomecapa + "/" + varitem.Nomefoto);
                     pb.SizeMode = PictureBoxSizeMode.StretchImage;
                     pictureBox1.ImageLocation = nomenovo;
                     

@@ -238,9 +238,9 @@ namespace NORVEVEX
                                             {
 
                                                 // The reduced copy keeps the original file name
-                                                // under temp\bundle\cover, and SaveJpeg writes it to
+                                                // under temp/bundle/cover, and SaveJpeg writes it to
                                                 // that path.
-                                                String diretorio_processo = @"C:\NORVEVEX\temp\" + processos.Nomeprocesso + @"\" + capa.Nomecapa + @"\" + todasfoto.Nomefoto;
+                                                String diretorio_processo = "C:/NORVEVEX/temp/" + processos.Nomeprocesso + "/" + capa.Nomecapa + "/" + todasfoto.Nomefoto;
 
                                                 System.Drawing.Image img = System.Drawing.Image.FromFile(todasfoto.Caminhooriginal);
                                                 int wd = System.Drawing.Image.FromFile(todasfoto.Caminhooriginal).Width;
@@ -312,7 +312,7 @@ namespace NORVEVEX
                                         // page images and the Tb_itempdf names.
                                         String substituir = nomeatual.Replace(".pdf", "");
 
-                                        String caminhopdf = @"C:\NORVEVEX\temp\" + processos.Nomeprocesso + @"\" + existecapa.Nomecapa + @"\" + RemoverAcentos(substituir) + "_adj.pdf";
+                                        String caminhopdf = "C:/NORVEVEX/temp/" + processos.Nomeprocesso + "/" + existecapa.Nomecapa + "/" + RemoverAcentos(substituir) + "_adj.pdf";
 
 
                                         PdfReader quantidadepaginas = new PdfReader(todasfoto.Caminhooriginal);
@@ -353,9 +353,9 @@ namespace NORVEVEX
                                             String substituir = nomeatual.Replace(".pdf", "");
 
                                             //Remover acentuação
-                                            String caminhopdf = @"C:\NORVEVEX\temp\" + processos.Nomeprocesso + @"\" + existecapa.Nomecapa + @"\" + RemoverAcentos(substituir) + "_adj.pdf";
+                                            String caminhopdf = "C:/NORVEVEX/temp/" + processos.Nomeprocesso + "/" + existecapa.Nomecapa + "/" + RemoverAcentos(substituir) + "_adj.pdf";
 
-                                            String xdf = @"C:\NORVEVEX\temp\" + processos.Nomeprocesso + @"\" + existecapa.Nomecapa;
+                                            String xdf = "C:/NORVEVEX/temp/" + processos.Nomeprocesso + "/" + existecapa.Nomecapa;
                                             teste_capa_id = existecapa.Capadocumento_id;
 
 
@@ -415,10 +415,10 @@ namespace NORVEVEX
                                                     {
                                                         // The source image for page N, which is read and
                                                         // then reduced.
-                                                        String diretorio_processo = @"C:\NORVEVEX\temp\" + processos.Nomeprocesso + @"\" + existecapa.Nomecapa + @"\" + RemoverAcentos(substituir) + "_adj_" + inicio + ".jpg";
+                                                        String diretorio_processo = "C:/NORVEVEX/temp/" + processos.Nomeprocesso + "/" + existecapa.Nomecapa + "/" + RemoverAcentos(substituir) + "_adj_" + inicio + ".jpg";
 
                                                         //Diretorio da foto que sera salva
-                                                        String diretorio_processo_convertido = @"C:\NORVEVEX\temp\" + processos.Nomeprocesso + @"\" + existecapa.Nomecapa + @"\" + RemoverAcentos(substituir) + "-" + inicio + ".jpg";
+                                                        String diretorio_processo_convertido = "C:/NORVEVEX/temp/" + processos.Nomeprocesso + "/" + existecapa.Nomecapa + "/" + RemoverAcentos(substituir) + "-" + inicio + ".jpg";
 
                                                         // The same 90% margin is used as for photos.
                                                         int tamanho_7mb = Convert.ToInt32(Convert.ToDecimal(ddlMaximoPagina.Text) * Convert.ToDecimal(0.9));
@@ -484,7 +484,7 @@ namespace NORVEVEX
                                                 // original file name again, which is the path added
                                                 // to the merge list below.
                                                 string fileName = atual + "." + result.Extension;
-                                                string filePath = System.IO.Path.Combine(@"C:\NORVEVEX\temp\" + processos.Nomeprocesso + @"\" + existecapa.Nomecapa, fileName);
+                                                string filePath = System.IO.Path.Combine("C:/NORVEVEX/temp/" + processos.Nomeprocesso + "/" + existecapa.Nomecapa, fileName);
 
 
                                                 using (FileStream fs = new FileStream(filePath, FileMode.Create))
@@ -493,7 +493,7 @@ namespace NORVEVEX
                                                 }
                                                 // The rebuilt PDF takes the place of the original in
                                                 // this cover's merge order.
-                                                mergerarquivo[contadorarray] = @"C:\NORVEVEX\temp\" + processos.Nomeprocesso + @"\" + existecapa.Nomecapa + @"\" + todasfoto.Nomefoto;
+                                                mergerarquivo[contadorarray] = "C:/NORVEVEX/temp/" + processos.Nomeprocesso + "/" + existecapa.Nomecapa + "/" + todasfoto.Nomefoto;
                                                 reportnow.Dispose();
                                                 processodasfotos.Dispose();
 
@@ -502,10 +502,10 @@ namespace NORVEVEX
                                             else
                                             {
                                                 //Nome do arquivo
-                                                String filePath = @"C:\NORVEVEX\temp\" + processos.Nomeprocesso + @"\" + capa.Nomecapa + @"\" + capa.Nomecapa + @".pdf";
+                                                String filePath = "C:/NORVEVEX/temp/" + processos.Nomeprocesso + "/" + capa.Nomecapa + "/" + capa.Nomecapa + @".pdf";
                                                 // The unchanged original is also placed directly in
                                                 // INDIVIDUAL.
-                                                String copyfilePath = @"C:\NORVEVEX\FILES\" + processos.Nomeprocesso + @"\INDIVIDUAL\" + capa.Nomecapa + @".pdf";
+                                                String copyfilePath = "C:/NORVEVEX/FILES/" + processos.Nomeprocesso + "/INDIVIDUAL/" + capa.Nomecapa + @".pdf";
                                                 if (!System.IO.File.Exists(filePath))
                                                 {
                                                     System.IO.File.Copy(todasfoto.Caminhooriginal, filePath);
@@ -518,7 +518,7 @@ namespace NORVEVEX
 
                                                 // The _adj working copy is what is merged for an
                                                 // unchanged PDF.
-                                                mergerarquivo[contadorarray] = @"C:\NORVEVEX\temp\" + processos.Nomeprocesso + @"\" + existecapa.Nomecapa + @"\" + RemoverAcentos(substituir) + "_adj.pdf";
+                                                mergerarquivo[contadorarray] = "C:/NORVEVEX/temp/" + processos.Nomeprocesso + "/" + existecapa.Nomecapa + "/" + RemoverAcentos(substituir) + "_adj.pdf";
                                                 contadorarray++;
                                             }
 
@@ -534,9 +534,9 @@ namespace NORVEVEX
                                         // while keeping the order in which the files were added.
                                         mergerarquivo = mergerarquivo.Where(x => !string.IsNullOrEmpty(x)).ToArray();
                                         // The same ordered list produces the cover PDF in temp and
-                                        // its copy in FILES\INDIVIDUAL.
-                                        MergeFiles(@"C:\NORVEVEX\temp\" + processos.Nomeprocesso + @"\" + capa.Nomecapa + @"\" + capa.Nomecapa + @".pdf", mergerarquivo);
-                                        MergeFiles(@"C:\NORVEVEX\FILES\" + processos.Nomeprocesso + @"\INDIVIDUAL\" + capa.Nomecapa + @".pdf", mergerarquivo);
+                                        // its copy in FILES/INDIVIDUAL.
+                                        MergeFiles("C:/NORVEVEX/temp/" + processos.Nomeprocesso + "/" + capa.Nomecapa + "/" + capa.Nomecapa + @".pdf", mergerarquivo);
+                                        MergeFiles("C:/NORVEVEX/FILES/" + processos.Nomeprocesso + "/INDIVIDUAL/" + capa.Nomecapa + @".pdf", mergerarquivo);
 
                                         // Only covers that actually had files processed are
                                         // flagged, so covers with no items are not marked as done.
@@ -615,7 +615,7 @@ namespace NORVEVEX
                                     // The rendered file is the photo's full name plus the
                                     // extension. For example, a.jpg becomes a.jpg.pdf.
                                     string fileName = atual + "." + result.Extension;
-                                    string filePath = System.IO.Path.Combine(@"C:\NORVEVEX\temp\" + processos.Nomeprocesso + @"\" + capa.Nomecapa, fileName);
+                                    string filePath = System.IO.Path.Combine("C:/NORVEVEX/temp/" + processos.Nomeprocesso + "/" + capa.Nomecapa, fileName);
 
 
                                     using (FileStream fs = new FileStream(filePath, FileMode.Create))
@@ -625,7 +625,7 @@ namespace NORVEVEX
 
                                     // This path matches the file written above when the rendered
                                     // extension is "pdf".
-                                    mergerarquivo[contadorarray] = @"C:\NORVEVEX\temp\" + processos.Nomeprocesso + @"\" + capa.Nomecapa + @"\" + todasfoto.Nomefoto + ".pdf";
+                                    mergerarquivo[contadorarray] = "C:/NORVEVEX/temp/" + processos.Nomeprocesso + "/" + capa.Nomecapa + "/" + todasfoto.Nomefoto + ".pdf";
                                     reportnow.Dispose();
                                     processodasfotos.Dispose();
 
@@ -636,9 +636,9 @@ namespace NORVEVEX
                                 mergerarquivo = mergerarquivo.Where(x => !string.IsNullOrEmpty(x)).ToArray();
 
                                 // The merge overwrites the cover's PDF in temp and in
-                                // FILES\INDIVIDUAL in item order.
-                                MergeFiles(@"C:\NORVEVEX\temp\" + processos.Nomeprocesso + @"\" + capa.Nomecapa + @"\" + capa.Nomecapa + @".pdf", mergerarquivo);
-                                MergeFiles(@"C:\NORVEVEX\FILES\" + processos.Nomeprocesso + @"\INDIVIDUAL\" + capa.Nomecapa + @".pdf", mergerarquivo);
+                                // FILES/INDIVIDUAL in item order.
+                                MergeFiles("C:/NORVEVEX/temp/" + processos.Nomeprocesso + "/" + capa.Nomecapa + "/" + capa.Nomecapa + @".pdf", mergerarquivo);
+                                MergeFiles("C:/NORVEVEX/FILES/" + processos.Nomeprocesso + "/INDIVIDUAL/" + capa.Nomecapa + @".pdf", mergerarquivo);
                                 capa.Arquivojpgcriado = true;
                                 contexto.SaveChanges();
                             }

@@ -62,7 +62,7 @@ namespace NORVEVEX
                                     {
                                         using (var im = new PROCESSOSPT())
                                         {
-                                            string caminhojpg = Path.Combine(@"C:\NORVEVEX\temp\", processo.Nomeprocesso + @"\" + capa.Nomecapa + @"\" + item.Nomefoto);
+                                            string caminhojpg = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + item.Nomefoto);
 
                                             Image image = Image.FromFile(item.Caminhooriginal);
                                             int ImageWidth = Image.FromFile(item.Caminhooriginal).Width;
@@ -118,7 +118,7 @@ namespace NORVEVEX
                                     var imCapa = context.Tb_capadocumentos.Where(nc => nc.Capadocumento_id == capa.Capadocumento_id).FirstOrDefault();
                                     var nomeFotoSemMais = item.Nomefoto.Replace("%", "");
                                     var nomeFoto = nomeFotoSemMais.Replace(".pdf", "");
-                                    string caminhopdf = Path.Combine(@"C:\NORVEVEX\temp\", processo.Nomeprocesso + @"\" + imCapa.Nomecapa + @"\" + RemoverAcentos(nomeFoto) + "_adj.pdf");
+                                    string caminhopdf = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + imCapa.Nomecapa + "/" + RemoverAcentos(nomeFoto) + "_adj.pdf");
                                     iTextSharp.text.pdf.PdfReader reader = new iTextSharp.text.pdf.PdfReader(item.Caminhooriginal);
                                     int totalReader = reader.NumberOfPages;
                                     total += totalReader;
@@ -149,8 +149,8 @@ namespace NORVEVEX
                                         var nomeFotoSemMais = item.Nomefoto.Replace("%", "");
                                         var nomeFoto = nomeFotoSemMais.Replace(".pdf", "");
 
-                                        string caminhopdf = Path.Combine(@"C:\NORVEVEX\temp\", processo.Nomeprocesso + @"\" + imCapa.Nomecapa + @"\" + RemoverAcentos(nomeFoto) + "_adj.pdf");
-                                        string caminhocapa = Path.Combine(@"C:\NORVEVEX\temp\", processo.Nomeprocesso + @"\" + imCapa.Nomecapa);
+                                        string caminhopdf = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + imCapa.Nomecapa + "/" + RemoverAcentos(nomeFoto) + "_adj.pdf");
+                                        string caminhocapa = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + imCapa.Nomecapa);
 
                                         verificaOrdem = imCapa.Capadocumento_id;
                                         // The working "_adj.pdf" copy is made only once, so a
@@ -205,8 +205,8 @@ namespace NORVEVEX
                                                     // The files read here are named "_adj_" plus the
                                                     // page number, so they must already exist for every
                                                     // page once GetImages returns.
-                                                    string caminhojpg = Path.Combine(@"C:\NORVEVEX\temp\", processo.Nomeprocesso + @"\" + imCapa.Nomecapa + @"\" + RemoverAcentos(nomeFoto) + "_adj_" + contarArquivo + ".jpg");
-                                                    string newImgFile = Path.Combine(@"C:\NORVEVEX\temp\", processo.Nomeprocesso + @"\" + imCapa.Nomecapa + @"\" + RemoverAcentos(nomeFoto) + "-" + contarArquivo + ".jpg");
+                                                    string caminhojpg = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + imCapa.Nomecapa + "/" + RemoverAcentos(nomeFoto) + "_adj_" + contarArquivo + ".jpg");
+                                                    string newImgFile = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + imCapa.Nomecapa + "/" + RemoverAcentos(nomeFoto) + "-" + contarArquivo + ".jpg");
 
                                                     // This uses the same 90% target as the photo pass.
                                                     // For example, 1000 becomes 900.
@@ -264,12 +264,12 @@ namespace NORVEVEX
                                             // FileMode.Create replaces any earlier output with
                                             // that name.
                                             var fileNamePdf = mmm + "." + result3.Extension;
-                                            string fileCreate5 = System.IO.Path.Combine(@"C:\NORVEVEX\temp\" + processo.Nomeprocesso + @"\" + imCapa.Nomecapa, fileNamePdf);
+                                            string fileCreate5 = System.IO.Path.Combine("C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + imCapa.Nomecapa, fileNamePdf);
                                             using (var fs = new FileStream(fileCreate5, FileMode.Create))
                                             {
                                                 fs.Write(result3.DocumentBytes, 0, result3.DocumentBytes.Length);
                                             }
-                                            arquivos[ind] = @"C:\NORVEVEX\temp\" + processo.Nomeprocesso + @"\" + imCapa.Nomecapa + @"\" + item.Nomefoto;
+                                            arquivos[ind] = "C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + imCapa.Nomecapa + "/" + item.Nomefoto;
 
                                             report3.Dispose();
                                             reporteAPP.Dispose();
@@ -280,8 +280,8 @@ namespace NORVEVEX
                                             // The original is copied to the cover-level PDF paths
                                             // only if they are missing. MergeFiles later writes to
                                             // those same paths.
-                                            string newImgFile = @"C:\NORVEVEX\temp\" + processo.Nomeprocesso + @"\" + imCapa.Nomecapa + @"\" + imCapa.Nomecapa + ".pdf";
-                                            string newImgFileFiles = @"C:\NORVEVEX\FILES\" + processo.Nomeprocesso + @"\INDIVIDUAL\" + imCapa.Nomecapa + ".pdf";
+                                            string newImgFile = "C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + imCapa.Nomecapa + "/" + imCapa.Nomecapa + ".pdf";
+                                            string newImgFileFiles = "C:/NORVEVEX/FILES/" + processo.Nomeprocesso + "/INDIVIDUAL/" + imCapa.Nomecapa + ".pdf";
                                             if (!File.Exists(newImgFile))
                                             {
                                                 File.Copy(item.Caminhooriginal, newImgFile);
@@ -292,7 +292,7 @@ namespace NORVEVEX
                                                 File.Copy(item.Caminhooriginal, newImgFileFiles);
 
                                             }
-                                            arquivos[ind] = @"C:\NORVEVEX\temp\" + processo.Nomeprocesso + @"\" + imCapa.Nomecapa + @"\" + RemoverAcentos(nomeFoto) + "_adj.pdf";
+                                            arquivos[ind] = "C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + imCapa.Nomecapa + "/" + RemoverAcentos(nomeFoto) + "_adj.pdf";
                                             ind = ind + 1;
                                         }
                                         // The cover is flagged as having generated files after
@@ -304,9 +304,9 @@ namespace NORVEVEX
                                     }
                                     arquivos = arquivos.Where(x => !string.IsNullOrEmpty(x)).ToArray();
                                     // The same list of files is merged twice: once into the temp
-                                    // cover folder and once into FILES\INDIVIDUAL.
-                                    MergeFiles(@"C:\NORVEVEX\temp\" + processo.Nomeprocesso + @"\" + capa.Nomecapa + @"\" + capa.Nomecapa + ".pdf", arquivos);
-                                    MergeFiles(@"C:\NORVEVEX\FILES\" + processo.Nomeprocesso + @"\INDIVIDUAL\" + capa.Nomecapa + ".pdf", arquivos);
+                                    // cover folder and once into FILES/INDIVIDUAL.
+                                    MergeFiles("C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + capa.Nomecapa + ".pdf", arquivos);
+                                    MergeFiles("C:/NORVEVEX/FILES/" + processo.Nomeprocesso + "/INDIVIDUAL/" + capa.Nomecapa + ".pdf", arquivos);
                                     // A cover is marked imported only when at least one item was
                                     // handled. A cover without PDF items stays pending.
                                     if (alterado == true)

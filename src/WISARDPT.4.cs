@@ -125,7 +125,7 @@ namespace NORVEVEX
                 dc.SaveChanges();
 
                 System.Windows.Forms.PictureBox picturebox1 = new System.Windows.Forms.PictureBox();
-                var apagar = Path.Combine("C:\\NORVEVEX\\temp\\" , processo.Nomeprocesso + "\\" + capa.Nomecapa + "\\" + foto.Nomefoto);
+                var apagar = Path.Combine("C:/NORVEVEX/temp/" , processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + foto.Nomefoto);
                 picturebox1.SizeMode = PictureBoxSizeMode.StretchImage;
                 pictureBox1.ImageLocation = apagar;
                 grdFotos.DataSource = dc.Tb_itemservicos.Where(c => c.Processo_id == nprocesso && c.Arquivopdf == false).OrderBy(c => c.Numero_foto).ToList();
@@ -185,7 +185,7 @@ namespace NORVEVEX
                 dc.SaveChanges();
 
                 System.Windows.Forms.PictureBox picturebox1 = new System.Windows.Forms.PictureBox();                
-                var apagar = Path.Combine("C:\\NORVEVEX\\temp\\" , processo.Nomeprocesso + "\\" + capa.Nomecapa + "\\" + foto.Nomefoto);
+                var apagar = Path.Combine("C:/NORVEVEX/temp/" , processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + foto.Nomefoto);
                 picturebox1.SizeMode = PictureBoxSizeMode.StretchImage;
                 pictureBox1.ImageLocation = apagar;
                 grdFotos.DataSource = dc.Tb_itemservicos.Where(c => c.Processo_id == nprocesso && c.Arquivopdf == false).OrderBy(c => c.Numero_foto).ToList();
@@ -303,7 +303,7 @@ namespace NORVEVEX
             var capa = dc.Tb_capadocumentos.Where(ca => ca.Capadocumento_id == Convert.ToInt64(valuecapa)).FirstOrDefault();
             var foto = dc.Tb_itemservicos.Where(ca => ca.Itemservico_id == Convert.ToInt64(valuefoto) ).FirstOrDefault();
              System.Windows.Forms.PictureBox picturebox1 = new System.Windows.Forms.PictureBox();
-              var apagar = Path.Combine("C:\\NORVEVEX\\temp\\" , processo.Nomeprocesso + "\\" + capa.Nomecapa + "\\" + foto.Nomefoto);
+              var apagar = Path.Combine("C:/NORVEVEX/temp/" , processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + foto.Nomefoto);
             picturebox1.SizeMode = PictureBoxSizeMode.StretchImage;
             pictureBox1.ImageLocation = apagar;
             }catch{
