@@ -118,7 +118,7 @@ namespace NORVEVEX
                     if(capadocumento.Arquivojpgcriado == true)
                    {
                         axAcroPDF1.Visible = true;
-                        // Opens the stored path in whatever application Windows associates with
+                        // Opens the stored path in whatever application the desktop (xdg-open) associates with
                         // it.
                         Process init = Process.Start("xdg-open", capadocumento.Caminho);
                     }
