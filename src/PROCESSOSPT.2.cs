@@ -6,7 +6,6 @@ namespace NORVEVEX
     using System.Data;
     using System.Drawing;
     using System.Windows.Forms;
-    using System.Data.SqlServerCe;
     using Telerik.WinControls;
     using Telerik.WinControls.UI;
     using Telerik.WinControls.Data;
@@ -60,7 +59,7 @@ namespace NORVEVEX
                                     // Numbering runs across the whole process, not per document
                                     // type. If the highest Numero_foto in the process is 7, the
                                     // files get 8, 9, 10 and so on.
-                                    FotoNumero = (int)mnumerofoto + 1;
+                                    FotoNumero = (int)mnumerofoto.GetValueOrDefault() + 1;
                                     int quantasfotos = 0;
                                     //DESCOBRIR SE É MISTURA DE PDF E FOTOS
                                     foreach (string file in openFileDialog1.FileNames)
@@ -363,7 +362,8 @@ namespace NORVEVEX
                 if (dr == DialogResult.Yes)
                 {
                     string value = Convert.ToString(e.Rows[0].Cells["Processo_id"].Value);
-                    // Document types are looked up by the id of the row being deleted.
+                    // The doc deleted is the row being deleted, clicked or not.
+                    nprocesso = Convert.ToInt64(value);
                     var fotosda = _context.Tb_capadocumentos.Where(pr => pr.Processo_id == Convert.ToInt64(value)).ToList();
                     // DELETAR NO BANCO E NO DIRETORIO
 

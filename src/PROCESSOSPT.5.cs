@@ -7,7 +7,6 @@ using Telerik.Reporting;
 using Telerik.Reporting.Processing;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.UI.Localization;
 using Image = System.Drawing.Image;
 using System.Drawing;
 using System.IO;

@@ -7,17 +7,12 @@ using System.Drawing.Imaging;
 using System.Data;
 using System.IO;
 using Telerik.WinControls;
-using Telerik.WinControls.Enumerations;
 using Telerik.WinControls.UI;
 using System.Windows.Forms;
-using System.Data.SqlServerCe;
-using Clientes;
 using System.Windows.Forms.VisualStyles;
 using System.Data.OleDb;
 using System.Text;
 
-using Telerik.WinControls.UI.Docking;
-using Telerik.OpenAccess.Linq;
 using Telerik.OpenAccess;
 using static NORVEVEX.FUNCOES;
 

@@ -300,7 +300,7 @@ namespace NORVEVEX
                                 {
                                     // This first pass opens every PDF only to add its page count
                                     // to the progress maximum, one step per page.
-                                    List<Tb_itemservico> todasfotos = (from cj in contexto.Tb_itemservicos where cj.Processo_id == nprocesso && cj.Arquivopdf == true && cj.Capadocumento_id == todascapa.Capadocumento_id && cj.Capadocumento.Fotosimportadas == false select cj).ToList();
+                                    List<Tb_itemservico> todasfotos = (from cj in contexto.Tb_itemservicos where cj.Processo_id == nprocesso && cj.Arquivopdf == true && cj.Capadocumento_id == todascapa.Capadocumento_id && todascapa.Fotosimportadas == false select cj).ToList();
                                     foreach (Tb_itemservico todasfoto in todasfotos)
                                     {
                                         Tb_capadocumento existecapa = (from tc in contexto.Tb_capadocumentos where tc.Capadocumento_id == todascapa.Capadocumento_id select tc).FirstOrDefault();
@@ -332,7 +332,7 @@ namespace NORVEVEX
                                     if (capa.Fotosimportadas == false)
                                     {
                                         //Pegar as fotos que estao relacionadas com o trabalho
-                                        List<Tb_itemservico> todasfotos = (from cj in contexto.Tb_itemservicos where cj.Processo_id == nprocesso && cj.Arquivopdf == true && cj.Capadocumento_id == capa.Capadocumento_id && cj.Capadocumento.Fotosimportadas == false select cj).ToList();
+                                        List<Tb_itemservico> todasfotos = (from cj in contexto.Tb_itemservicos where cj.Processo_id == nprocesso && cj.Arquivopdf == true && cj.Capadocumento_id == capa.Capadocumento_id && capa.Fotosimportadas == false select cj).ToList();
 
                                         //Variavel para validar se deve contabilizar como foto
                                         bool validarFotos = false;

@@ -7,11 +7,9 @@ using Npgsql;
 using System.Management;
 using Telerik.WinControls.UI;
 using System.Data;
-using System.Data.SqlServerCe;
 using System.Drawing.Imaging;
 using iTextSharp.text.pdf;
 using Telerik.WinControls;
-using Telerik.Reporting.Data;
 using Telerik.OpenAccess;
 namespace NORVEVEX
 {
@@ -80,15 +78,6 @@ namespace NORVEVEX
             this.Close();
         }
 
-       /// <summary>
-       /// Every query here filters by this case id.
-       /// </summary>
-       public long nprocesso;
-
-       /// <summary>
-       /// This is set to 1 after any reorder or rotation attempt on a selected row.
-       /// </summary>
-       public int editoufoto;
 
         void radButton4_Click(object sender, EventArgs e)
         {

@@ -10,8 +10,6 @@ namespace NORVEVEX
     public partial class WISARDPT : Form
     {
 
-        public long nprocesso;
-        
 
         /// <summary>
         /// On close, rebuilds every grid of the open PROCESSOSPT window for job nprocesso from the

@@ -4,7 +4,6 @@ namespace NORVEVEX
 {
     public partial class WISARDPT : Form
     {
-        private System.ComponentModel.IContainer components = null;
         /// <summary>
         /// Zero until a caller assigns it; nothing in this form sets it.
         /// </summary>

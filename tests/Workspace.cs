@@ -16,9 +16,12 @@ namespace NORVEVEX.Tests
         {
             Directory.CreateDirectory(Folder);
             Environment.CurrentDirectory = Folder;
+            // Mono's file dialog opens in the desktop folder, which a fresh machine may lack; an empty
+            // one, so that the dialog makes no thumbnails of the test's photos.
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", Directory.CreateDirectory(Path.Combine(Folder, "desktop")).FullName);
         }
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             Environment.CurrentDirectory = previous;
             try { Directory.Delete(Folder, true); } catch (IOException) { }
