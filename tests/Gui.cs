@@ -96,6 +96,13 @@ namespace NORVEVEX.Tests
             };
         }
 
+        // A button found by its text, as a user sees it.
+        public static void ClickText(Control root, string text)
+        {
+            Descendants(root).OfType<Button>().First(b => b.Text.Replace("&", "") == text).PerformClick();
+            Application.DoEvents();
+        }
+
         // Any other dialog (a wizard): the test's own steps.
         public static Action<Form> With(Action<Form> steps)
         {

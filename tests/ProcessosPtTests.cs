@@ -188,5 +188,65 @@ namespace NORVEVEX.Tests
             Assert.Equal(new[] { "OUTRO" }, Column(fresh.grdProcessos, "Nomeprocesso"));
             fresh.Close();
         }
+    
+        // Three photos of one doc type, compressed: on disk as the window shows them.
+        private PictureBox ThreeCompressedPhotos()
+        {
+            AddType("RG");
+            Upload(0, Photos(3));
+            Tab(window, "radPageViewPage5");
+            window.ddlMaximoPagina.SelectedIndex = 1;
+            Click(window, "radButton13");
+            Tab(window, "radPageViewPage3");
+            return Find<PictureBox>(window, "pictureBox1");
+        }
+
+        [Fact]
+        public void PhotosArePreviewedOnClickAndWhenMovingThroughTheList()
+        {
+            var picture = ThreeCompressedPhotos();
+            ClickCell(window.grdFotos, 1, "Nomefoto");
+            Assert.Equal("C:/NORVEVEX/temp/CASA/RG/foto2.jpg", picture.ImageLocation);
+            Key(window.grdFotos, Keys.Down);
+            Assert.Equal("C:/NORVEVEX/temp/CASA/RG/foto3.jpg", picture.ImageLocation);
+            Assert.True(File.Exists(picture.ImageLocation));
+        }
+
+        [Fact]
+        public void MovingAPhotoSwapsItsNumberAndStopsAtTheEnds()
+        {
+            ThreeCompressedPhotos();
+            ClickCell(window.grdFotos, 1, "Nomefoto");
+            Click(window, "radButton4");
+            Assert.Equal(new[] { "foto2.jpg", "foto1.jpg", "foto3.jpg" }, Column(window.grdFotos, "Nomefoto"));
+            Assert.True(window.grdFotos.Rows[0].IsCurrent);
+            Click(window, "radButton5");
+            Assert.Equal(new[] { "foto1.jpg", "foto2.jpg", "foto3.jpg" }, Column(window.grdFotos, "Nomefoto"));
+            Answer(Press("OK"));
+            Click(window, "radButton5");
+            Click(window, "radButton5");
+            Assert.Equal(new[] { "Final deste passo." }, Messages);
+        }
+
+        [Fact]
+        public void DeletingAPhotoRemovesItsFileAndRenumbers()
+        {
+            ThreeCompressedPhotos();
+            ClickCell(window.grdFotos, 0, "Nomefoto");
+            Answer(Press("Yes"));
+            Key(window.grdFotos, Keys.Delete);
+            Assert.Equal(new[] { "foto2.jpg", "foto3.jpg" }, Column(window.grdFotos, "Nomefoto"));
+            Assert.Equal(new[] { "1", "2" }, Column(window.grdFotos, "Numero_foto"));
+            Assert.False(File.Exists("C:/NORVEVEX/temp/CASA/RG/foto1.jpg"));
+        }
+
+        [Fact]
+        public void TheWizardOpensAndCancelLeavesIt()
+        {
+            Answer(With(w => ClickText(w, "Cancel")), Press("Yes"));
+            Click(window, "radButton1");
+            Assert.Equal(new[] { "Deseja sair deste Assistente?" }, Messages);
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is WISARDPT);
+        }
     }
 }
