@@ -43,7 +43,8 @@ namespace NORVEVEX
                         // dropped before merging.
                         var pdfs = new string[10000];
                         int indexpdf = 0;
-                        var listaitemservico = _contexto.Tb_itemservicos.Where(ir => ir.Capadocumento_id == todas.Capadocumento_id).ToList();
+                        // In the photos' order, so moving a photo up or down reaches the PDF.
+                        var listaitemservico = _contexto.Tb_itemservicos.Where(ir => ir.Capadocumento_id == todas.Capadocumento_id).OrderBy(ir => ir.Numero_foto).ToList();
 
                         foreach (var itemservico in listaitemservico)
                         {

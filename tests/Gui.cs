@@ -39,8 +39,10 @@ namespace NORVEVEX.Tests
         // The next modal dialogs are answered in this order, each by one action.
         public static void Answer(params Action<Form>[] actions)
         {
-            if (actions.Length > 0)
-                Messages.Clear();
+            // Called with none, it drops the answers left over.
+            if (actions.Length == 0)
+                answers.Clear();
+            Messages.Clear();
             foreach (var action in actions)
                 answers.Enqueue(action);
             if (timer != null)

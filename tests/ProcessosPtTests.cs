@@ -6,11 +6,12 @@ using static NORVEVEX.Tests.Gui;
 
 namespace NORVEVEX.Tests
 {
-    public class ProcessosPtTests : Workspace
+    // The Portuguese main window on two docs as the wizard leaves them, CASA selected.
+    public class PtWindow : Workspace
     {
-        private readonly PROCESSOSPT window;
+        protected readonly PROCESSOSPT window;
 
-        public ProcessosPtTests()
+        public PtWindow()
         {
             // A doc as the wizard leaves it: its row and its folders.
             using (var db = new DADOS())
@@ -21,6 +22,8 @@ namespace NORVEVEX.Tests
             }
             Directory.CreateDirectory("C:/NORVEVEX/temp/CASA");
             Directory.CreateDirectory("C:/NORVEVEX/temp/OUTRO");
+            Directory.CreateDirectory("C:/NORVEVEX/FILES/CASA/INDIVIDUAL");
+            Directory.CreateDirectory("C:/NORVEVEX/FILES/CASA/MERGED");
             window = new PROCESSOSPT();
             Show(window);
             ClickCell(window.grdProcessos, 0, "Nomeprocesso");
@@ -28,16 +31,44 @@ namespace NORVEVEX.Tests
 
         public override void Dispose()
         {
+            Answer();
             window.Close();
             base.Dispose();
         }
 
-        private void AddType(string name)
+        protected void AddType(string name)
         {
             Type(Find<Control>(window, "txtCapa"), name);
             Click(window, "radButton2");
         }
 
+        protected void Upload(int row, params string[] files)
+        {
+            Answer(Open(files));
+            ClickCell(window.grdCapas, row, "column1");
+        }
+
+        protected string[] Photos(int n)
+        {
+            return Enumerable.Range(1, n).Select(i => Files.Jpeg("foto" + i + ".jpg", 40 + i, 30)).ToArray();
+        }
+
+        // Three photos of one doc type, compressed: on disk as the window shows them.
+        protected PictureBox ThreeCompressedPhotos()
+        {
+            AddType("RG");
+            Upload(0, Photos(3));
+            Tab(window, "radPageViewPage5");
+            window.ddlMaximoPagina.SelectedIndex = 1;
+            Click(window, "radButton13");
+            Tab(window, "radPageViewPage3");
+            return Find<PictureBox>(window, "pictureBox1");
+        }
+
+    }
+
+    public class ProcessosPtTests : PtWindow
+    {
         [Fact]
         public void SelectingADocShowsItsTypes()
         {
@@ -71,17 +102,6 @@ namespace NORVEVEX.Tests
             Assert.Equal(new[] { "Certidao" }, Column(window.grdCapas, "Nomecapa"));
         }
     
-        private void Upload(int row, params string[] files)
-        {
-            Answer(Open(files));
-            ClickCell(window.grdCapas, row, "column1");
-        }
-
-        private string[] Photos(int n)
-        {
-            return Enumerable.Range(1, n).Select(i => Files.Jpeg("foto" + i + ".jpg", 40 + i, 30)).ToArray();
-        }
-
         [Fact]
         public void ChoosingPhotosRecordsThemInOrder()
         {
@@ -189,18 +209,6 @@ namespace NORVEVEX.Tests
             fresh.Close();
         }
     
-        // Three photos of one doc type, compressed: on disk as the window shows them.
-        private PictureBox ThreeCompressedPhotos()
-        {
-            AddType("RG");
-            Upload(0, Photos(3));
-            Tab(window, "radPageViewPage5");
-            window.ddlMaximoPagina.SelectedIndex = 1;
-            Click(window, "radButton13");
-            Tab(window, "radPageViewPage3");
-            return Find<PictureBox>(window, "pictureBox1");
-        }
-
         [Fact]
         public void PhotosArePreviewedOnClickAndWhenMovingThroughTheList()
         {
