@@ -593,9 +593,9 @@ namespace NORVEVEX
                                 //Array com os caminhos que serão mergidos
                                 string[] mergerarquivo = new string[10000];
                                 Int64 contadorarray = 0;
-                                // Every item of the cover is rendered here, with no filter on
-                                // Arquivopdf.
-                                List<Tb_itemservico> todasfotos = (from ir in contexto.Tb_itemservicos where ir.Capadocumento_id == capa.Capadocumento_id select ir).ToList();
+                                // Every item of the cover is rendered here, in the photos' order
+                                // (Numero_foto), with no filter on Arquivopdf.
+                                List<Tb_itemservico> todasfotos = (from ir in contexto.Tb_itemservicos where ir.Capadocumento_id == capa.Capadocumento_id orderby ir.Numero_foto select ir).ToList();
                                 foreach (Tb_itemservico todasfoto in todasfotos)
                                 {
                                     //Renderizar o arquivo

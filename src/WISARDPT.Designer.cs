@@ -349,6 +349,7 @@ namespace NORVEVEX
             this.radWizard1.Text = "radWizard1";
             this.radWizard1.WelcomePage = this.wizardWelcomePage1;
             this.radWizard1.Next += new Telerik.WinControls.UI.WizardCancelEventHandler(this.radWizard1_Next);
+            this.radWizard1.Previous += new Telerik.WinControls.UI.WizardCancelEventHandler(this.radWizard1_Previous);
             this.radWizard1.Finish += new System.EventHandler(this.radWizard1_Finish);
             this.radWizard1.Cancel += new System.EventHandler(this.radWizard1_Cancel);
             // 
@@ -656,6 +657,7 @@ namespace NORVEVEX
             this.grdCapas.Size = new System.Drawing.Size(763, 204);
             this.grdCapas.TabIndex = 27;
             this.grdCapas.Text = "radGridView1";
+            this.grdCapas.UserDeletingRow += new Telerik.WinControls.UI.GridViewRowCancelEventHandler(this.grdCapas_UserDeletingRow);
             // 
             // radLabel3
             // 
@@ -677,6 +679,7 @@ namespace NORVEVEX
             this.txtCapa.Size = new System.Drawing.Size(655, 23);
             this.txtCapa.TabIndex = 7;
             this.txtCapa.TabStop = false;
+            this.txtCapa.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtCapa_KeyPress);
             // 
             // radButton2
             // 
@@ -693,6 +696,7 @@ namespace NORVEVEX
             this.radButton2.Text = "INCLUIR";
             this.radButton2.TextAlignment = System.Drawing.ContentAlignment.MiddleRight;
             this.radButton2.ThemeName = "Office2007Silver";
+            this.radButton2.Click += new System.EventHandler(this.radButton2_Click);
             // 
             // panel5
             // 
@@ -731,6 +735,7 @@ namespace NORVEVEX
             this.radButton12.Size = new System.Drawing.Size(44, 37);
             this.radButton12.TabIndex = 29;
             this.radButton12.ThemeName = "ControlDefault";
+            this.radButton12.Click += new System.EventHandler(this.radButton12_Click);
             // 
             // grdCapasOrdem
             // 
@@ -879,6 +884,7 @@ namespace NORVEVEX
             this.radButton3.Size = new System.Drawing.Size(44, 38);
             this.radButton3.TabIndex = 30;
             this.radButton3.ThemeName = "Office2007Silver";
+            this.radButton3.Click += new System.EventHandler(this.radButton3_Click);
             // 
             // panel6
             // 
@@ -1030,6 +1036,8 @@ namespace NORVEVEX
             this.grdCapasEscolher.Size = new System.Drawing.Size(760, 304);
             this.grdCapasEscolher.TabIndex = 27;
             this.grdCapasEscolher.Text = "radGridView1";
+            this.grdCapasEscolher.CellFormatting += new Telerik.WinControls.UI.CellFormattingEventHandler(this.grdCapasEscolher_CellFormatting);
+            this.grdCapasEscolher.CommandCellClick += new Telerik.WinControls.UI.CommandCellClickEventHandler(this.grdCapasEscolher_CommandCellClick);
             // 
             // panel7
             // 
@@ -1346,6 +1354,8 @@ namespace NORVEVEX
             this.grdFotos.StandardTab = true;
             this.grdFotos.TabIndex = 1;
             this.grdFotos.Text = "radGridView1";
+            this.grdFotos.CurrentRowChanged += new Telerik.WinControls.UI.CurrentRowChangedEventHandler(this.grdFotos_CurrentRowChanged);
+            this.grdFotos.UserDeletingRow += new Telerik.WinControls.UI.GridViewRowCancelEventHandler(this.grdFotos_UserDeletingRow);
             this.grdFotos.Click += new System.EventHandler(this.grdFotos_Click);
             // 
             // radButton7
@@ -1510,6 +1520,9 @@ namespace NORVEVEX
             this.grdPdf.Size = new System.Drawing.Size(265, 278);
             this.grdPdf.TabIndex = 1;
             this.grdPdf.Text = "radGridView1";
+            this.grdPdf.CellFormatting += new Telerik.WinControls.UI.CellFormattingEventHandler(this.grdPdf_CellFormatting);
+            this.grdPdf.CommandCellClick += new Telerik.WinControls.UI.CommandCellClickEventHandler(this.grdPdf_CommandCellClick);
+            this.grdPdf.Click += new System.EventHandler(this.grdPdf_Click);
             // 
             // radButton14
             // 
@@ -1526,6 +1539,7 @@ namespace NORVEVEX
             this.radButton14.Text = "ARQUIVOS";
             this.radButton14.TextAlignment = System.Drawing.ContentAlignment.MiddleRight;
             this.radButton14.ThemeName = "Office2007Silver";
+            this.radButton14.Click += new System.EventHandler(this.radButton14_Click);
             // 
             // panel10
             // 
@@ -1584,6 +1598,7 @@ namespace NORVEVEX
             this.radButton6.TabIndex = 27;
             this.radButton6.Text = "UNIR";
             this.radButton6.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+            this.radButton6.Click += new System.EventHandler(this.radButton6_Click);
             // 
             // grdArquivos
             // 
@@ -1667,6 +1682,9 @@ namespace NORVEVEX
             this.grdArquivos.Size = new System.Drawing.Size(247, 260);
             this.grdArquivos.TabIndex = 25;
             this.grdArquivos.Text = "radGridView1";
+            this.grdArquivos.CellFormatting += new Telerik.WinControls.UI.CellFormattingEventHandler(this.grdArquivos_CellFormatting);
+            this.grdArquivos.CommandCellClick += new Telerik.WinControls.UI.CommandCellClickEventHandler(this.grdArquivos_CommandCellClick);
+            this.grdArquivos.Click += new System.EventHandler(this.grdArquivos_Click);
             // 
             // radLabel5
             // 
@@ -1747,6 +1765,7 @@ namespace NORVEVEX
             this.radButton15.Text = "ARQUIVOS";
             this.radButton15.TextAlignment = System.Drawing.ContentAlignment.MiddleRight;
             this.radButton15.ThemeName = "Office2007Silver";
+            this.radButton15.Click += new System.EventHandler(this.radButton15_Click);
             // 
             // wizardWelcomePage1
             // 
@@ -1832,6 +1851,7 @@ namespace NORVEVEX
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "FAST DOCUMENT MANAGER";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.WISARD_FormClosing);
+            this.Load += new System.EventHandler(this.WISARD_Load);
             ((System.ComponentModel.ISupportInitialize)(this.radWizard1)).EndInit();
             this.radWizard1.ResumeLayout(false);
             this.panel3.ResumeLayout(false);

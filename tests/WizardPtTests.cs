@@ -1,0 +1,233 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Telerik.WinControls.UI;
+using Xunit;
+using static NORVEVEX.Tests.Gui;
+
+namespace NORVEVEX.Tests
+{
+    // The Portuguese wizard, page by page, beside the main window it refreshes.
+    public class WizardPtTests : PtWindow
+    {
+        private readonly WISARDPT wizard = new WISARDPT();
+
+        public WizardPtTests()
+        {
+            Show(wizard);
+        }
+
+        public override void Dispose()
+        {
+            wizard.Dispose();
+            base.Dispose();
+        }
+
+        private RadGridView Grid(string name)
+        {
+            return Find<RadGridView>(wizard, name);
+        }
+
+        private void Next(params System.Action<Form>[] answers)
+        {
+            Answer(answers);
+            ClickText(wizard, "Next >");
+        }
+
+        private int Page
+        {
+            get { return wizard.Controls.OfType<RadWizard>().Single().Pages.IndexOf(wizard.Controls.OfType<RadWizard>().Single().SelectedPage); }
+        }
+
+        private void Name(string doc)
+        {
+            Next();
+            Type(wizard.txtNomeProcesso, doc);
+            Next();
+        }
+
+        private void Types(params string[] names)
+        {
+            foreach (var name in names)
+            {
+                Type(Find<Control>(wizard, "txtCapa"), name);
+                Click(wizard, "radButton2");
+            }
+            Next();
+            Next();
+        }
+
+        // Page 4: photos for the first doc type, the PDF for the second.
+        private void ChooseFiles(string pdf)
+        {
+            Answer(Open(Photos(3)));
+            ClickCell(Grid("grdCapasEscolher"), 0, "column1");
+            Answer(Open(pdf));
+            ClickCell(Grid("grdCapasEscolher"), 1, "column1");
+            Next();
+        }
+
+        private void Compress(int size)
+        {
+            wizard.ddlMaximoPagina.SelectedIndex = size;
+            Next(Press("OK"));
+        }
+
+        [Fact]
+        public void NamingTheDocRefusesEmptyAndExistingNames()
+        {
+            Next();
+            Next(Press("OK"));
+            Type(wizard.txtNomeProcesso, "CASA");
+            Next(Press("OK"));
+            Assert.Equal(1, Page);
+            Type(wizard.txtNomeProcesso, "NOVO");
+            Next();
+            Assert.Equal(2, Page);
+            Assert.True(Directory.Exists("C:/NORVEVEX/FILES/NOVO/INDIVIDUAL") && Directory.Exists("C:/NORVEVEX/FILES/NOVO/MERGED"));
+            using (var db = new DADOS())
+                Assert.Equal(wizard.nprocesso, db.Tb_processos.Single(p => p.Nomeprocesso == "NOVO").Processo_id);
+        }
+
+        [Fact]
+        public void DocTypesAreAddedDeletedAndReordered()
+        {
+            Name("NOVO");
+            Next(Press("OK"));
+            Assert.Equal(new[] { "Por favor preencha o nome do documento." }, Messages);
+            Answer(Press("OK"));
+            Click(wizard, "radButton2");
+            Assert.Equal(new[] { "Por favor preencha o nome do documento." }, Messages);
+            Assert.Equal(2, Page);
+            Type(Find<Control>(wizard, "txtCapa"), "A");
+            Click(wizard, "radButton2");
+            Type(Find<Control>(wizard, "txtCapa"), "B", enter: true);
+            Type(Find<Control>(wizard, "txtCapa"), "C", enter: true);
+            Assert.True(Directory.Exists("C:/NORVEVEX/temp/NOVO/C"));
+            Grid("grdCapas").Rows[1].IsCurrent = true;
+            Answer(Press("Yes"));
+            Key(Grid("grdCapas"), Keys.Delete);
+            Assert.Equal(new[] { "A", "C" }, Column(Grid("grdCapas"), "Nomecapa"));
+            Next();
+            Grid("grdCapasOrdem").Rows[1].IsCurrent = true;
+            Click(wizard, "radButton12");
+            Assert.Equal(new[] { "C", "A" }, Column(Grid("grdCapasOrdem"), "Nomecapa"));
+            Answer(Press("OK"));
+            Click(wizard, "radButton12");
+            Click(wizard, "radButton3");
+            Assert.Equal(new[] { "A", "C" }, Column(Grid("grdCapasOrdem"), "Nomecapa"));
+            Assert.Equal(new[] { "Inicio da listagem de Tipos de Documentos." }, Messages);
+        }
+
+        [Fact]
+        public void FilesAreChosenPerDocTypeAndEveryTypeNeedsThem()
+        {
+            Name("NOVO");
+            Types("FOTOS", "LAUDO");
+            Answer(Open(Files.Jpeg("a.jpg", 30, 30), Files.Pdf("b.pdf", 200)), Press("OK"));
+            ClickCell(Grid("grdCapasEscolher"), 0, "column1");
+            Answer(Open(Photos(2)));
+            ClickCell(Grid("grdCapasEscolher"), 0, "column1");
+            Next(Press("OK"));
+            Assert.Equal(4, Page);
+            Assert.Equal("Ainda restam documentos para serem incluídos. Favor verificar.", Messages.Single());
+            Answer(Open(Files.Pdf("laudo.pdf", 200)));
+            ClickCell(Grid("grdCapasEscolher"), 1, "column1");
+            Next();
+            Assert.Equal(5, Page);
+            using (var db = new DADOS())
+                Assert.Equal(new[] { "foto1.jpg", "foto2.jpg", "laudo.pdf" }, db.Tb_itemservicos.OrderBy(i => i.Numero_foto).Select(i => i.Nomefoto).ToArray());
+        }
+
+        [Fact]
+        public void NextOnPageFiveCompressesWithTheChosenSize()
+        {
+            Name("NOVO");
+            Types("FOTOS", "LAUDO");
+            ChooseFiles(Files.PdfOf("laudo.pdf", Files.Noise("p.jpg", 500, 400)));
+            Next(Press("OK"));
+            Assert.Equal(new[] { "É obrigatório selecionar o tamanho por página" }, Messages);
+            Compress(0);
+            Assert.Equal(new[] { "Arquivos reduzidos com sucesso" }, Messages);
+            Assert.Equal(6, Page);
+            Assert.True(File.Exists("C:/NORVEVEX/temp/NOVO/FOTOS/foto3.jpg"));
+            Assert.Equal(1, new iTextSharp.text.pdf.PdfReader("C:/NORVEVEX/FILES/NOVO/INDIVIDUAL/LAUDO.pdf").NumberOfPages);
+            using (var db = new DADOS())
+                Assert.Equal(new[] { "laudo-1" }, db.Tb_itempdfs.Select(i => i.Nome).ToArray());
+        }
+
+        [Fact]
+        public void ImagesAreAdjustedOnPageSixAndNextRendersThePdfsInTheirOrder()
+        {
+            Name("NOVO");
+            Types("FOTOS", "LAUDO");
+            ChooseFiles(Files.Pdf("laudo.pdf", 200));
+            Compress(1);
+            ClickCell(Grid("grdFotos"), 1, "Nomefoto");
+            Assert.Equal("C:/NORVEVEX/temp/NOVO/FOTOS/foto2.jpg", Find<PictureBox>(wizard, "pictureBox1").ImageLocation);
+            Click(wizard, "radButton4");
+            Key(Grid("grdFotos"), Keys.Down);
+            Assert.Equal("C:/NORVEVEX/temp/NOVO/FOTOS/foto1.jpg", Find<PictureBox>(wizard, "pictureBox1").ImageLocation);
+            Click(wizard, "radButton7");
+            Click(wizard, "radButton8");
+            Click(wizard, "radButton7");
+            Grid("grdFotos").Rows[2].IsCurrent = true;
+            Answer(Press("Yes"));
+            Key(Grid("grdFotos"), Keys.Delete);
+            Assert.Equal(new[] { "foto2.jpg", "foto1.jpg" }, Column(Grid("grdFotos"), "Nomefoto"));
+            Next(Press("OK"));
+            Assert.Equal(7, Page);
+            Assert.Equal(new[] { 42, 30 }, Files.PictureWidths(File.ReadAllBytes("C:/NORVEVEX/temp/NOVO/FOTOS/FOTOS.pdf")));
+        }
+
+        [Fact]
+        public void PdfsAreViewedOnPageSevenAndMergedOnPageEight()
+        {
+            var opened = Path.GetFullPath("opened.txt");
+            Directory.CreateDirectory("bin");
+            File.WriteAllText("bin/xdg-open", "#!/bin/sh\necho \"$@\" >> " + opened + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x bin/xdg-open").WaitForExit();
+            System.Environment.SetEnvironmentVariable("PATH", Path.GetFullPath("bin") + ":" + System.Environment.GetEnvironmentVariable("PATH"));
+            Name("NOVO");
+            Types("FOTOS", "LAUDO");
+            ChooseFiles(Files.PdfOf("laudo.pdf", Files.Noise("p1.jpg", 300, 300), Files.Noise("p2.jpg", 310, 300), Files.Noise("p3.jpg", 320, 300)));
+            Compress(5);
+            Next(Press("OK"));
+            ClickCell(Grid("grdPdf"), 1, "Nomecapa");
+            Assert.Equal("C:/NORVEVEX/temp/NOVO/LAUDO/LAUDO.pdf", Find<AxAcroPDFLib.AxAcroPDF>(wizard, "axAcroPDF1").src);
+            ClickCell(Grid("grdPdf"), 0, "column1");
+            Click(wizard, "radButton14");
+            Next();
+            Find<ComboBox>(wizard, "ddlMaximoArquivo").SelectedIndex = 0;
+            Answer(Press("OK"));
+            Click(wizard, "radButton6");
+            var parts = Column(Grid("grdArquivos"), "Nome");
+            Assert.Equal(new[] { "DOCUMENTO_FINAL_1.pdf", "DOCUMENTO_FINAL_2.pdf" }, parts.Take(2));
+            ClickCell(Grid("grdArquivos"), 1, "Nome");
+            Assert.Equal("C:/NORVEVEX/temp/NOVO/DOCUMENTO_FINAL_2.pdf", Find<AxAcroPDFLib.AxAcroPDF>(wizard, "axAcroPDF2").src);
+            ClickCell(Grid("grdArquivos"), 0, "column1");
+            Click(wizard, "radButton15");
+            for (int i = 0; i < 100 && (!File.Exists(opened) || File.ReadAllLines(opened).Length < 4); i++)
+                System.Threading.Thread.Sleep(50);
+            Assert.Equal(new[] { "C:/NORVEVEX/temp/NOVO/FOTOS/FOTOS.pdf", "C:/NORVEVEX/FILES/NOVO/INDIVIDUAL", "C:/NORVEVEX/temp/NOVO/DOCUMENTO_FINAL_1.pdf", "C:/NORVEVEX/FILES/NOVO/MERGED" },
+                File.ReadAllLines(opened).OrderBy(l => l.Contains("FINAL") ? 2 : l.Contains("MERGED") ? 3 : l.Contains("INDIVIDUAL") ? 1 : 0));
+        }
+
+        [Fact]
+        public void FinishShowsTheNewDocInTheMainWindow()
+        {
+            Name("NOVO");
+            Types("FOTOS", "LAUDO");
+            ChooseFiles(Files.Pdf("laudo.pdf", 200));
+            Compress(1);
+            Next(Press("OK"));
+            Next();
+            Next();
+            Assert.Equal(9, Page);
+            ClickText(wizard, "Finish");
+            Assert.Equal("NOVO", window.lblNomeProcesso.Text);
+            Assert.Equal("NOVO", Column(window.grdProcessos, "Nomeprocesso")[0]);
+            Assert.True(wizard.IsDisposed || !wizard.Visible);
+        }
+    }
+}
