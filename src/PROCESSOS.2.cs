@@ -11,11 +11,8 @@ using System.Security.Cryptography;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.Data;
 using Telerik.WinControls;
-using Telerik.WinControls.Layouts;
 using Telerik.WinControls.Themes;
 using Microsoft.Win32;
-using System.Data.SqlServerCe;
-using Telerik.WinControls.Drawing;
 using AxAcroPDFLib;
 using System.Net.Mail;
 

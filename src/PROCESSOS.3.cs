@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
-using System.Data.SqlServerCe;
 using Os = System.Linq.Queryable;
 using System.IO;
 

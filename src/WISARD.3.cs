@@ -558,8 +558,8 @@ namespace NORVEVEX
                                 int limpar = 0;
                                 string[] PDF = new string[10000];
                                 // Every item in the section is rendered, with no filter on
-                                // Arquivopdf. The list is in the order the query returns it.
-                                var filhos = dados.Tb_itemservicos.Where(ir => ir.Capadocumento_id == todas.Capadocumento_id).ToList();
+                                // Arquivopdf, in the photos' order (Numero_foto).
+                                var filhos = dados.Tb_itemservicos.Where(ir => ir.Capadocumento_id == todas.Capadocumento_id).OrderBy(ir => ir.Numero_foto).ToList();
                                 foreach (var filho in filhos)
                                 {
 

@@ -8,12 +8,10 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using iTextSharp.text;
-using iTextSharp.text.io;
 using iTextSharp.text.pdf;
 
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.Layouts;
 
 using Telerik.Reporting;
 using Telerik.Reporting.Processing;
@@ -21,7 +19,6 @@ using Telerik.Reporting.Processing;
 
 using Telerik.OpenAccess;
 using Telerik.OpenAccess.Metadata;
-using Telerik.OpenAccess.Extensions;
 using static NORVEVEX.FUNCOES;
 
 

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using Telerik.WinControls;
-using System.Data.SqlServerCe;
 using System.Data.SqlClient;
 using System.Data;
 using System.IO;
@@ -12,8 +11,6 @@ namespace NORVEVEX
 {
     public partial class WISARD : Form
     {
-        public long nprocesso;
-        public Int32 editoufoto;
         /// <summary>
         /// Cancel only acts after the user confirms; on Yes the main case screen is refreshed the
         /// same way as on Finish, then this wizard closes.

@@ -5,17 +5,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
-using Telerik.WinControls.UI.Export;
 using Telerik.WinControls.Data;
 using System.Drawing.Imaging;
-using Telerik.WinControls.Primitives;
-using Telerik.WinControls.Enumerations;
 using NpgsqlTypes;
 using Npgsql;
-using Telerik.WinControls.Keyboard;
 using System.Net.Mail;
-using selvaRen;
-using System.Data.SqlServerCe;
 
 namespace NORVEVEX
 {
@@ -1063,7 +1057,7 @@ namespace NORVEVEX
             radListDataItem4.TextWrap = true;
             radListDataItem5.Text = "500";
             radListDataItem5.TextWrap = true;
-            radListDataItem6.Text = "1.000";
+            radListDataItem6.Text = "1000";
             radListDataItem6.TextWrap = true;
             this.ddlMaximoPagina.Items.Add(radListDataItem1);
             this.ddlMaximoPagina.Items.Add(radListDataItem2);

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using iTextSharp.text.pdf;
+using Telerik.WinControls.UI;
 using Xunit;
 using static NORVEVEX.Tests.Gui;
 
@@ -29,7 +30,7 @@ namespace NORVEVEX.Tests
         private void Compress(int size)
         {
             Tab(window, "radPageViewPage5");
-            window.ddlMaximoPagina.SelectedIndex = size;
+            Find<ComboBox>(window, "ddlMaximoPagina").SelectedIndex = size;
             Click(window, "radButton13");
         }
 
@@ -52,7 +53,7 @@ namespace NORVEVEX.Tests
         public void RotatingThePhotoTurnsItsFileAQuarterEachWay()
         {
             ThreeCompressedPhotos();
-            ClickCell(window.grdFotos, 0, "Nomefoto");
+            ClickCell(Grid("grdFotos"), 0, "Nomefoto");
             Click(window, "radButton7");
             Assert.Equal(new Size(30, 41), SizeOf("C:/NORVEVEX/temp/CASA/RG/foto1.jpg"));
             Click(window, "radButton8");
@@ -81,9 +82,9 @@ namespace NORVEVEX.Tests
             Upload(1, Files.Pdf("a.pdf", 200));
             Tab(window, "radPageViewPage3");
             Answer(Press("OK"), Press("OK"));
-            window.grdCapas.Rows[0].IsCurrent = true;
+            Grid("grdCapas").Rows[0].IsCurrent = true;
             Click(window, "radButton10");
-            window.grdCapas.Rows[1].IsCurrent = true;
+            Grid("grdCapas").Rows[1].IsCurrent = true;
             Click(window, "radButton10");
             Assert.Equal(new[] { "Existem pastas com arquivos que ainda não foram compactados. É preciso compactá-los.", "Esta função está disponível apenas para imagens." }, Messages);
         }
@@ -132,7 +133,7 @@ namespace NORVEVEX.Tests
         public void ConvertingMakesTheDocTypePdfInThePhotosOrder()
         {
             ThreeCompressedPhotos();
-            ClickCell(window.grdFotos, 1, "Nomefoto");
+            ClickCell(Grid("grdFotos"), 1, "Nomefoto");
             Click(window, "radButton4");
             Convert();
             Assert.Equal(new[] { "O arquivo foi gerado com sucesso." }, Messages);
@@ -164,14 +165,14 @@ namespace NORVEVEX.Tests
             ThreeCompressedPhotos();
             Tab(window, "radPageViewPage6");
             Answer(Press("OK"));
-            ClickCell(window.grdPdf, 0, "Nomecapa");
+            ClickCell(Grid("grdPdf"), 0, "Nomecapa");
             Assert.Equal(new[] { "Para visualizar o documento é preciso converter a imagem para pdf." }, Messages);
             Convert();
-            ClickCell(window.grdPdf, 0, "Nomecapa");
+            ClickCell(Grid("grdPdf"), 0, "Nomecapa");
             var viewer = Find<AxAcroPDFLib.AxAcroPDF>(window, "axAcroPDF1");
             Assert.Equal("C:/NORVEVEX/temp/CASA/RG/RG.pdf", viewer.src);
             Assert.NotNull(viewer.Image);
-            ClickCell(window.grdPdf, 0, "column1");
+            ClickCell(Grid("grdPdf"), 0, "column1");
             for (int i = 0; i < 100 && !File.Exists(opened); i++)
                 System.Threading.Thread.Sleep(50);
             Assert.Equal("C:/NORVEVEX/temp/CASA/RG/RG.pdf", File.ReadAllText(opened).Trim());
@@ -191,7 +192,7 @@ namespace NORVEVEX.Tests
             Assert.Equal(new[] { "Por favor selecione o tamanho máximo do arquivo." }, Messages);
             Merge("500");
             Assert.Equal(new[] { "O arquivo foi gerado com sucesso." }, Messages);
-            var parts = Column(window.grdArquivos, "Nome");
+            var parts = Column(Grid("grdArquivos"), "Nome");
             Assert.True(parts.Length > 1);
             Assert.Equal(parts.Select((n, i) => "DOCUMENTO_FINAL_" + (i + 1) + ".pdf"), parts);
             var pages = parts.SelectMany(n => Files.PictureWidths(File.ReadAllBytes("C:/NORVEVEX/temp/CASA/" + n))).ToArray();
@@ -207,7 +208,7 @@ namespace NORVEVEX.Tests
             Upload(0, Files.Pdf("a.pdf", 200, 300));
             Compress(0);
             Merge("SEM LIMITE");
-            Assert.Equal(new[] { "DOCUMENTO.pdf" }, Column(window.grdArquivos, "Nome"));
+            Assert.Equal(new[] { "DOCUMENTO.pdf" }, Column(Grid("grdArquivos"), "Nome"));
             Assert.Equal(new[] { 200, 300 }, Files.PageWidths("C:/NORVEVEX/FILES/CASA/MERGED/DOCUMENTO.pdf"));
         }
     }

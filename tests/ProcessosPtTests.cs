@@ -1,17 +1,18 @@
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Telerik.WinControls.UI;
 using Xunit;
 using static NORVEVEX.Tests.Gui;
 
 namespace NORVEVEX.Tests
 {
-    // The Portuguese main window on two docs as the wizard leaves them, CASA selected.
-    public class PtWindow : Workspace
+    // A main window on two docs as the wizard leaves them, CASA selected.
+    public abstract class MainWindow : Workspace
     {
-        protected readonly PROCESSOSPT window;
+        protected readonly Form window;
 
-        public PtWindow()
+        protected MainWindow(Form window)
         {
             // A doc as the wizard leaves it: its row and its folders.
             using (var db = new DADOS())
@@ -24,9 +25,9 @@ namespace NORVEVEX.Tests
             Directory.CreateDirectory("C:/NORVEVEX/temp/OUTRO");
             Directory.CreateDirectory("C:/NORVEVEX/FILES/CASA/INDIVIDUAL");
             Directory.CreateDirectory("C:/NORVEVEX/FILES/CASA/MERGED");
-            window = new PROCESSOSPT();
+            this.window = window;
             Show(window);
-            ClickCell(window.grdProcessos, 0, "Nomeprocesso");
+            ClickCell(Grid("grdProcessos"), 0, "Nomeprocesso");
         }
 
         public override void Dispose()
@@ -34,6 +35,16 @@ namespace NORVEVEX.Tests
             Answer();
             window.Close();
             base.Dispose();
+        }
+
+        protected RadGridView Grid(string name)
+        {
+            return Find<RadGridView>(window, name);
+        }
+
+        protected string Label
+        {
+            get { return Find<Control>(window, "lblNomeProcesso").Text; }
         }
 
         protected void AddType(string name)
@@ -45,7 +56,7 @@ namespace NORVEVEX.Tests
         protected void Upload(int row, params string[] files)
         {
             Answer(Open(files));
-            ClickCell(window.grdCapas, row, "column1");
+            ClickCell(Grid("grdCapas"), row, "column1");
         }
 
         protected string[] Photos(int n)
@@ -59,12 +70,19 @@ namespace NORVEVEX.Tests
             AddType("RG");
             Upload(0, Photos(3));
             Tab(window, "radPageViewPage5");
-            window.ddlMaximoPagina.SelectedIndex = 1;
+            Find<ComboBox>(window, "ddlMaximoPagina").SelectedIndex = 1;
             Click(window, "radButton13");
             Tab(window, "radPageViewPage3");
             return Find<PictureBox>(window, "pictureBox1");
         }
 
+    }
+
+    public class PtWindow : MainWindow
+    {
+        public PtWindow() : base(new PROCESSOSPT())
+        {
+        }
     }
 
     public class ProcessosPtTests : PtWindow
@@ -73,12 +91,12 @@ namespace NORVEVEX.Tests
         public void SelectingADocShowsItsTypes()
         {
             AddType("RG");
-            ClickCell(window.grdProcessos, 1, "Nomeprocesso");
-            Assert.Equal("OUTRO", window.lblNomeProcesso.Text);
-            Assert.Empty(Column(window.grdCapas, "Nomecapa"));
-            ClickCell(window.grdProcessos, 0, "Nomeprocesso");
-            Assert.Equal("CASA", window.lblNomeProcesso.Text);
-            Assert.Equal(new[] { "RG" }, Column(window.grdCapas, "Nomecapa"));
+            ClickCell(Grid("grdProcessos"), 1, "Nomeprocesso");
+            Assert.Equal("OUTRO", Label);
+            Assert.Empty(Column(Grid("grdCapas"), "Nomecapa"));
+            ClickCell(Grid("grdProcessos"), 0, "Nomeprocesso");
+            Assert.Equal("CASA", Label);
+            Assert.Equal(new[] { "RG" }, Column(Grid("grdCapas"), "Nomecapa"));
         }
 
         [Fact]
@@ -86,8 +104,8 @@ namespace NORVEVEX.Tests
         {
             AddType("RG");
             Type(Find<Control>(window, "txtCapa"), "CPF", enter: true);
-            Assert.Equal(new[] { "RG", "CPF" }, Column(window.grdCapas, "Nomecapa"));
-            Assert.Equal(new[] { "1", "2" }, Column(window.grdCapas, "Indexar"));
+            Assert.Equal(new[] { "RG", "CPF" }, Column(Grid("grdCapas"), "Nomecapa"));
+            Assert.Equal(new[] { "1", "2" }, Column(Grid("grdCapas"), "Indexar"));
             Assert.True(Directory.Exists("C:/NORVEVEX/temp/CASA/CPF"));
         }
 
@@ -99,7 +117,7 @@ namespace NORVEVEX.Tests
             AddType("");
             AddType("Certidao");
             Assert.Equal(new[] { "Por favor preencha o nome do documento.", "Já existe um documento com este nome." }, Messages);
-            Assert.Equal(new[] { "Certidao" }, Column(window.grdCapas, "Nomecapa"));
+            Assert.Equal(new[] { "Certidao" }, Column(Grid("grdCapas"), "Nomecapa"));
         }
     
         [Fact]
@@ -107,8 +125,8 @@ namespace NORVEVEX.Tests
         {
             AddType("RG");
             Upload(0, Photos(3));
-            Assert.Equal(new[] { "foto1.jpg", "foto2.jpg", "foto3.jpg" }, Column(window.grdFotos, "Nomefoto"));
-            Assert.Equal(new[] { "1", "2", "3" }, Column(window.grdFotos, "Numero_foto"));
+            Assert.Equal(new[] { "foto1.jpg", "foto2.jpg", "foto3.jpg" }, Column(Grid("grdFotos"), "Nomefoto"));
+            Assert.Equal(new[] { "1", "2", "3" }, Column(Grid("grdFotos"), "Numero_foto"));
             using (var db = new DADOS())
             {
                 var capa = db.Tb_capadocumentos.Single();
@@ -123,7 +141,7 @@ namespace NORVEVEX.Tests
         {
             AddType("LAUDO");
             Upload(0, Files.Pdf("a.pdf", 200), Files.Pdf("b.pdf", 300));
-            Assert.Empty(Column(window.grdFotos, "Nomefoto"));
+            Assert.Empty(Column(Grid("grdFotos"), "Nomefoto"));
             using (var db = new DADOS())
             {
                 Assert.Equal(new[] { "a.pdf", "b.pdf" }, db.Tb_itemservicos.Where(i => i.Arquivopdf == true).Select(i => i.Nomefoto).ToArray());
@@ -136,7 +154,7 @@ namespace NORVEVEX.Tests
         {
             AddType("RG");
             Answer(Open(Files.Jpeg("a.jpg", 30, 30), Files.Pdf("b.pdf", 200)), Press("OK"));
-            ClickCell(window.grdCapas, 0, "column1");
+            ClickCell(Grid("grdCapas"), 0, "column1");
             Assert.Equal(new[] { "É permitido apenas um tipo de extensão de arquivo por upload: .jpg or .pdf." }, Messages);
             using (var db = new DADOS())
                 Assert.Empty(db.Tb_itemservicos);
@@ -148,14 +166,14 @@ namespace NORVEVEX.Tests
             AddType("A");
             AddType("B");
             AddType("C");
-            window.grdCapas.Rows[2].IsCurrent = true;
+            Grid("grdCapas").Rows[2].IsCurrent = true;
             Click(window, "radButton12");
-            Assert.Equal(new[] { "A", "C", "B" }, Column(window.grdCapas, "Nomecapa"));
+            Assert.Equal(new[] { "A", "C", "B" }, Column(Grid("grdCapas"), "Nomecapa"));
             Click(window, "radButton3");
-            Assert.Equal(new[] { "A", "B", "C" }, Column(window.grdCapas, "Nomecapa"));
+            Assert.Equal(new[] { "A", "B", "C" }, Column(Grid("grdCapas"), "Nomecapa"));
             Answer(Press("OK"), Press("OK"));
             Click(window, "radButton3");
-            window.grdCapas.Rows[0].IsCurrent = true;
+            Grid("grdCapas").Rows[0].IsCurrent = true;
             Click(window, "radButton12");
             Assert.Equal(new[] { "Final da listagem de Tipos de Documentos.", "Inicio da listagem de Tipos de Documentos." }, Messages);
         }
@@ -167,14 +185,14 @@ namespace NORVEVEX.Tests
             AddType("B");
             AddType("C");
             Upload(1, Photos(2));
-            window.grdCapas.Rows[1].IsCurrent = true;
+            Grid("grdCapas").Rows[1].IsCurrent = true;
             Answer(Press("No"));
-            Key(window.grdCapas, Keys.Delete);
-            Assert.Equal(new[] { "A", "B", "C" }, Column(window.grdCapas, "Nomecapa"));
+            Key(Grid("grdCapas"), Keys.Delete);
+            Assert.Equal(new[] { "A", "B", "C" }, Column(Grid("grdCapas"), "Nomecapa"));
             Answer(Press("Yes"));
-            Key(window.grdCapas, Keys.Delete);
-            Assert.Equal(new[] { "A", "C" }, Column(window.grdCapas, "Nomecapa"));
-            Assert.Equal(new[] { "1", "2" }, Column(window.grdCapas, "Indexar"));
+            Key(Grid("grdCapas"), Keys.Delete);
+            Assert.Equal(new[] { "A", "C" }, Column(Grid("grdCapas"), "Nomecapa"));
+            Assert.Equal(new[] { "1", "2" }, Column(Grid("grdCapas"), "Indexar"));
             Assert.False(Directory.Exists("C:/NORVEVEX/temp/CASA/B"));
             using (var db = new DADOS())
                 Assert.Empty(db.Tb_itemservicos);
@@ -186,9 +204,9 @@ namespace NORVEVEX.Tests
             AddType("RG");
             Upload(0, Photos(1));
             Answer(Press("Yes"));
-            Key(window.grdProcessos, Keys.Delete);
-            Assert.Equal(new[] { "OUTRO" }, Column(window.grdProcessos, "Nomeprocesso"));
-            Assert.Equal("Nome do Documento", window.lblNomeProcesso.Text);
+            Key(Grid("grdProcessos"), Keys.Delete);
+            Assert.Equal(new[] { "OUTRO" }, Column(Grid("grdProcessos"), "Nomeprocesso"));
+            Assert.Equal("Nome do Documento", Label);
             Assert.False(Directory.Exists("C:/NORVEVEX/temp/CASA"));
             using (var db = new DADOS())
             {
@@ -204,8 +222,8 @@ namespace NORVEVEX.Tests
             var fresh = new PROCESSOSPT();
             Show(fresh);
             Answer(Press("Yes"));
-            Key(fresh.grdProcessos, Keys.Delete);
-            Assert.Equal(new[] { "OUTRO" }, Column(fresh.grdProcessos, "Nomeprocesso"));
+            Key(Find<RadGridView>(fresh, "grdProcessos"), Keys.Delete);
+            Assert.Equal(new[] { "OUTRO" }, Column(Find<RadGridView>(fresh, "grdProcessos"), "Nomeprocesso"));
             fresh.Close();
         }
     
@@ -213,9 +231,9 @@ namespace NORVEVEX.Tests
         public void PhotosArePreviewedOnClickAndWhenMovingThroughTheList()
         {
             var picture = ThreeCompressedPhotos();
-            ClickCell(window.grdFotos, 1, "Nomefoto");
+            ClickCell(Grid("grdFotos"), 1, "Nomefoto");
             Assert.Equal("C:/NORVEVEX/temp/CASA/RG/foto2.jpg", picture.ImageLocation);
-            Key(window.grdFotos, Keys.Down);
+            Key(Grid("grdFotos"), Keys.Down);
             Assert.Equal("C:/NORVEVEX/temp/CASA/RG/foto3.jpg", picture.ImageLocation);
             Assert.True(File.Exists(picture.ImageLocation));
         }
@@ -224,12 +242,12 @@ namespace NORVEVEX.Tests
         public void MovingAPhotoSwapsItsNumberAndStopsAtTheEnds()
         {
             ThreeCompressedPhotos();
-            ClickCell(window.grdFotos, 1, "Nomefoto");
+            ClickCell(Grid("grdFotos"), 1, "Nomefoto");
             Click(window, "radButton4");
-            Assert.Equal(new[] { "foto2.jpg", "foto1.jpg", "foto3.jpg" }, Column(window.grdFotos, "Nomefoto"));
-            Assert.True(window.grdFotos.Rows[0].IsCurrent);
+            Assert.Equal(new[] { "foto2.jpg", "foto1.jpg", "foto3.jpg" }, Column(Grid("grdFotos"), "Nomefoto"));
+            Assert.True(Grid("grdFotos").Rows[0].IsCurrent);
             Click(window, "radButton5");
-            Assert.Equal(new[] { "foto1.jpg", "foto2.jpg", "foto3.jpg" }, Column(window.grdFotos, "Nomefoto"));
+            Assert.Equal(new[] { "foto1.jpg", "foto2.jpg", "foto3.jpg" }, Column(Grid("grdFotos"), "Nomefoto"));
             Answer(Press("OK"));
             Click(window, "radButton5");
             Click(window, "radButton5");
@@ -240,11 +258,11 @@ namespace NORVEVEX.Tests
         public void DeletingAPhotoRemovesItsFileAndRenumbers()
         {
             ThreeCompressedPhotos();
-            ClickCell(window.grdFotos, 0, "Nomefoto");
+            ClickCell(Grid("grdFotos"), 0, "Nomefoto");
             Answer(Press("Yes"));
-            Key(window.grdFotos, Keys.Delete);
-            Assert.Equal(new[] { "foto2.jpg", "foto3.jpg" }, Column(window.grdFotos, "Nomefoto"));
-            Assert.Equal(new[] { "1", "2" }, Column(window.grdFotos, "Numero_foto"));
+            Key(Grid("grdFotos"), Keys.Delete);
+            Assert.Equal(new[] { "foto2.jpg", "foto3.jpg" }, Column(Grid("grdFotos"), "Nomefoto"));
+            Assert.Equal(new[] { "1", "2" }, Column(Grid("grdFotos"), "Numero_foto"));
             Assert.False(File.Exists("C:/NORVEVEX/temp/CASA/RG/foto1.jpg"));
         }
 

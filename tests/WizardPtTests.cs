@@ -23,7 +23,7 @@ namespace NORVEVEX.Tests
             base.Dispose();
         }
 
-        private RadGridView Grid(string name)
+        private RadGridView WizardGrid(string name)
         {
             return Find<RadGridView>(wizard, name);
         }
@@ -61,9 +61,9 @@ namespace NORVEVEX.Tests
         private void ChooseFiles(string pdf)
         {
             Answer(Open(Photos(3)));
-            ClickCell(Grid("grdCapasEscolher"), 0, "column1");
+            ClickCell(WizardGrid("grdCapasEscolher"), 0, "column1");
             Answer(Open(pdf));
-            ClickCell(Grid("grdCapasEscolher"), 1, "column1");
+            ClickCell(WizardGrid("grdCapasEscolher"), 1, "column1");
             Next();
         }
 
@@ -104,18 +104,18 @@ namespace NORVEVEX.Tests
             Type(Find<Control>(wizard, "txtCapa"), "B", enter: true);
             Type(Find<Control>(wizard, "txtCapa"), "C", enter: true);
             Assert.True(Directory.Exists("C:/NORVEVEX/temp/NOVO/C"));
-            Grid("grdCapas").Rows[1].IsCurrent = true;
+            WizardGrid("grdCapas").Rows[1].IsCurrent = true;
             Answer(Press("Yes"));
-            Key(Grid("grdCapas"), Keys.Delete);
-            Assert.Equal(new[] { "A", "C" }, Column(Grid("grdCapas"), "Nomecapa"));
+            Key(WizardGrid("grdCapas"), Keys.Delete);
+            Assert.Equal(new[] { "A", "C" }, Column(WizardGrid("grdCapas"), "Nomecapa"));
             Next();
-            Grid("grdCapasOrdem").Rows[1].IsCurrent = true;
+            WizardGrid("grdCapasOrdem").Rows[1].IsCurrent = true;
             Click(wizard, "radButton12");
-            Assert.Equal(new[] { "C", "A" }, Column(Grid("grdCapasOrdem"), "Nomecapa"));
+            Assert.Equal(new[] { "C", "A" }, Column(WizardGrid("grdCapasOrdem"), "Nomecapa"));
             Answer(Press("OK"));
             Click(wizard, "radButton12");
             Click(wizard, "radButton3");
-            Assert.Equal(new[] { "A", "C" }, Column(Grid("grdCapasOrdem"), "Nomecapa"));
+            Assert.Equal(new[] { "A", "C" }, Column(WizardGrid("grdCapasOrdem"), "Nomecapa"));
             Assert.Equal(new[] { "Inicio da listagem de Tipos de Documentos." }, Messages);
         }
 
@@ -125,14 +125,14 @@ namespace NORVEVEX.Tests
             Name("NOVO");
             Types("FOTOS", "LAUDO");
             Answer(Open(Files.Jpeg("a.jpg", 30, 30), Files.Pdf("b.pdf", 200)), Press("OK"));
-            ClickCell(Grid("grdCapasEscolher"), 0, "column1");
+            ClickCell(WizardGrid("grdCapasEscolher"), 0, "column1");
             Answer(Open(Photos(2)));
-            ClickCell(Grid("grdCapasEscolher"), 0, "column1");
+            ClickCell(WizardGrid("grdCapasEscolher"), 0, "column1");
             Next(Press("OK"));
             Assert.Equal(4, Page);
             Assert.Equal("Ainda restam documentos para serem incluídos. Favor verificar.", Messages.Single());
             Answer(Open(Files.Pdf("laudo.pdf", 200)));
-            ClickCell(Grid("grdCapasEscolher"), 1, "column1");
+            ClickCell(WizardGrid("grdCapasEscolher"), 1, "column1");
             Next();
             Assert.Equal(5, Page);
             using (var db = new DADOS())
@@ -163,18 +163,18 @@ namespace NORVEVEX.Tests
             Types("FOTOS", "LAUDO");
             ChooseFiles(Files.Pdf("laudo.pdf", 200));
             Compress(1);
-            ClickCell(Grid("grdFotos"), 1, "Nomefoto");
+            ClickCell(WizardGrid("grdFotos"), 1, "Nomefoto");
             Assert.Equal("C:/NORVEVEX/temp/NOVO/FOTOS/foto2.jpg", Find<PictureBox>(wizard, "pictureBox1").ImageLocation);
             Click(wizard, "radButton4");
-            Key(Grid("grdFotos"), Keys.Down);
+            Key(WizardGrid("grdFotos"), Keys.Down);
             Assert.Equal("C:/NORVEVEX/temp/NOVO/FOTOS/foto1.jpg", Find<PictureBox>(wizard, "pictureBox1").ImageLocation);
             Click(wizard, "radButton7");
             Click(wizard, "radButton8");
             Click(wizard, "radButton7");
-            Grid("grdFotos").Rows[2].IsCurrent = true;
+            WizardGrid("grdFotos").Rows[2].IsCurrent = true;
             Answer(Press("Yes"));
-            Key(Grid("grdFotos"), Keys.Delete);
-            Assert.Equal(new[] { "foto2.jpg", "foto1.jpg" }, Column(Grid("grdFotos"), "Nomefoto"));
+            Key(WizardGrid("grdFotos"), Keys.Delete);
+            Assert.Equal(new[] { "foto2.jpg", "foto1.jpg" }, Column(WizardGrid("grdFotos"), "Nomefoto"));
             Next(Press("OK"));
             Assert.Equal(7, Page);
             Assert.Equal(new[] { 42, 30 }, Files.PictureWidths(File.ReadAllBytes("C:/NORVEVEX/temp/NOVO/FOTOS/FOTOS.pdf")));
@@ -193,19 +193,19 @@ namespace NORVEVEX.Tests
             ChooseFiles(Files.PdfOf("laudo.pdf", Files.Noise("p1.jpg", 300, 300), Files.Noise("p2.jpg", 310, 300), Files.Noise("p3.jpg", 320, 300)));
             Compress(5);
             Next(Press("OK"));
-            ClickCell(Grid("grdPdf"), 1, "Nomecapa");
+            ClickCell(WizardGrid("grdPdf"), 1, "Nomecapa");
             Assert.Equal("C:/NORVEVEX/temp/NOVO/LAUDO/LAUDO.pdf", Find<AxAcroPDFLib.AxAcroPDF>(wizard, "axAcroPDF1").src);
-            ClickCell(Grid("grdPdf"), 0, "column1");
+            ClickCell(WizardGrid("grdPdf"), 0, "column1");
             Click(wizard, "radButton14");
             Next();
             Find<ComboBox>(wizard, "ddlMaximoArquivo").SelectedIndex = 0;
             Answer(Press("OK"));
             Click(wizard, "radButton6");
-            var parts = Column(Grid("grdArquivos"), "Nome");
+            var parts = Column(WizardGrid("grdArquivos"), "Nome");
             Assert.Equal(new[] { "DOCUMENTO_FINAL_1.pdf", "DOCUMENTO_FINAL_2.pdf" }, parts.Take(2));
-            ClickCell(Grid("grdArquivos"), 1, "Nome");
+            ClickCell(WizardGrid("grdArquivos"), 1, "Nome");
             Assert.Equal("C:/NORVEVEX/temp/NOVO/DOCUMENTO_FINAL_2.pdf", Find<AxAcroPDFLib.AxAcroPDF>(wizard, "axAcroPDF2").src);
-            ClickCell(Grid("grdArquivos"), 0, "column1");
+            ClickCell(WizardGrid("grdArquivos"), 0, "column1");
             Click(wizard, "radButton15");
             for (int i = 0; i < 100 && (!File.Exists(opened) || File.ReadAllLines(opened).Length < 4); i++)
                 System.Threading.Thread.Sleep(50);
@@ -225,8 +225,8 @@ namespace NORVEVEX.Tests
             Next();
             Assert.Equal(9, Page);
             ClickText(wizard, "Finish");
-            Assert.Equal("NOVO", window.lblNomeProcesso.Text);
-            Assert.Equal("NOVO", Column(window.grdProcessos, "Nomeprocesso")[0]);
+            Assert.Equal("NOVO", Label);
+            Assert.Equal("NOVO", Column(Grid("grdProcessos"), "Nomeprocesso")[0]);
             Assert.True(wizard.IsDisposed || !wizard.Visible);
         }
     }
