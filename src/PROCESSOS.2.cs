@@ -394,6 +394,8 @@ namespace NORVEVEX
 
                 if (dr == DialogResult.Yes)
                 {
+                    // The doc deleted is the row being deleted, clicked or not.
+                    nprocesso = Convert.ToInt64(quemvai);
                     // 1 passo - localizar capas
                     List<Tb_capadocumento> delcapas = db.Tb_capadocumentos.Where(pr => pr.Processo_id == Convert.ToInt64(quemvai)).ToList();
                     // 3 passo - localizar processo

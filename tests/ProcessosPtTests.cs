@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -64,14 +65,19 @@ namespace NORVEVEX.Tests
             return Enumerable.Range(1, n).Select(i => Files.Jpeg("foto" + i + ".jpg", 40 + i, 30)).ToArray();
         }
 
+        protected virtual void Compress()
+        {
+            Tab(window, "radPageViewPage5");
+            Find<ComboBox>(window, "ddlMaximoPagina").SelectedIndex = 1;
+            Click(window, "radButton13");
+        }
+
         // Three photos of one doc type, compressed: on disk as the window shows them.
         protected PictureBox ThreeCompressedPhotos()
         {
             AddType("RG");
             Upload(0, Photos(3));
-            Tab(window, "radPageViewPage5");
-            Find<ComboBox>(window, "ddlMaximoPagina").SelectedIndex = 1;
-            Click(window, "radButton13");
+            Compress();
             Tab(window, "radPageViewPage3");
             return Find<PictureBox>(window, "pictureBox1");
         }
@@ -85,8 +91,56 @@ namespace NORVEVEX.Tests
         }
     }
 
-    public class ProcessosPtTests : PtWindow
+    // The English main window runs its own code: the same jobs, in its wording.
+    public class ProcessosEnTests : MainWindowJobs
     {
+        public ProcessosEnTests() : base(new PROCESSOS())
+        {
+        }
+
+        protected override string M(string portuguese)
+        {
+            switch (portuguese)
+            {
+                case "Por favor preencha o nome do documento.": return "Please fill in the document name.";
+                case "Já existe um documento com este nome.": return "A document with this name already exists.";
+                case "É permitido apenas um tipo de extensão de arquivo por upload: .jpg or .pdf.": return "It's allowed only one file type per upload: .jpg or .pdf.";
+                case "Final da listagem de Tipos de Documentos.": return "End of the doc types list.";
+                case "Inicio da listagem de Tipos de Documentos.": return "Begin of the doc types list.";
+                case "Final deste passo.": return "End of this step.";
+                case "Deseja sair deste Assistente?": return "Are you sure that you want to quit this Wizard?";
+                case "Nome do Documento": return "Doc Name";
+            }
+            return portuguese;
+        }
+
+        // The English window has no compress button: the photos are where the wizard compresses them.
+        protected override void Compress()
+        {
+            foreach (var photo in Photos(3))
+                File.Copy(photo, "C:/NORVEVEX/temp/CASA/RG/" + photo);
+        }
+    }
+
+    public class ProcessosPtTests : MainWindowJobs
+    {
+        public ProcessosPtTests() : base(new PROCESSOSPT())
+        {
+        }
+    }
+
+    public abstract class MainWindowJobs : MainWindow
+    {
+        protected MainWindowJobs(Form window) : base(window)
+        {
+        }
+
+        // The window's own wording of a message.
+        protected virtual string M(string portuguese)
+        {
+            return portuguese;
+        }
+
         [Fact]
         public void SelectingADocShowsItsTypes()
         {
@@ -116,7 +170,7 @@ namespace NORVEVEX.Tests
             Answer(Press("OK"), Press("OK"));
             AddType("");
             AddType("Certidao");
-            Assert.Equal(new[] { "Por favor preencha o nome do documento.", "Já existe um documento com este nome." }, Messages);
+            Assert.Equal(new[] { M("Por favor preencha o nome do documento."), M("Já existe um documento com este nome.") }, Messages);
             Assert.Equal(new[] { "Certidao" }, Column(Grid("grdCapas"), "Nomecapa"));
         }
     
@@ -155,7 +209,7 @@ namespace NORVEVEX.Tests
             AddType("RG");
             Answer(Open(Files.Jpeg("a.jpg", 30, 30), Files.Pdf("b.pdf", 200)), Press("OK"));
             ClickCell(Grid("grdCapas"), 0, "column1");
-            Assert.Equal(new[] { "É permitido apenas um tipo de extensão de arquivo por upload: .jpg or .pdf." }, Messages);
+            Assert.Equal(new[] { M("É permitido apenas um tipo de extensão de arquivo por upload: .jpg or .pdf.") }, Messages);
             using (var db = new DADOS())
                 Assert.Empty(db.Tb_itemservicos);
         }
@@ -175,7 +229,7 @@ namespace NORVEVEX.Tests
             Click(window, "radButton3");
             Grid("grdCapas").Rows[0].IsCurrent = true;
             Click(window, "radButton12");
-            Assert.Equal(new[] { "Final da listagem de Tipos de Documentos.", "Inicio da listagem de Tipos de Documentos." }, Messages);
+            Assert.Equal(new[] { M("Final da listagem de Tipos de Documentos."), M("Inicio da listagem de Tipos de Documentos.") }, Messages);
         }
 
         [Fact]
@@ -206,7 +260,7 @@ namespace NORVEVEX.Tests
             Answer(Press("Yes"));
             Key(Grid("grdProcessos"), Keys.Delete);
             Assert.Equal(new[] { "OUTRO" }, Column(Grid("grdProcessos"), "Nomeprocesso"));
-            Assert.Equal("Nome do Documento", Label);
+            Assert.Equal(M("Nome do Documento"), Label);
             Assert.False(Directory.Exists("C:/NORVEVEX/temp/CASA"));
             using (var db = new DADOS())
             {
@@ -219,7 +273,7 @@ namespace NORVEVEX.Tests
         public void DeletingTheCurrentDocDeletesThatDocEvenBeforeAClick()
         {
             window.Close();
-            var fresh = new PROCESSOSPT();
+            var fresh = (Form)Activator.CreateInstance(window.GetType());
             Show(fresh);
             Answer(Press("Yes"));
             Key(Find<RadGridView>(fresh, "grdProcessos"), Keys.Delete);
@@ -251,7 +305,7 @@ namespace NORVEVEX.Tests
             Answer(Press("OK"));
             Click(window, "radButton5");
             Click(window, "radButton5");
-            Assert.Equal(new[] { "Final deste passo." }, Messages);
+            Assert.Equal(new[] { M("Final deste passo.") }, Messages);
         }
 
         [Fact]
@@ -271,8 +325,8 @@ namespace NORVEVEX.Tests
         {
             Answer(With(w => ClickText(w, "Cancel")), Press("Yes"));
             Click(window, "radButton1");
-            Assert.Equal(new[] { "Deseja sair deste Assistente?" }, Messages);
-            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is WISARDPT);
+            Assert.Equal(new[] { M("Deseja sair deste Assistente?") }, Messages);
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is WISARDPT || f is WISARD);
         }
     }
 }

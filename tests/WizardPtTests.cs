@@ -7,14 +7,47 @@ using static NORVEVEX.Tests.Gui;
 
 namespace NORVEVEX.Tests
 {
-    // The Portuguese wizard, page by page, beside the main window it refreshes.
-    public class WizardPtTests : PtWindow
+    public class WizardPtTests : WizardJobs
     {
-        private readonly WISARDPT wizard = new WISARDPT();
-
-        public WizardPtTests()
+        public WizardPtTests() : base(new PROCESSOSPT(), new WISARDPT())
         {
+        }
+    }
+
+    // The English wizard runs its own code: the same jobs, in its wording (some of it Portuguese).
+    public class WizardEnTests : WizardJobs
+    {
+        public WizardEnTests() : base(new PROCESSOS(), new WISARD())
+        {
+        }
+
+        protected override string M(string portuguese)
+        {
+            switch (portuguese)
+            {
+                case "Por favor preencha o nome do documento.": return "Please fill in the document name.";
+                case "Já existe um documento com este nome.": return "There already exists a document with this name.";
+                case "Inicio da listagem de Tipos de Documentos.": return "Begin of the doc types list.";
+                case "O arquivo foi gerado com sucesso.": return "The file(s) has been generated succesfully.";
+            }
+            return portuguese;
+        }
+    }
+
+    // A wizard, page by page, beside the main window it refreshes.
+    public abstract class WizardJobs : MainWindow
+    {
+        private readonly Form wizard;
+
+        protected WizardJobs(Form main, Form wizard) : base(main)
+        {
+            this.wizard = wizard;
             Show(wizard);
+        }
+
+        protected virtual string M(string portuguese)
+        {
+            return portuguese;
         }
 
         public override void Dispose()
@@ -42,7 +75,7 @@ namespace NORVEVEX.Tests
         private void Name(string doc)
         {
             Next();
-            Type(wizard.txtNomeProcesso, doc);
+            Type(Find<Control>(wizard, "txtNomeProcesso"), doc);
             Next();
         }
 
@@ -69,7 +102,7 @@ namespace NORVEVEX.Tests
 
         private void Compress(int size)
         {
-            wizard.ddlMaximoPagina.SelectedIndex = size;
+            Find<ComboBox>(wizard, "ddlMaximoPagina").SelectedIndex = size;
             Next(Press("OK"));
         }
 
@@ -78,15 +111,17 @@ namespace NORVEVEX.Tests
         {
             Next();
             Next(Press("OK"));
-            Type(wizard.txtNomeProcesso, "CASA");
+            Assert.Equal(new[] { M("Por favor preencha o nome do documento.") }, Messages);
+            Type(Find<Control>(wizard, "txtNomeProcesso"), "CASA");
             Next(Press("OK"));
+            Assert.Equal(new[] { M("Já existe um documento com este nome.") }, Messages);
             Assert.Equal(1, Page);
-            Type(wizard.txtNomeProcesso, "NOVO");
+            Type(Find<Control>(wizard, "txtNomeProcesso"), "NOVO");
             Next();
             Assert.Equal(2, Page);
             Assert.True(Directory.Exists("C:/NORVEVEX/FILES/NOVO/INDIVIDUAL") && Directory.Exists("C:/NORVEVEX/FILES/NOVO/MERGED"));
             using (var db = new DADOS())
-                Assert.Equal(wizard.nprocesso, db.Tb_processos.Single(p => p.Nomeprocesso == "NOVO").Processo_id);
+                Assert.Equal(wizard.GetType().GetField("nprocesso").GetValue(wizard), db.Tb_processos.Single(p => p.Nomeprocesso == "NOVO").Processo_id);
         }
 
         [Fact]
@@ -94,10 +129,10 @@ namespace NORVEVEX.Tests
         {
             Name("NOVO");
             Next(Press("OK"));
-            Assert.Equal(new[] { "Por favor preencha o nome do documento." }, Messages);
+            Assert.Equal(new[] { M("Por favor preencha o nome do documento.") }, Messages);
             Answer(Press("OK"));
             Click(wizard, "radButton2");
-            Assert.Equal(new[] { "Por favor preencha o nome do documento." }, Messages);
+            Assert.Equal(new[] { M("Por favor preencha o nome do documento.") }, Messages);
             Assert.Equal(2, Page);
             Type(Find<Control>(wizard, "txtCapa"), "A");
             Click(wizard, "radButton2");
@@ -116,7 +151,7 @@ namespace NORVEVEX.Tests
             Click(wizard, "radButton12");
             Click(wizard, "radButton3");
             Assert.Equal(new[] { "A", "C" }, Column(WizardGrid("grdCapasOrdem"), "Nomecapa"));
-            Assert.Equal(new[] { "Inicio da listagem de Tipos de Documentos." }, Messages);
+            Assert.Equal(new[] { M("Inicio da listagem de Tipos de Documentos.") }, Messages);
         }
 
         [Fact]
