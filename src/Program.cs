@@ -1,11 +1,10 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using System.Data.SqlServerCe;
+using System.Configuration;
 using Telerik.OpenAccess;
 using System.Management;
 using AxAcroPDFLib;
-using AcroPDFLib;
 using Telerik.WinControls.UI;
 using Telerik.WinControls;
 using Npgsql;
@@ -45,12 +44,7 @@ namespace NORVEVEX
             //CLIENTES GERAIS
             if (clienteavp == "nao")
             {
-                string connectionString =
-                String.Format(@"server=pgsql.licencas.example;" +
-                 @"port=5432;" +
-                 @"database=licencas;" +
-                 @"userid=licencas_app;" +
-                 @"password=YOUR_DB_PASSWORD");
+                string connectionString = ConfigurationManager.ConnectionStrings["LicencasConnection"].ConnectionString;
                 NpgsqlConnection conn2 = new NpgsqlConnection(connectionString);
                 conn2.Open();
 
