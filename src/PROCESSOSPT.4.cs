@@ -22,6 +22,14 @@ namespace NORVEVEX
         /// </summary>
         private void radButton6_Click_1(object sender, EventArgs e)
         {
+            Unir(nprocesso, ddlMaximoArquivo, grdArquivos);
+        }
+
+        /// <summary>
+        /// The merge itself, run by the button above and by the wizard on its own controls.
+        /// </summary>
+        internal static void Unir(long nprocesso, RadDropDownList ddlMaximoArquivo, RadGridView grdArquivos)
+        {
             // verifica se existe arquivos na tela
             if (nprocesso != 0)
             {

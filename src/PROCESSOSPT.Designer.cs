@@ -129,7 +129,6 @@ namespace NORVEVEX
             this.radLabel6 = new Telerik.WinControls.UI.RadLabel();
             this.ddlMaximoArquivo = new Telerik.WinControls.UI.RadDropDownList();
             this.radButton6 = new Telerik.WinControls.UI.RadButton();
-            this.radLabel5 = new Telerik.WinControls.UI.RadLabel();
             this.grdArquivos = new Telerik.WinControls.UI.RadGridView();
             this.axAcroPDF2 = new AxAcroPDFLib.AxAcroPDF();
             ((System.ComponentModel.ISupportInitialize)(this.radPanel3)).BeginInit();
@@ -164,7 +163,6 @@ namespace NORVEVEX
             ((System.ComponentModel.ISupportInitialize)(this.radLabel6)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ddlMaximoArquivo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radButton6)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radLabel5)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdArquivos)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.axAcroPDF2)).BeginInit();
             this.SuspendLayout();
@@ -971,15 +969,13 @@ namespace NORVEVEX
             // tableLayoutPanel7
             // 
             this.tableLayoutPanel7.Dock = System.Windows.Forms.DockStyle.Top;
-            this.tableLayoutPanel7.ColumnCount = 4;
+            this.tableLayoutPanel7.ColumnCount = 3;
             this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 260F));
             this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 120F));
             this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 130F));
-            this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel7.Controls.Add(this.radLabel6, 0, 0);
             this.tableLayoutPanel7.Controls.Add(this.ddlMaximoArquivo, 1, 0);
             this.tableLayoutPanel7.Controls.Add(this.radButton6, 2, 0);
-            this.tableLayoutPanel7.Controls.Add(this.radLabel5, 3, 0);
             this.tableLayoutPanel7.Name = "tableLayoutPanel7";
             this.tableLayoutPanel7.RowCount = 1;
             this.tableLayoutPanel7.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
@@ -1037,14 +1033,6 @@ namespace NORVEVEX
             this.radButton6.Text = "UNIR";
             this.radButton6.ThemeName = "Office2007Silver";
             this.radButton6.Click += new System.EventHandler(this.radButton6_Click_1);
-            // 
-            // radLabel5
-            // 
-            this.radLabel5.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.radLabel5.AutoSize = false;
-            this.radLabel5.Name = "radLabel5";
-            this.radLabel5.Text = "";
-            this.radLabel5.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // grdArquivos
             // 
@@ -1141,7 +1129,6 @@ namespace NORVEVEX
             this.Load += new System.EventHandler(this.PROCESSOS_Load);
             ((System.ComponentModel.ISupportInitialize)(this.axAcroPDF2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdArquivos)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radLabel5)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radButton6)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ddlMaximoArquivo)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radLabel6)).EndInit();

@@ -721,11 +721,6 @@ namespace NORVEVEX
             }
         }
 
-        /// <summary>
-        /// Builds DOCUMENTO.pdf from the case's sections in Indexar order. If it exceeds the chosen
-        /// size, it is split into DOCUMENTO_FINAL_n.pdf parts, and a Tb_arquivo record is written
-        /// for each resulting file.
-        /// </summary>
         private void radButton6_Click(object sender, EventArgs e)
         {
             // verifica se existe arquivos na tela
