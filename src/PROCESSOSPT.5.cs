@@ -105,6 +105,12 @@ namespace NORVEVEX
 
         private void grdPdf_CommandCellClick(object sender, EventArgs e)
         {
+            AbrirPdf(sender, grdPdf, axAcroPDF1);
+        }
+
+        // Run by the grid above and by the wizard on its own controls.
+        internal static void AbrirPdf(object sender, RadGridView grdPdf, AxAcroPDFLib.AxAcroPDF axAcroPDF1)
+        {
 
             GridCommandCellElement commandCell = (GridCommandCellElement)sender;
             // Only the command column at index 8 opens the file.
@@ -131,6 +137,12 @@ namespace NORVEVEX
         }
 
         private void grdPdf_Click(object sender, EventArgs e)
+        {
+            VerPdf(grdPdf, axAcroPDF1);
+        }
+
+        // Run by the grid above and by the wizard on its own controls.
+        internal static void VerPdf(RadGridView grdPdf, AxAcroPDFLib.AxAcroPDF axAcroPDF1)
         {
         using (DADOS _contexto = new DADOS())
             {

@@ -634,56 +634,12 @@ namespace NORVEVEX
 
         private void grdPdf_CommandCellClick(object sender, EventArgs e)
         {
-
-            GridCommandCellElement commandCell = (GridCommandCellElement)sender;
-            // Only the command column at index 8 opens the file.
-            if (commandCell.ColumnIndex == 8)
-            {
-                using (DADOS _contexto = new DADOS())
-                {
-                    var selecionado = grdPdf.Rows.IndexOf(grdPdf.CurrentRow);
-                    long pesquisa_id = Convert.ToInt64(grdPdf.Rows[selecionado].Cells["Capadocumento_id"].Value);
-                    Tb_capadocumento capadocumento = _contexto.Tb_capadocumentos.Where(pr => pr.Capadocumento_id == Convert.ToInt64(pesquisa_id)).FirstOrDefault();
-                    if(capadocumento.Arquivojpgcriado == true)
-                   {
-                        axAcroPDF1.Visible = true;
-                        // Opens the stored path in whatever application the desktop (xdg-open) associates with
-                        // it.
-                        Process init = Process.Start("xdg-open", capadocumento.Caminho);
-                    }
-                    else 
-                   {
-                        MessageBox.Show("Para visualizar o documento é preciso converter a imagem para pdf.");
-                   }
-                }
-            }
+            PROCESSOSPT.AbrirPdf(sender, grdPdf, axAcroPDF1);
         }
 
         private void grdPdf_Click(object sender, EventArgs e)
         {
-        using (DADOS _contexto = new DADOS())
-            {
-                try
-                {
-                    var selecionado = grdPdf.Rows.IndexOf(grdPdf.CurrentRow);
-
-                    // IndexOf returns -1 when there is no current row.
-                    if (!(selecionado < 0))
-                    {
-                        long pesquisa_id = Convert.ToInt64(grdPdf.Rows[selecionado].Cells["Capadocumento_id"].Value);
-                        Tb_capadocumento capadocumento = _contexto.Tb_capadocumentos.Where(pr => pr.Capadocumento_id == Convert.ToInt64(pesquisa_id)).FirstOrDefault();
-                       if(capadocumento.Arquivojpgcriado == true)
-                       {
-                            axAcroPDF1.Visible = true;
-                            axAcroPDF1.src = capadocumento.Caminho;
-                        }
-                        else 
-                       {
-                             MessageBox.Show("Para visualizar o documento é preciso converter a imagem para pdf.");
-                       }
-                    }
-                }catch{}
-            }
+            PROCESSOSPT.VerPdf(grdPdf, axAcroPDF1);
         }
 
         private void radButton6_Click(object sender, EventArgs e)
