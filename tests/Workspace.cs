@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Windows.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -16,9 +17,11 @@ namespace NORVEVEX.Tests
         {
             Directory.CreateDirectory(Folder);
             Environment.CurrentDirectory = Folder;
-            // Mono's file dialog opens in the desktop folder, which a fresh machine may lack; an empty
-            // one, so that the dialog makes no thumbnails of the test's photos.
-            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", Directory.CreateDirectory(Path.Combine(Folder, "desktop")).FullName);
+            // Mono's file dialog opens in its last folder (on a fresh machine, the working folder): an
+            // empty one, so that it makes no thumbnails of the test's photos; Mono deadlocks when Open
+            // is clicked while it makes them.
+            typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue")
+                .Invoke(null, new object[] { "FileDialog", "LastFolder", Directory.CreateDirectory(Path.Combine(Folder, "desktop")).FullName });
         }
 
         public virtual void Dispose()
