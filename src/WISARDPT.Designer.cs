@@ -522,7 +522,7 @@ namespace NORVEVEX
             this.radLabel7.Name = "radLabel7";
             this.radLabel7.Size = new System.Drawing.Size(776, 16);
             this.radLabel7.TabIndex = 28;
-            this.radLabel7.Text = "Cada tipo de documento deve ser definido de acordo com o seu critério lógico e pela extensão dos arquivos. Não é possível misturar tipos de arquivo diferentes no mesmo tipo de documento.";
+            this.radLabel7.Text = "Cada tipo de documento deve ser definido pelo seu critério lógico e pela extensão dos arquivos. Não é possível misturar extensões no mesmo tipo de documento.";
             this.radLabel7.Click += new System.EventHandler(this.radLabel7_Click);
             // 
             // grdCapas

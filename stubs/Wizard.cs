@@ -94,6 +94,10 @@ namespace Telerik.WinControls.UI
 
         public void EndInit()
         {
+            // The wizard sizes each page's content area: the fixed size the designer gives it would keep
+            // it from scaling with the form and with what it holds (Mono scales neither minimum nor maximum).
+            foreach (var p in Pages)
+                p.ContentArea.MinimumSize = p.ContentArea.MaximumSize = Size.Empty;
             if (Pages.Count > 0)
                 Show(Pages[0]);
         }

@@ -111,7 +111,7 @@ namespace NORVEVEX.Tests
             return steps;
         }
 
-        private static IEnumerable<Control> Descendants(Control c)
+        public static IEnumerable<Control> Descendants(Control c)
         {
             return new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(Descendants));
         }

@@ -248,8 +248,7 @@ namespace NORVEVEX.Tests
                 File.ReadAllLines(opened).OrderBy(l => l.Contains("FINAL") ? 2 : l.Contains("MERGED") ? 3 : l.Contains("INDIVIDUAL") ? 1 : 0));
         }
 
-        [Fact]
-        public void FinishShowsTheNewDocInTheMainWindow()
+        private void ToTheLastPage()
         {
             Name("NOVO");
             Types("FOTOS", "LAUDO");
@@ -258,6 +257,30 @@ namespace NORVEVEX.Tests
             Next(Press("OK"));
             Next();
             Next();
+        }
+
+        // Each page, going back from the last, shows all it holds inside the page, inside the wizard.
+        [Fact]
+        public void EveryPageShowsItsControlsInsideIt()
+        {
+            ToTheLastPage();
+            var pages = wizard.Controls.OfType<RadWizard>().Single().Pages;
+            System.Func<Control, System.Drawing.Rectangle> screen = c => c.Parent.RectangleToScreen(c.Bounds);
+            for (int page = 9; page >= 0; page--)
+            {
+                Assert.Equal(page, Page);
+                var area = screen(pages[page].ContentArea);
+                Assert.True(wizard.RectangleToScreen(wizard.ClientRectangle).Contains(area));
+                foreach (var control in Descendants(pages[page].ContentArea).Where(c => c.Visible))
+                    Assert.True(area.Contains(screen(control)), "page " + page + ": " + control.Name);
+                ClickText(wizard, "< Back");
+            }
+        }
+
+        [Fact]
+        public void FinishShowsTheNewDocInTheMainWindow()
+        {
+            ToTheLastPage();
             Assert.Equal(9, Page);
             ClickText(wizard, "Finish");
             Assert.Equal("NOVO", Label);
