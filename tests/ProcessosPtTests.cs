@@ -289,7 +289,8 @@ namespace NORVEVEX.Tests
             Assert.Equal("C:/NORVEVEX/temp/CASA/RG/foto2.jpg", picture.ImageLocation);
             Key(Grid("grdFotos"), Keys.Down);
             Assert.Equal("C:/NORVEVEX/temp/CASA/RG/foto3.jpg", picture.ImageLocation);
-            Assert.True(File.Exists(picture.ImageLocation));
+            using (var photo = System.Drawing.Image.FromFile(picture.ImageLocation))
+                Assert.Equal(photo.Size, picture.Image.Size);
         }
 
         [Fact]
