@@ -358,6 +358,13 @@ namespace NORVEVEX
             img.Save(destino, jpeg, parametros);
         }
 
+        // abrir fora do programa, com o que o ambiente (xdg-open) associa ao arquivo ou à pasta: um só
+        // argumento, o caminho guardado (relativo à pasta de trabalho) tornado absoluto
+        public static Process AbrirFora(string caminho)
+        {
+            return Process.Start("xdg-open", "\"" + Path.GetFullPath(caminho) + "\"");
+        }
+
         // gerar um JPEG por página (primeira a última) do PDF: <pdf sem .pdf>_1.jpg, _2.jpg ...
         public static void GetImages(int firstPage, int lastPage, string pdfPath, string outputPath)
         {

@@ -126,7 +126,7 @@ namespace NORVEVEX
                         axAcroPDF1.Visible = true;
                         // Opens the stored path in whatever application the desktop (xdg-open) associates with
                         // it.
-                        Process init = Process.Start("xdg-open", capadocumento.Caminho);
+                        Process init = AbrirFora(capadocumento.Caminho);
                     }
                     else 
                    {

@@ -684,7 +684,7 @@ namespace NORVEVEX
                         axAcroPDF1.Visible = true;
                         // Opens the stored path in whatever application the desktop (xdg-open) associates with
                         // it.
-                        Process init = Process.Start("xdg-open", capadocumento.Caminho);
+                        Process init = AbrirFora(capadocumento.Caminho);
                     }
                     else 
                    {
@@ -1053,7 +1053,7 @@ namespace NORVEVEX
         {
             if (((GridCommandCellElement)sender).ColumnIndex == 7)
             {
-                Process.Start("xdg-open", Convert.ToString(grdArquivos.Rows[grdArquivos.Rows.IndexOf(grdArquivos.CurrentRow)].Cells["Caminho"].Value));
+                AbrirFora(Convert.ToString(grdArquivos.Rows[grdArquivos.Rows.IndexOf(grdArquivos.CurrentRow)].Cells["Caminho"].Value));
             }
         }
 
@@ -1075,7 +1075,7 @@ namespace NORVEVEX
                 Tb_processo processo = contexto.Tb_processos.Where(p => p.Processo_id == nprocesso).FirstOrDefault();
                 if (processo != null)
                 {
-                    Process.Start("xdg-open", "C:/NORVEVEX/FILES/" + processo.Nomeprocesso + "/" + pasta);
+                    AbrirFora("C:/NORVEVEX/FILES/" + processo.Nomeprocesso + "/" + pasta);
                 }
             }
         }

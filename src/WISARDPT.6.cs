@@ -675,7 +675,7 @@ namespace NORVEVEX
         {
             if (((GridCommandCellElement)sender).ColumnIndex == 7)
             {
-                Process.Start("xdg-open", Convert.ToString(grdArquivos.Rows[grdArquivos.Rows.IndexOf(grdArquivos.CurrentRow)].Cells["Caminho"].Value));
+                AbrirFora(Convert.ToString(grdArquivos.Rows[grdArquivos.Rows.IndexOf(grdArquivos.CurrentRow)].Cells["Caminho"].Value));
             }
         }
 
@@ -697,7 +697,7 @@ namespace NORVEVEX
                 Tb_processo processo = contexto.Tb_processos.Where(p => p.Processo_id == nprocesso).FirstOrDefault();
                 if (processo != null)
                 {
-                    Process.Start("xdg-open", "C:/NORVEVEX/FILES/" + processo.Nomeprocesso + "/" + pasta);
+                    AbrirFora("C:/NORVEVEX/FILES/" + processo.Nomeprocesso + "/" + pasta);
                 }
             }
         }

@@ -157,11 +157,7 @@ namespace NORVEVEX.Tests
         [Fact]
         public void ADocTypePdfIsViewedInTheWindowAndOutside()
         {
-            var opened = Path.GetFullPath("opened.txt");
-            Directory.CreateDirectory("bin");
-            File.WriteAllText("bin/xdg-open", "#!/bin/sh\necho \"$@\" > " + opened + "\n");
-            System.Diagnostics.Process.Start("chmod", "+x bin/xdg-open").WaitForExit();
-            Environment.SetEnvironmentVariable("PATH", Path.GetFullPath("bin") + ":" + Environment.GetEnvironmentVariable("PATH"));
+            var opened = XdgOpen();
             ThreeCompressedPhotos();
             Tab(window, "radPageViewPage6");
             Answer(Press("OK"));
@@ -175,7 +171,7 @@ namespace NORVEVEX.Tests
             ClickCell(Grid("grdPdf"), 0, "column1");
             for (int i = 0; i < 100 && !File.Exists(opened); i++)
                 System.Threading.Thread.Sleep(50);
-            Assert.Equal("C:/NORVEVEX/temp/CASA/RG/RG.pdf", File.ReadAllText(opened).Trim());
+            Assert.Equal("1 " + Path.GetFullPath("C:/NORVEVEX/temp/CASA/RG/RG.pdf"), File.ReadAllText(opened).Trim());
         }
 
         [Fact]

@@ -218,18 +218,14 @@ namespace NORVEVEX.Tests
         [Fact]
         public void PdfsAreViewedOnPageSevenAndMergedOnPageEight()
         {
-            var opened = Path.GetFullPath("opened.txt");
-            Directory.CreateDirectory("bin");
-            File.WriteAllText("bin/xdg-open", "#!/bin/sh\necho \"$@\" >> " + opened + "\n");
-            System.Diagnostics.Process.Start("chmod", "+x bin/xdg-open").WaitForExit();
-            System.Environment.SetEnvironmentVariable("PATH", Path.GetFullPath("bin") + ":" + System.Environment.GetEnvironmentVariable("PATH"));
-            Name("NOVO");
-            Types("FOTOS", "LAUDO");
+            var opened = XdgOpen();
+            Name("NOVO DOC");
+            Types("MINHAS FOTOS", "LAUDO TÉCNICO");
             ChooseFiles(Files.PdfOf("laudo.pdf", Files.Noise("p1.jpg", 300, 300), Files.Noise("p2.jpg", 310, 300), Files.Noise("p3.jpg", 320, 300)));
             Compress(5);
             Next(Press("OK"));
             ClickCell(WizardGrid("grdPdf"), 1, "Nomecapa");
-            Assert.Equal("C:/NORVEVEX/temp/NOVO/LAUDO/LAUDO.pdf", Find<AxAcroPDFLib.AxAcroPDF>(wizard, "axAcroPDF1").src);
+            Assert.Equal("C:/NORVEVEX/temp/NOVO DOC/LAUDO TECNICO/LAUDO TECNICO.pdf", Find<AxAcroPDFLib.AxAcroPDF>(wizard, "axAcroPDF1").src);
             ClickCell(WizardGrid("grdPdf"), 0, "column1");
             Click(wizard, "radButton14");
             Next();
@@ -239,12 +235,15 @@ namespace NORVEVEX.Tests
             var parts = Column(WizardGrid("grdArquivos"), "Nome");
             Assert.Equal(new[] { "DOCUMENTO_FINAL_1.pdf", "DOCUMENTO_FINAL_2.pdf" }, parts.Take(2));
             ClickCell(WizardGrid("grdArquivos"), 1, "Nome");
-            Assert.Equal("C:/NORVEVEX/temp/NOVO/DOCUMENTO_FINAL_2.pdf", Find<AxAcroPDFLib.AxAcroPDF>(wizard, "axAcroPDF2").src);
+            Assert.Equal("C:/NORVEVEX/temp/NOVO DOC/DOCUMENTO_FINAL_2.pdf", Find<AxAcroPDFLib.AxAcroPDF>(wizard, "axAcroPDF2").src);
             ClickCell(WizardGrid("grdArquivos"), 0, "column1");
             Click(wizard, "radButton15");
             for (int i = 0; i < 100 && (!File.Exists(opened) || File.ReadAllLines(opened).Length < 4); i++)
                 System.Threading.Thread.Sleep(50);
-            Assert.Equal(new[] { "C:/NORVEVEX/temp/NOVO/FOTOS/FOTOS.pdf", "C:/NORVEVEX/FILES/NOVO/INDIVIDUAL", "C:/NORVEVEX/temp/NOVO/DOCUMENTO_FINAL_1.pdf", "C:/NORVEVEX/FILES/NOVO/MERGED" },
+            // Each call hands xdg-open one argument: the existing file or folder, by its absolute path.
+            var expected = new[] { "C:/NORVEVEX/temp/NOVO DOC/MINHAS FOTOS/MINHAS FOTOS.pdf", "C:/NORVEVEX/FILES/NOVO DOC/INDIVIDUAL", "C:/NORVEVEX/temp/NOVO DOC/DOCUMENTO_FINAL_1.pdf", "C:/NORVEVEX/FILES/NOVO DOC/MERGED" };
+            Assert.All(expected, path => Assert.True(File.Exists(path) || Directory.Exists(path), path));
+            Assert.Equal(expected.Select(path => "1 " + Path.GetFullPath(path)),
                 File.ReadAllLines(opened).OrderBy(l => l.Contains("FINAL") ? 2 : l.Contains("MERGED") ? 3 : l.Contains("INDIVIDUAL") ? 1 : 0));
         }
 

@@ -24,6 +24,18 @@ namespace NORVEVEX.Tests
                 .Invoke(null, new object[] { "FileDialog", "LastFolder", Directory.CreateDirectory(Path.Combine(Folder, "desktop")).FullName });
         }
 
+        // A fake xdg-open first on PATH: each call adds a line to the file returned, the number of
+        // arguments it got and then the arguments.
+        protected string XdgOpen()
+        {
+            var opened = Path.GetFullPath("opened.txt");
+            Directory.CreateDirectory("bin");
+            File.WriteAllText("bin/xdg-open", "#!/bin/sh\necho \"$# $*\" >> " + opened + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x bin/xdg-open").WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", Path.GetFullPath("bin") + ":" + Environment.GetEnvironmentVariable("PATH"));
+            return opened;
+        }
+
         public virtual void Dispose()
         {
             Environment.CurrentDirectory = previous;
