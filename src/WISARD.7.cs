@@ -66,12 +66,13 @@ namespace NORVEVEX
                             }
 
                             // The grids are reloaded from the same context after saving, so the
-                            // new section shows in the full list; the PDF list leaves it out while
-                            // Fotosimportadas is false.
+                            // new section shows in the full list and the order list; the PDF list
+                            // leaves it out while Fotosimportadas is false.
 
 
                             grdCapas.DataSource = dt.Tb_capadocumentos.Where(c => c.Processo_id == nprocesso)
                                 .OrderBy(c => c.Indexar).ToList();
+                            grdCapasOrdem.DataSource = grdCapas.DataSource;
 
 
                             grdPdf.DataSource = dt.Tb_capadocumentos

@@ -137,13 +137,14 @@ namespace NORVEVEX.Tests
             Type(Find<Control>(wizard, "txtCapa"), "A");
             Click(wizard, "radButton2");
             Type(Find<Control>(wizard, "txtCapa"), "B", enter: true);
-            Type(Find<Control>(wizard, "txtCapa"), "C", enter: true);
-            Assert.True(Directory.Exists("C:/NORVEVEX/temp/NOVO/C"));
             WizardGrid("grdCapas").Rows[1].IsCurrent = true;
             Answer(Press("Yes"));
             Key(WizardGrid("grdCapas"), Keys.Delete);
+            Type(Find<Control>(wizard, "txtCapa"), "C", enter: true);
+            Assert.True(Directory.Exists("C:/NORVEVEX/temp/NOVO/C"));
             Assert.Equal(new[] { "A", "C" }, Column(WizardGrid("grdCapas"), "Nomecapa"));
             Next();
+            Assert.Equal(new[] { "A", "C" }, Column(WizardGrid("grdCapasOrdem"), "Nomecapa"));
             WizardGrid("grdCapasOrdem").Rows[1].IsCurrent = true;
             Click(wizard, "radButton12");
             Assert.Equal(new[] { "C", "A" }, Column(WizardGrid("grdCapasOrdem"), "Nomecapa"));
