@@ -256,6 +256,7 @@ namespace Telerik.WinControls.UI
         private object dataSource;
         private int bindings;
         private int currentRow = -1;
+        private bool filling;
 
         public RadGridView()
         {
@@ -301,6 +302,7 @@ namespace Telerik.WinControls.UI
             {
                 dataSource = value;
                 bindings++;
+                filling = true;
                 base.Rows.Clear();
                 IEnumerable<object> items = value is IEnumerable ? ((IEnumerable)value).Cast<object>() : new object[0];
                 var order = MasterTemplate.GroupDescriptors.SelectMany(g => g.GroupNames).Concat(MasterTemplate.SortDescriptors).ToList();
@@ -314,7 +316,10 @@ namespace Telerik.WinControls.UI
                 var columns = Columns.Cast<GridViewDataColumn>().ToList();
                 foreach (var item in items.ToList())
                     base.Rows.Add(columns.Select(c => Field(item, c.FieldName)).ToArray());
+                // The first row becomes current once every row holds its values.
+                filling = false;
                 currentRow = -1;
+                CurrentCell = null;
                 if (base.Rows.Count > 0)
                     Rows[0].IsCurrent = true;
             }
@@ -330,7 +335,7 @@ namespace Telerik.WinControls.UI
         {
             base.OnCurrentCellChanged(e);
             int row = base.CurrentRow == null ? -1 : base.CurrentRow.Index;
-            if (row != currentRow)
+            if (row != currentRow && !filling)
             {
                 currentRow = row;
                 if (CurrentRowChanged != null)

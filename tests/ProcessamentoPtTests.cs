@@ -56,6 +56,7 @@ namespace NORVEVEX.Tests
             ClickCell(Grid("grdFotos"), 0, "Nomefoto");
             Click(window, "radButton7");
             Assert.Equal(new Size(30, 41), SizeOf("C:/NORVEVEX/temp/CASA/RG/foto1.jpg"));
+            Assert.Equal(new Size(30, 41), Find<PictureBox>(window, "pictureBox1").Image.Size);
             Click(window, "radButton8");
             Assert.Equal(new Size(41, 30), SizeOf("C:/NORVEVEX/temp/CASA/RG/foto1.jpg"));
         }
