@@ -365,6 +365,8 @@ namespace NORVEVEX
                             catch (Exception ex)
                             {
                                 MessageBox.Show("It's not been possible to delete the folder. Error: " + ex.Message);
+                                // The row stays, as its records do.
+                                e.Cancel = true;
                             }
 
 
@@ -450,6 +452,8 @@ namespace NORVEVEX
                     catch (Exception ex)
                     {
                         MessageBox.Show("It's not been possible to delete the folder. Error: " + ex.Message);
+                        // The row stays, as its records do.
+                        e.Cancel = true;
                     }
 
                 }

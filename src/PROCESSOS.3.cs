@@ -249,10 +249,10 @@ namespace NORVEVEX
 
                         grdFotos.DataSource = Mydata.Tb_itemservicos.Where(c => c.Processo_id == nprocesso && c.Arquivopdf == false).OrderBy(c => c.Numero_foto).ToList();
 
-                        numeroajustado = numeroajustado - 1;
+                        // The grid lists the case's photos by number, PDF items left out, so the
+                        // photo's row is the count of photos numbered below it.
+                        numeroajustado = Mydata.Tb_itemservicos.Count(c => c.Processo_id == nprocesso && c.Arquivopdf == false && c.Numero_foto < foto.Numero_foto);
 
-                        // This relies on grid row index being Numero_foto - 1. Example: photo 5
-                        // (min 3) swaps with 4, becomes 4, and row 3 is selected.
                         grdFotos.Rows[numeroajustado].IsCurrent = true;
 
                     }
@@ -313,10 +313,9 @@ namespace NORVEVEX
 
                         grdFotos.DataSource = Mydata.Tb_itemservicos.Where(c => c.Processo_id == nprocesso && c.Arquivopdf == false).OrderBy(c => c.Numero_foto).ToList();
 
-                        numeroajustado = numeroajustado - 1;
+                        // Same rule as moving up: the row is the count of photos numbered below it.
+                        numeroajustado = Mydata.Tb_itemservicos.Count(c => c.Processo_id == nprocesso && c.Arquivopdf == false && c.Numero_foto < foto.Numero_foto);
 
-                        // After the decrement this equals the old number, which is the row for the
-                        // new number. Example: photo 5 becomes 6 and row 5 is selected.
                         grdFotos.Rows[numeroajustado].IsCurrent = true;
                     }
                     else
@@ -399,6 +398,8 @@ namespace NORVEVEX
                     catch (Exception ex)
                     {
                         MessageBox.Show("It's not been possible to delete the folder. Error: " + ex.Message);
+                        // The row stays, as its records do.
+                        e.Cancel = true;
                     }
 
                     // This runs whether or not the deletion succeeded, so the waiting dialog is

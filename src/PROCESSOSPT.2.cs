@@ -194,6 +194,8 @@ namespace NORVEVEX
 
                         catch (Exception ex)
                         {
+                            // The waiting dialog is closed here too, when saving the files fails.
+                            WaitingDialog.CloseDialog();
                             MessageBox.Show("Não foi possível ler o arquivo. Erro: " + ex.Message);
                         }
                     }
@@ -342,6 +344,8 @@ namespace NORVEVEX
                             catch (Exception ex)
                             {
                                 MessageBox.Show("Não foi possível deletar a pasta. Erro: " + ex.Message);
+                                // The row stays, as its records do.
+                                e.Cancel = true;
                             }
                         }
                     }
@@ -414,6 +418,8 @@ namespace NORVEVEX
                     catch (Exception ex)
                     {
                         MessageBox.Show("Não foi possível deletar a pasta. Erro: " + ex.Message);
+                        // The row stays, as its records do.
+                        e.Cancel = true;
                     }
 
 

@@ -271,10 +271,9 @@ namespace NORVEVEX
                                                orderby f.Numero_foto
                                                select f).ToList();
 
-                        indexatualfoto = numeroajustado -1;
                         // The photo grid lists every non-PDF item of the process ordered by
-                        // number, so the row is taken as the new number minus 1. A photo moved
-                        // from 2 to 1 selects row 0.
+                        // number, so the row is the count of photos numbered below the moved one.
+                        indexatualfoto = contexto.Tb_itemservicos.Count(f => f.Processo_id == this.nprocesso && f.Arquivopdf == false && f.Numero_foto < foto.Numero_foto);
                         grdFotos.Rows[indexatualfoto].IsCurrent = true;
                     }
                     else
@@ -342,8 +341,8 @@ namespace NORVEVEX
                                                orderby f.Numero_foto
                                                select f).ToList();
 
-                        numeroajustado = numeroajustado - 1;
-                        // Same rule as moving up: a photo moved from 2 to 3 selects row 2.
+                        // Same rule as moving up: the row is the count of photos numbered below it.
+                        numeroajustado = contexto.Tb_itemservicos.Count(f => f.Processo_id == this.nprocesso && f.Arquivopdf == false && f.Numero_foto < foto.Numero_foto);
                         grdFotos.Rows[numeroajustado].IsCurrent = true;
                     }
                     else
@@ -434,6 +433,8 @@ namespace NORVEVEX
                     catch (Exception ex)
                     {
                         MessageBox.Show("Não foi possível deletar a pasta. Erro: " + ex.Message);
+                        // The row stays, as its records do.
+                        e.Cancel = true;
                     }
                     // The waiting dialog is closed on both the success path and the caught-error
                     // path.

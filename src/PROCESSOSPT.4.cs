@@ -138,6 +138,7 @@ namespace NORVEVEX
                                 // page 3 starts part 2. Each single-page file carries its own
                                 // overhead, so the sum only approximates the merged size.
                                 int totalpaginas = contadorpagina.NumberOfPages;
+                                contadorpagina.Close();
 
                                 // variável para contagem de bytes
                                 long tamanhofile = 0;
@@ -165,7 +166,9 @@ namespace NORVEVEX
                                         tamanhofile = tamanhofile + arquivopartial.Length;
 
                                         // verificar se o tamanho do arquivo é menor do que o tamanho solicitado
-                                        if (tamanhofile < fs)
+                                        // The first page opens the first part even when it
+                                        // passes fs alone.
+                                        if (tamanhofile < fs || j == 1)
                                         {
                                             // coloca o arquivo na lista dos pdfs
                                             outfile[j - 1] = caminho + "/" + "DOCUMENTO_" + j + ".pdf";
@@ -224,7 +227,8 @@ namespace NORVEVEX
                                             novoarquivo.Caminho = caminho + "DOCUMENTO_FINAL_" + contadorfinal + ".pdf";
                                             novoarquivo.Processo_id = nprocesso;
                                             novoarquivo.Nome = "DOCUMENTO_FINAL_" + contadorfinal + ".pdf";
-                                            novoarquivo.Tamanho = Convert.ToString(tamanhofile / 1000);
+                                            // Page j is not in this part.
+                                            novoarquivo.Tamanho = Convert.ToString((tamanhofile - arquivopartial.Length) / 1000);
 
                                             TP.Add(novoarquivo);
                                             TP.SaveChanges();
@@ -264,14 +268,15 @@ namespace NORVEVEX
                                                 novoarquivo2.Caminho = caminho + "DOCUMENTO_FINAL_" + contadorfinal + ".pdf";
                                                 novoarquivo2.Processo_id = nprocesso;
                                                 novoarquivo2.Nome = "DOCUMENTO_FINAL_" + contadorfinal + ".pdf";
-                                                novoarquivo2.Tamanho = Convert.ToString(tamanhofile / 1000);
+                                                novoarquivo2.Tamanho = Convert.ToString(arquivopartial.Length / 1000);
 
                                                 TP.Add(novoarquivo2);
                                                 TP.SaveChanges();
 
                                             }
 
-                                            tamanhofile = 0;
+                                            // Page j counts toward the part it opened.
+                                            tamanhofile = arquivopartial.Length;
 
                                         }
 
@@ -364,16 +369,22 @@ namespace NORVEVEX
                     string caminho = "C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + foto.Nomefoto;
 
                     // rotacionar a foto
-
-                    using (Image img = Image.FromFile(caminho))
+                    // The file is read into memory, so it is not held open while it is overwritten,
+                    // and the waiting dialog is closed even if reading or writing fails.
+                    try
                     {
-                        img.RotateFlip(RotateFlipType.Rotate90FlipNone);
-                        // The file is written as JPEG whatever format it was read in.
-                        img.Save(caminho, System.Drawing.Imaging.ImageFormat.Jpeg);
+                        using (Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(caminho))))
+                        {
+                            img.RotateFlip(RotateFlipType.Rotate90FlipNone);
+                            // The file is written as JPEG whatever format it was read in.
+                            img.Save(caminho, System.Drawing.Imaging.ImageFormat.Jpeg);
+                        }
                     }
-
-                    // finaliza o carregando
-                    WaitingDialog.CloseDialog();
+                    finally
+                    {
+                        // finaliza o carregando
+                        WaitingDialog.CloseDialog();
+                    }
 
                     // Only photo items (Arquivopdf false) are reloaded, ordered by Numero_foto.
                     grdFotos.DataSource = TP.Tb_itemservicos.Where(c => c.Processo_id == nprocesso && c.Arquivopdf == false).OrderBy(c => c.Numero_foto).ToList();
@@ -415,16 +426,22 @@ namespace NORVEVEX
                     string caminho = "C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + foto.Nomefoto;
 
                     // rotacionar a foto
-
-                    using (Image img = Image.FromFile(caminho))
+                    // The file is read into memory, so it is not held open while it is overwritten,
+                    // and the waiting dialog is closed even if reading or writing fails.
+                    try
                     {
-                        img.RotateFlip(RotateFlipType.Rotate270FlipNone);
-                        // The file is written as JPEG whatever format it was read in.
-                        img.Save(caminho, System.Drawing.Imaging.ImageFormat.Jpeg);
+                        using (Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(caminho))))
+                        {
+                            img.RotateFlip(RotateFlipType.Rotate270FlipNone);
+                            // The file is written as JPEG whatever format it was read in.
+                            img.Save(caminho, System.Drawing.Imaging.ImageFormat.Jpeg);
+                        }
                     }
-
-                    // finaliza o carregando
-                    WaitingDialog.CloseDialog();
+                    finally
+                    {
+                        // finaliza o carregando
+                        WaitingDialog.CloseDialog();
+                    }
 
                     grdFotos.DataSource = TP.Tb_itemservicos.Where(c => c.Processo_id == nprocesso && c.Arquivopdf == false).OrderBy(c => c.Numero_foto).ToList();
                     // Reselects by position, so the same photo is selected only if the reloaded
@@ -470,8 +487,9 @@ namespace NORVEVEX
                         // String para verificação
                         string arquivoid = "sim";
 
-                        // condição para arquivos do tipo Foto
-                        if (oncapadocumento.Arquivopdf == false)
+                        // condição para arquivos do tipo Foto. A doc type with no item yet gets the
+                        // images-only message.
+                        if (oncapadocumento?.Arquivopdf == false)
                         {
 
                             // loop em cada um dos itens servico (Equivale ao nome da foto)
@@ -485,7 +503,8 @@ namespace NORVEVEX
                                 if (File.Exists(caminho))
                                 {
                                     //irá rotacionar a imagem com 90 graus
-                                    using (Image img = Image.FromFile(caminho))
+                                    // Read into memory, so the file is not held open while it is overwritten.
+                                    using (Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(caminho))))
                                     {
                                         img.RotateFlip(RotateFlipType.Rotate90FlipNone);
                                         // Each photo is written as JPEG whatever format it was
@@ -562,8 +581,9 @@ namespace NORVEVEX
                         // String para verificação
                         string arquivoid = "sim";
 
-                        // condição para arquivos do tipo Foto
-                        if (oncapadocumento.Arquivopdf == false)
+                        // condição para arquivos do tipo Foto. A doc type with no item yet gets the
+                        // images-only message.
+                        if (oncapadocumento?.Arquivopdf == false)
                         {
 
                             // loop em cada um dos itens servico (Equivale ao nome da foto)
@@ -577,7 +597,8 @@ namespace NORVEVEX
                                 if (File.Exists(caminho))
                                 {
                                     //irá rotacionar a imagem com 270 graus
-                                    using (Image img = Image.FromFile(caminho))
+                                    // Read into memory, so the file is not held open while it is overwritten.
+                                    using (Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(caminho))))
                                     {
                                         img.RotateFlip(RotateFlipType.Rotate270FlipNone);
                                         // Each photo is written as JPEG whatever format it was

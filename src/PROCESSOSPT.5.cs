@@ -37,6 +37,9 @@ namespace NORVEVEX
                     // Quantospdf is still null, are converted.
                     var listadocumento = _contexto.Tb_capadocumentos.Where(tc => tc.Processo_id == processos.Processo_id && tc.Quantospdf == null && tc.Fotosincluidas == true && tc.Fotosimportadas == true).ToList();
 
+                    // The waiting dialog is closed even if a document fails to convert.
+                    try
+                    {
                     foreach (var todas in listadocumento)
                     {
                         // Holds up to 10000 page paths for this document; slots that stay null are
@@ -88,7 +91,11 @@ namespace NORVEVEX
                         todas.Arquivojpgcriado = true;
                         _contexto.SaveChanges();
                     }
-                    WaitingDialog.CloseDialog();
+                    }
+                    finally
+                    {
+                        WaitingDialog.CloseDialog();
+                    }
 
                     // The grid is reloaded with every imported document, ordered by Indexar, so it
                     // shows the new done flags.

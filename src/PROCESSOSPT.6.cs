@@ -52,8 +52,8 @@ namespace NORVEVEX
                                     {
                                         var outFileName = Path.Combine("C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + item.Nomefoto + "");
                                         Image finalImagem = Image.FromFile(item.Caminhooriginal);
-                                        int finalWidth = Image.FromFile(item.Caminhooriginal).Width;
-                                        int finalHeight = Image.FromFile(item.Caminhooriginal).Height;
+                                        int finalWidth = finalImagem.Width;
+                                        int finalHeight = finalImagem.Height;
                                         decimal ratioFinal = finalWidth / finalHeight;
 
                                         int limiteTamanho = Convert.ToInt32(Convert.ToDecimal(ddlMaximoPagina.Text) * Convert.ToDecimal(0.9));
@@ -74,7 +74,9 @@ namespace NORVEVEX
                                         contador++;
                                         progressBar1.Refresh();
                                         int percent = (int)(((double)progressBar1.Value / (double)progressBar1.Maximum) * 100);
-                                        progressBar1.CreateGraphics().DrawString(percent.ToString() + "%", new Font("Arial", (float)8.25, FontStyle.Regular), Brushes.Black, new PointF(progressBar1.Width / 2 - 10, progressBar1.Height / 2 - 7));
+                                        using (var grafico = progressBar1.CreateGraphics())
+                                        using (var fonte = new Font("Arial", (float)8.25, FontStyle.Regular))
+                                            grafico.DrawString(percent.ToString() + "%", fonte, Brushes.Black, new PointF(progressBar1.Width / 2 - 10, progressBar1.Height / 2 - 7));
                                     }
                                     finally
                                     {
@@ -104,6 +106,7 @@ namespace NORVEVEX
                                 var outFileName = Path.Combine("C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + cap.Nomecapa + "/" + RemoverAcentos(newstr1) + "_adj.pdf");
                                 PdfReader pdfFiles = new PdfReader(itemservico.Caminhooriginal);
                                 int num = pdfFiles.NumberOfPages;
+                                pdfFiles.Close();
                                 quantidade += num;
                             }
                         }
@@ -141,6 +144,7 @@ namespace NORVEVEX
 
                                     int num1 = 1;
                                     int num = pdfFiles.NumberOfPages;
+                                    pdfFiles.Close();
 
                                     string[] arrayImagens = new string[num];
 
@@ -201,7 +205,9 @@ namespace NORVEVEX
                                                 contador++;
                                                 progressBar1.Refresh();
                                                 int percent = (int)(((double)progressBar1.Value / (double)progressBar1.Maximum) * 100);
-                                                progressBar1.CreateGraphics().DrawString(percent.ToString() + "%", new Font("Arial", (float)8.25, FontStyle.Regular), Brushes.Black, new PointF(progressBar1.Width / 2 - 10, progressBar1.Height / 2 - 7));
+                                                using (var grafico = progressBar1.CreateGraphics())
+                                                using (var fonte = new Font("Arial", (float)8.25, FontStyle.Regular))
+                                                    grafico.DrawString(percent.ToString() + "%", fonte, Brushes.Black, new PointF(progressBar1.Width / 2 - 10, progressBar1.Height / 2 - 7));
                                             }
                                             finally
                                             {

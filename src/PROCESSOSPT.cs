@@ -118,7 +118,8 @@ namespace NORVEVEX
         }
         private void PROCESSOS_Load(object sender, EventArgs e)
         {
-            this.dtProcessos.DataSource = new DADOS().Tb_processos.OrderByDescending(d => d.Processo_id).ToList();
+            using (DADOS lista = new DADOS())
+                this.dtProcessos.DataSource = lista.Tb_processos.OrderByDescending(d => d.Processo_id).ToList();
 
    using (DADOS dados = new DADOS()){
               // At load this uses whatever nprocesso holds. If it is still 0, only items stored

@@ -251,8 +251,8 @@ namespace NORVEVEX
                                                 // fails.
                                                 var strCaminho = Path.Combine("C:/NORVEVEX/temp/", lprocessos.processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + c.Nomefoto);
                                                 var img = System.Drawing.Image.FromFile(c.Caminhooriginal);
-                                                int larguraimagem = System.Drawing.Image.FromFile(c.Caminhooriginal).Width;
-                                                int alturaimagem = System.Drawing.Image.FromFile(c.Caminhooriginal).Height;
+                                                int larguraimagem = img.Width;
+                                                int alturaimagem = img.Height;
                                                 decimal propocaoimagem = larguraimagem / alturaimagem;
                                                 // The target is 90% of the chosen page size, which
                                                 // leaves headroom. Example: choosing 500 gives a
@@ -281,7 +281,9 @@ namespace NORVEVEX
                                                 // straight onto the control after Refresh, so the
                                                 // next Refresh erases it.
                                                 int teste = (int)(((double)progressBar1.Value / (double)progressBar1.Maximum) * 100);
-                                                progressBar1.CreateGraphics().DrawString(teste.ToString() + "%", new Font("Arial", (float)8.25, FontStyle.Regular), Brushes.Black, new PointF(progressBar1.Width / 2 - 10, progressBar1.Height / 2 - 7));
+                                                using (var grafico = progressBar1.CreateGraphics())
+                                                using (var fonte = new Font("Arial", (float)8.25, FontStyle.Regular))
+                                                    grafico.DrawString(teste.ToString() + "%", fonte, Brushes.Black, new PointF(progressBar1.Width / 2 - 10, progressBar1.Height / 2 - 7));
                                             }
                                         }
                                         if (flagarquivo)
@@ -316,6 +318,7 @@ namespace NORVEVEX
                                         string strCaminho = Path.Combine("C:/NORVEVEX/temp/", lprocessos.processo.Nomeprocesso + "/" + capagrava.Nomecapa + "/" + RemoverAcentos(filenamesemextensao) + "_adj.pdf");
                                         var reader = new iTextSharp.text.pdf.PdfReader(c.Caminhooriginal);
                                         int pagecount = reader.NumberOfPages;
+                                        reader.Close();
                                         quant = quant + pagecount;
                                     }
                                 }
@@ -356,6 +359,7 @@ namespace NORVEVEX
                                             var reader = new iTextSharp.text.pdf.PdfReader(strCaminho);
                                             int pagestart = 1;
                                             int pagecount = reader.NumberOfPages;
+                                            reader.Close();
                                             string[] arquivos = new string[pagecount];
                                             int pages = 1;
                                             int i = 1;
@@ -432,7 +436,9 @@ namespace NORVEVEX
                                                         value++;
                                                         progressBar1.Refresh();
                                                         int teste = (int)(((double)progressBar1.Value / (double)progressBar1.Maximum) * 100);
-                                                        progressBar1.CreateGraphics().DrawString(teste.ToString() + "%", new Font("Arial", (float)8.25, FontStyle.Regular), Brushes.Black, new PointF(progressBar1.Width / 2 - 10, progressBar1.Height / 2 - 7));
+                                                        using (var grafico = progressBar1.CreateGraphics())
+                                                        using (var fonte = new Font("Arial", (float)8.25, FontStyle.Regular))
+                                                            grafico.DrawString(teste.ToString() + "%", fonte, Brushes.Black, new PointF(progressBar1.Width / 2 - 10, progressBar1.Height / 2 - 7));
 
                                                     }
                                                 }
@@ -551,6 +557,9 @@ namespace NORVEVEX
 
                             WaitingDialog.ShowDialog("Converting jpg files in pdf files ...");
 
+                            // The waiting dialog is closed even if a section fails to convert.
+                            try
+                            {
                             foreach (var todas in lcapa)
                             {
 
@@ -597,7 +606,11 @@ namespace NORVEVEX
                                 dados.SaveChanges();
 
                             }
-                            WaitingDialog.CloseDialog();
+                            }
+                            finally
+                            {
+                                WaitingDialog.CloseDialog();
+                            }
                             grdArquivos.DataSource = dados.Tb_arquivos.Where(c => c.Processo_id == nprocesso).ToList();
                             grdPdf.DataSource = dados.Tb_capadocumentos.Where(c => c.Processo_id == nprocesso && c.Fotosimportadas == true).OrderBy(c => c.Indexar).ToList();
                             MessageBox.Show("The file(s) has been generated succesfully.");

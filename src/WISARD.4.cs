@@ -108,8 +108,8 @@ namespace NORVEVEX
 
                                             System.Drawing.Image fd1 = System.Drawing.Image.FromFile(pfd.Caminhooriginal);
 
-                                            int largurafoto1 = System.Drawing.Image.FromFile(pfd.Caminhooriginal).Width;
-                                            int larguraaltura1 = System.Drawing.Image.FromFile(pfd.Caminhooriginal).Height;
+                                            int largurafoto1 = fd1.Width;
+                                            int larguraaltura1 = fd1.Height;
 
                                             // Both sides are int, so the division truncates before
                                             // the cast: a 3000x2000 photo gives 1, and a portrait
@@ -150,7 +150,9 @@ namespace NORVEVEX
                                             // The percentage is painted straight onto the bar
                                             // after it refreshes, so it disappears on the next
                                             // repaint.
-                                            progressBar1.CreateGraphics().DrawString(percentagebar1.ToString() + "%", new System.Drawing.Font("Arial", (float)8.25, System.Drawing.FontStyle.Regular), Brushes.Black, new PointF(progressBar1.Width / 2 - 10, progressBar1.Height / 2 - 7));
+                                            using (var grafico = progressBar1.CreateGraphics())
+                                            using (var fonte = new System.Drawing.Font("Arial", (float)8.25, System.Drawing.FontStyle.Regular))
+                                                grafico.DrawString(percentagebar1.ToString() + "%", fonte, Brushes.Black, new PointF(progressBar1.Width / 2 - 10, progressBar1.Height / 2 - 7));
 
                                         }
                                         finally
@@ -212,6 +214,7 @@ namespace NORVEVEX
 
                                     PdfReader teste12 = new PdfReader(pfd.Caminhooriginal);
                                     int pageCount2 = teste12.NumberOfPages;
+                                    teste12.Close();
 
                                     // The page total sets the progress maximum for this pass;
                                     // counting opens each original with PdfReader just to read its
@@ -281,6 +284,7 @@ namespace NORVEVEX
                                         int pageCount1 = 1;
 
                                         int pageCount2 = teste1.NumberOfPages;
+                                        teste1.Close();
 
                                         string[] imagesList = new string[pageCount2];
 
@@ -396,7 +400,9 @@ namespace NORVEVEX
 
                                                     int percentagebar1 = (int)(((double)progressBar1.Value / (double)progressBar1.Maximum) * 100);
 
-                                                    progressBar1.CreateGraphics().DrawString(percentagebar1.ToString() + "%", new System.Drawing.Font("Arial", (float)8.25, System.Drawing.FontStyle.Regular), Brushes.Black, new PointF(progressBar1.Width / 2 - 10, progressBar1.Height / 2 - 7));
+                                                    using (var grafico = progressBar1.CreateGraphics())
+                                                    using (var fonte = new System.Drawing.Font("Arial", (float)8.25, System.Drawing.FontStyle.Regular))
+                                                        grafico.DrawString(percentagebar1.ToString() + "%", fonte, Brushes.Black, new PointF(progressBar1.Width / 2 - 10, progressBar1.Height / 2 - 7));
                                                 }
                                                 finally
                                                 {

@@ -112,10 +112,9 @@ namespace NORVEVEX
                     pb.SizeMode = PictureBoxSizeMode.StretchImage;
                     pictureBox1.ImageLocation = nomenovo;
                     grdFotos.DataSource = db.Tb_itemservicos.Where(c => c.Processo_id == nprocesso && c.Arquivopdf == false).OrderBy(c => c.Numero_foto).ToList();
-                    // The grid is reloaded ordered by Numero_foto across the whole process, so row
-                    // index is number minus one only when numbering starts at 1 and runs unbroken.
-                    // Example: moving photo 5 up gives number 4, which is row 3.
-                    i = numeroajustado - 1;
+                    // The grid is reloaded ordered by Numero_foto across the whole process, PDF items
+                    // left out, so the photo's row is the count of photos numbered below it.
+                    i = db.Tb_itemservicos.Count(c => c.Processo_id == nprocesso && c.Arquivopdf == false && c.Numero_foto < varitem.Numero_foto);
                     grdFotos.Rows[i].IsCurrent = true;
                     
 
@@ -168,9 +167,8 @@ namespace NORVEVEX
                     pb.SizeMode = PictureBoxSizeMode.StretchImage;
                     pictureBox1.ImageLocation = nomenovo;
                     grdFotos.DataSource = db.Tb_itemservicos.Where(c => c.Processo_id == nprocesso && c.Arquivopdf == false).OrderBy(c => c.Numero_foto).ToList();
-                    // numeroajustado holds the new number; one less gives its zero-based grid row.
-                    // Example: moving photo 3 down gives number 4, row 3.
-                    numeroajustado = numeroajustado - 1;
+                    // As when moving up, the row is the count of photos numbered below it.
+                    numeroajustado = db.Tb_itemservicos.Count(c => c.Processo_id == nprocesso && c.Arquivopdf == false && c.Numero_foto < varitem.Numero_foto);
                     grdFotos.Rows[numeroajustado].IsCurrent = true;
                 }
                 else
@@ -191,8 +189,7 @@ namespace NORVEVEX
                 {
                     return;
                 }
-                // The waiting dialog is closed only on the normal path; if loading or saving the
-                // image throws, it stays open.
+                // The waiting dialog is closed whether loading and saving the image succeed or not.
                 WaitingDialog.ShowDialog("Spinning ...");
                 var itemindex = grdFotos.Rows[nlinhas].Cells["Itemservico_id"].Value;
                 var varprocesso = db.Tb_processos.Where(te => te.Processo_id == nprocesso).FirstOrDefault();
@@ -200,6 +197,8 @@ namespace NORVEVEX
                 var varcapa = db.Tb_capadocumentos.Where(fo => fo.Capadocumento_id == varitem.Capadocumento_id && fo.Processo_id == varprocesso.Processo_id).FirstOrDefault();
                 String nomenovo = "C:/NORVEVEX/temp/" + varprocesso.Nomeprocesso + "/" + varcapa.Nomecapa + "/" + varitem.Nomefoto;
                 System.Drawing.Image image;
+                try
+                {
                 // The file is copied into a new Bitmap and the original disposed before saving,
                 // because Image.FromFile keeps the file locked and saving over a locked file
                 // fails.
@@ -214,8 +213,11 @@ namespace NORVEVEX
                     image.RotateFlip(System.Drawing.RotateFlipType.Rotate90FlipNone);
                     image.Save(nomenovo, System.Drawing.Imaging.ImageFormat.Jpeg);
                 }
-
-                WaitingDialog.CloseDialog();
+                }
+                finally
+                {
+                    WaitingDialog.CloseDialog();
+                }
                 // Rotation changes no database row; the grid is reloaded only to restore selection
                 // at the same row index.
                 grdFotos.DataSource = db.Tb_itemservicos.Where(c => c.Processo_id == nprocesso && c.Arquivopdf == false).OrderBy(c => c.Numero_foto).ToList();
@@ -243,6 +245,8 @@ namespace NORVEVEX
                 var varcapa = db.Tb_capadocumentos.Where(fo => fo.Capadocumento_id == varitem.Capadocumento_id && fo.Processo_id == varprocesso.Processo_id).FirstOrDefault();
                 String nomenovo = "C:/NORVEVEX/temp/" + varprocesso.Nomeprocesso + "/" + varcapa.Nomecapa + "/" + varitem.Nomefoto;
                 System.Drawing.Image image;
+                try
+                {
                 // Copying to a Bitmap releases the lock that FromFile holds, so the same path can
                 // be overwritten below.
                 using (System.Drawing.Image original = System.Drawing.Image.FromFile(nomenovo))
@@ -256,7 +260,11 @@ namespace NORVEVEX
                     image.RotateFlip(System.Drawing.RotateFlipType.Rotate270FlipNone);
                     image.Save(nomenovo, System.Drawing.Imaging.ImageFormat.Jpeg);
                 }
-                WaitingDialog.CloseDialog();
+                }
+                finally
+                {
+                    WaitingDialog.CloseDialog();
+                }
                 grdFotos.DataSource = db.Tb_itemservicos.Where(c => c.Processo_id == nprocesso && c.Arquivopdf == false).OrderBy(c => c.Numero_foto).ToList();
                 grdFotos.Rows[nlinhas].IsCurrent = true;
                 editoufoto = 1;

@@ -191,6 +191,8 @@ namespace NORVEVEX
                             catch (Exception ex)
                             {
                                 MessageBox.Show("It's not been possible to delete the folder. Error: " + ex.Message);
+                                // The row stays, as its records do.
+                                e.Cancel = true;
                             }
 
 
@@ -651,6 +653,8 @@ namespace NORVEVEX
                     catch (Exception ex)
                     {
                         MessageBox.Show("It's not been possible to delete the folder. Error: " + ex.Message);
+                        // The row stays, as its records do.
+                        e.Cancel = true;
                     }
 
                     // This runs whether or not the deletion succeeded, so the waiting dialog is
@@ -832,6 +836,7 @@ namespace NORVEVEX
                                 // page 3 starts part 2. Each single-page file carries its own
                                 // overhead, so the sum only approximates the merged size.
                                 int totalpaginas = contadorpagina.NumberOfPages;
+                                contadorpagina.Close();
 
                                 // variável para contagem de bytes
                                 long tamanhofile = 0;
@@ -859,7 +864,9 @@ namespace NORVEVEX
                                         tamanhofile = tamanhofile + arquivopartial.Length;
 
                                         // verificar se o tamanho do arquivo é menor do que o tamanho solicitado
-                                        if (tamanhofile < fs)
+                                        // The first page opens the first part even when it
+                                        // passes fs alone.
+                                        if (tamanhofile < fs || j == 1)
                                         {
                                             // coloca o arquivo na lista dos pdfs
                                             outfile[j - 1] = caminho + "/" + "DOCUMENTO_" + j + ".pdf";
@@ -918,7 +925,8 @@ namespace NORVEVEX
                                             novoarquivo.Caminho = caminho + "DOCUMENTO_FINAL_" + contadorfinal + ".pdf";
                                             novoarquivo.Processo_id = nprocesso;
                                             novoarquivo.Nome = "DOCUMENTO_FINAL_" + contadorfinal + ".pdf";
-                                            novoarquivo.Tamanho = Convert.ToString(tamanhofile / 1000);
+                                            // Page j is not in this part.
+                                            novoarquivo.Tamanho = Convert.ToString((tamanhofile - arquivopartial.Length) / 1000);
 
                                             TP.Add(novoarquivo);
                                             TP.SaveChanges();
@@ -958,14 +966,15 @@ namespace NORVEVEX
                                                 novoarquivo2.Caminho = caminho + "DOCUMENTO_FINAL_" + contadorfinal + ".pdf";
                                                 novoarquivo2.Processo_id = nprocesso;
                                                 novoarquivo2.Nome = "DOCUMENTO_FINAL_" + contadorfinal + ".pdf";
-                                                novoarquivo2.Tamanho = Convert.ToString(tamanhofile / 1000);
+                                                novoarquivo2.Tamanho = Convert.ToString(arquivopartial.Length / 1000);
 
                                                 TP.Add(novoarquivo2);
                                                 TP.SaveChanges();
 
                                             }
 
-                                            tamanhofile = 0;
+                                            // Page j counts toward the part it opened.
+                                            tamanhofile = arquivopartial.Length;
 
                                         }
 

@@ -243,8 +243,8 @@ namespace NORVEVEX
                                                 String diretorio_processo = "C:/NORVEVEX/temp/" + processos.Nomeprocesso + "/" + capa.Nomecapa + "/" + todasfoto.Nomefoto;
 
                                                 System.Drawing.Image img = System.Drawing.Image.FromFile(todasfoto.Caminhooriginal);
-                                                int wd = System.Drawing.Image.FromFile(todasfoto.Caminhooriginal).Width;
-                                                int hd = System.Drawing.Image.FromFile(todasfoto.Caminhooriginal).Height;
+                                                int wd = img.Width;
+                                                int hd = img.Height;
                                                 decimal proporsao = wd / hd;
                                                 // The target is 90% of the chosen size, leaving
                                                 // margin below the limit. For example, a choice of
@@ -275,7 +275,9 @@ namespace NORVEVEX
                                                 // The text is drawn directly on the bar after
                                                 // Refresh so the repaint does not wipe it. It lasts
                                                 // only until the bar's next repaint.
-                                                progressBar1.CreateGraphics().DrawString(percent.ToString() + "%", new System.Drawing.Font("Arial", (float)8.25, FontStyle.Regular), Brushes.Black, new PointF(progressBar1.Width / 2 - 10, progressBar1.Height / 2 - 7));
+                                                using (var grafico = progressBar1.CreateGraphics())
+                                                using (var fonte = new System.Drawing.Font("Arial", (float)8.25, FontStyle.Regular))
+                                                    grafico.DrawString(percent.ToString() + "%", fonte, Brushes.Black, new PointF(progressBar1.Width / 2 - 10, progressBar1.Height / 2 - 7));
                                             }
                                         }
 
@@ -317,6 +319,7 @@ namespace NORVEVEX
 
                                         PdfReader quantidadepaginas = new PdfReader(todasfoto.Caminhooriginal);
                                         int qtdpaginaorigem = quantidadepaginas.NumberOfPages;
+                                        quantidadepaginas.Close();
 
                                         arquivos_pendentes = arquivos_pendentes + qtdpaginaorigem;
                                     }
@@ -372,6 +375,7 @@ namespace NORVEVEX
                                             PdfReader quantidadepaginas = new PdfReader(caminhopdf);
                                             int page_ini = 1;
                                             int qtdpaginaorigem = quantidadepaginas.NumberOfPages;
+                                            quantidadepaginas.Close();
                                             String[] split03 = new String[qtdpaginaorigem];
                                             Int32 inicio = 1;
                                             Int32 partir = 1;
@@ -462,7 +466,9 @@ namespace NORVEVEX
                                                         progressBar1.Refresh();
 
                                                         Int32 percent = (int)(((double)progressBar1.Value / (double)progressBar1.Maximum) * 100);
-                                                        progressBar1.CreateGraphics().DrawString(percent.ToString() + "%", new System.Drawing.Font("Arial", (float)8.25, FontStyle.Regular), Brushes.Black, new PointF(progressBar1.Width / 2 - 10, progressBar1.Height / 2 - 7));
+                                                        using (var grafico = progressBar1.CreateGraphics())
+                                                        using (var fonte = new System.Drawing.Font("Arial", (float)8.25, FontStyle.Regular))
+                                                            grafico.DrawString(percent.ToString() + "%", fonte, Brushes.Black, new PointF(progressBar1.Width / 2 - 10, progressBar1.Height / 2 - 7));
                                                     }
                                                 }
 
@@ -587,6 +593,8 @@ namespace NORVEVEX
                         {
                             WaitingDialog.ShowDialog("Convertendo os arquivos jpg para pdf ...");
 
+                            try
+                            {
                             //Mostrar grid com as fotos
                             foreach (Tb_capadocumento capa in todascapas)
                             {
@@ -642,9 +650,13 @@ namespace NORVEVEX
                                 capa.Arquivojpgcriado = true;
                                 contexto.SaveChanges();
                             }
-
-                            // The waiting dialog is closed only after every cover has been merged.
-                            WaitingDialog.CloseDialog();
+                            }
+                            finally
+                            {
+                                // The waiting dialog is closed once every cover has been merged, or
+                                // when one fails.
+                                WaitingDialog.CloseDialog();
+                            }
 
                             grdArquivos.DataSource = (from c in contexto.Tb_arquivos where c.Processo_id == nprocesso select c).ToList();
                             grdPdf.DataSource = (from c in contexto.Tb_capadocumentos orderby c.Indexar where c.Processo_id == nprocesso && c.Fotosimportadas == true select c).ToList();

@@ -65,8 +65,8 @@ namespace NORVEVEX
                                             string caminhojpg = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + item.Nomefoto);
 
                                             Image image = Image.FromFile(item.Caminhooriginal);
-                                            int ImageWidth = Image.FromFile(item.Caminhooriginal).Width;
-                                            int ImageHeight = Image.FromFile(item.Caminhooriginal).Height;
+                                            int ImageWidth = image.Width;
+                                            int ImageHeight = image.Height;
                                             decimal SizeRatio = ImageWidth / ImageHeight;
                                             // The target is 90% of the chosen maximum. For
                                             // example, 500 becomes 450, which leaves margin under
@@ -91,7 +91,9 @@ namespace NORVEVEX
                                             // The text is drawn straight onto the bar. The next
                                             // Refresh erases it, so it is redrawn after every
                                             // step.
-                                            progressBar1.CreateGraphics().DrawString(numero.ToString() + "%", new Font("Arial", (float)8.25, FontStyle.Regular), Brushes.Black, new PointF(progressBar1.Width / 2 - 10, progressBar1.Height / 2 - 7));
+                                            using (var grafico = progressBar1.CreateGraphics())
+                                            using (var fonte = new Font("Arial", (float)8.25, FontStyle.Regular))
+                                                grafico.DrawString(numero.ToString() + "%", fonte, Brushes.Black, new PointF(progressBar1.Width / 2 - 10, progressBar1.Height / 2 - 7));
                                         }
                                     }
                                     // The cover is flagged only when at least one photo was saved,
@@ -121,6 +123,7 @@ namespace NORVEVEX
                                     string caminhopdf = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + imCapa.Nomecapa + "/" + RemoverAcentos(nomeFoto) + "_adj.pdf");
                                     iTextSharp.text.pdf.PdfReader reader = new iTextSharp.text.pdf.PdfReader(item.Caminhooriginal);
                                     int totalReader = reader.NumberOfPages;
+                                    reader.Close();
                                     total += totalReader;
                                 }
                             }
@@ -163,6 +166,7 @@ namespace NORVEVEX
                                         iTextSharp.text.pdf.PdfReader reader = new iTextSharp.text.pdf.PdfReader(caminhopdf);
                                         int numPageFrom = 1;
                                         int totalReader = reader.NumberOfPages;
+                                        reader.Close();
                                         // This array is only used for its length, so each of the
                                         // loops below runs once per page of the PDF.
                                         string[] files = new string[totalReader];
@@ -249,7 +253,9 @@ namespace NORVEVEX
                                                     contador += 1;
                                                     progressBar1.Refresh();
                                                     int numero = (int)((double)progressBar1.Value / (double)progressBar1.Maximum * 100);
-                                                    progressBar1.CreateGraphics().DrawString(numero.ToString() + "%", new Font("Arial", (float)8.25, FontStyle.Regular), Brushes.Black, new PointF(progressBar1.Width / 2 - 10, progressBar1.Height / 2 - 7));
+                                                    using (var grafico = progressBar1.CreateGraphics())
+                                                    using (var fonte = new Font("Arial", (float)8.25, FontStyle.Regular))
+                                                        grafico.DrawString(numero.ToString() + "%", fonte, Brushes.Black, new PointF(progressBar1.Width / 2 - 10, progressBar1.Height / 2 - 7));
                                                 }
                                             }
                                             var reporteAPP = new FOTOPDF();

@@ -119,10 +119,9 @@ namespace NORVEVEX
                 pictureBox1.ImageLocation = apagar;
                 grdFotos.DataSource = dc.Tb_itemservicos.Where(c => c.Processo_id == nprocesso && c.Arquivopdf == false).OrderBy(c => c.Numero_foto).ToList();
 
-                // The grid row to reselect is the new number minus one. For example, moving photo
-                // 5 up gives it number 4, so row 3 is selected. This only holds when grid rows
-                // line up with numbers starting at 1.
-                updaterow = numeroajustado - 1;
+                // The grid row to reselect is the count of photos, PDF items left out, numbered
+                // below the moved one.
+                updaterow = dc.Tb_itemservicos.Count(c => c.Processo_id == nprocesso && c.Arquivopdf == false && c.Numero_foto < foto.Numero_foto);
 
                 grdFotos.Rows[ updaterow].IsCurrent = true;
 
@@ -179,9 +178,8 @@ namespace NORVEVEX
                 pictureBox1.ImageLocation = apagar;
                 grdFotos.DataSource = dc.Tb_itemservicos.Where(c => c.Processo_id == nprocesso && c.Arquivopdf == false).OrderBy(c => c.Numero_foto).ToList();
 
-               // Moving photo 5 down gives it number 6, so row 5 is selected. This uses the same
-               // alignment of rows with numbers starting at 1.
-               numeroajustado = numeroajustado - 1;
+               // The row is found the same way as when moving up.
+               numeroajustado = dc.Tb_itemservicos.Count(c => c.Processo_id == nprocesso && c.Arquivopdf == false && c.Numero_foto < foto.Numero_foto);
 
                 grdFotos.Rows[numeroajustado].IsCurrent = true;
 
@@ -213,8 +211,7 @@ namespace NORVEVEX
             int x = grdFotos.Rows.IndexOf(grdFotos.CurrentRow);
             if (x >= 0)
             {               
-                // The waiting dialog is only closed after a successful save. An exception while
-                // loading or saving leaves it open.
+                // The waiting dialog is closed whether loading and saving the photo succeed or not.
                 WaitingDialog.ShowDialog("Rotacionando ...");
                 var valueimovel = grdFotos.Rows[x].Cells["Itemservico_id"].Value;
                   
@@ -225,14 +222,21 @@ namespace NORVEVEX
 
                 var localfoto = "C:/NORVEVEX/temp/" + processo.Nomeprocesso +"/"+capa.Nomecapa+"/"+ foto.Nomefoto;
 
-                // The file is overwritten in place and re-encoded as JPEG whatever its original
-                // format was. Each click turns it a further quarter turn clockwise.
-                using (var image = System.Drawing.Image.FromFile(localfoto))
+                // The file is read into memory, so it is not held open while it is overwritten in
+                // place and re-encoded as JPEG whatever its original format was. Each click turns it
+                // a further quarter turn clockwise.
+                try
+                {
+                using (var image = System.Drawing.Image.FromStream(new MemoryStream(File.ReadAllBytes(localfoto))))
                 {
                 image.RotateFlip(RotateFlipType.Rotate90FlipNone);
                 image.Save(localfoto, System.Drawing.Imaging.ImageFormat.Jpeg);
                 }
+                }
+                finally
+                {
                 WaitingDialog.CloseDialog();
+                }
                 grdFotos.DataSource = dc.Tb_itemservicos.Where(c => c.Processo_id == nprocesso && c.Arquivopdf == false).OrderBy(c => c.Numero_foto).ToList();
                 // Rotation does not change the order, so the same row index still points at the
                 // same photo after the rebind.
@@ -258,14 +262,20 @@ namespace NORVEVEX
 
                 var localfoto = "C:/NORVEVEX/temp/" + processo.Nomeprocesso +"/"+capa.Nomecapa+"/"+ foto.Nomefoto;
 
-                using (var image = System.Drawing.Image.FromFile(localfoto))
+                try
+                {
+                using (var image = System.Drawing.Image.FromStream(new MemoryStream(File.ReadAllBytes(localfoto))))
                 {
                 // Rotate270 is a quarter turn counter-clockwise, the reverse of the other rotate
                 // button.
                 image.RotateFlip(RotateFlipType.Rotate270FlipNone);
                 image.Save(localfoto, System.Drawing.Imaging.ImageFormat.Jpeg);
                 }
+                }
+                finally
+                {
                 WaitingDialog.CloseDialog();
+                }
                 grdFotos.DataSource = dc.Tb_itemservicos.Where(c => c.Processo_id == nprocesso && c.Arquivopdf == false).OrderBy(c => c.Numero_foto).ToList();
                 grdFotos.Rows[x].IsCurrent = true;
                 editoufoto = 1;

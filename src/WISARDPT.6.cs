@@ -160,6 +160,8 @@ namespace NORVEVEX
                             catch (Exception ex)
                             {
                                 MessageBox.Show("Não foi possível deletar a pasta. Erro: " + ex.Message);
+                                // The row stays, as its records do.
+                                e.Cancel = true;
                             }
                         }
                     }
@@ -619,6 +621,8 @@ namespace NORVEVEX
                     catch (Exception ex)
                     {
                         MessageBox.Show("Não foi possível deletar a pasta. Erro: " + ex.Message);
+                        // The row stays, as its records do.
+                        e.Cancel = true;
                     }
                     // The waiting dialog is closed on both the success path and the caught-error
                     // path.

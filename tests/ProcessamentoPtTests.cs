@@ -190,7 +190,8 @@ namespace NORVEVEX.Tests
             Merge("500");
             Assert.Equal(new[] { "O arquivo foi gerado com sucesso." }, Messages);
             var parts = Column(Grid("grdArquivos"), "Nome");
-            Assert.True(parts.Length > 1);
+            // Any two pages pass 500 KB less the 150 KB kept back, so each part holds one.
+            Assert.Equal(4, parts.Length);
             Assert.Equal(parts.Select((n, i) => "DOCUMENTO_FINAL_" + (i + 1) + ".pdf"), parts);
             var pages = parts.SelectMany(n => Files.PictureWidths(File.ReadAllBytes("C:/NORVEVEX/temp/CASA/" + n))).ToArray();
             Assert.Equal(Files.PictureWidths(File.ReadAllBytes("C:/NORVEVEX/temp/CASA/DOCUMENTO.pdf")), pages);

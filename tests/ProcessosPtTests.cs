@@ -250,6 +250,12 @@ namespace NORVEVEX.Tests
             Assert.False(Directory.Exists("C:/NORVEVEX/temp/CASA/B"));
             using (var db = new DADOS())
                 Assert.Empty(db.Tb_itemservicos);
+            // A folder that cannot be deleted keeps the doc type, in the list too.
+            Directory.Delete("C:/NORVEVEX/temp/CASA/C");
+            Grid("grdCapas").Rows[1].IsCurrent = true;
+            Answer(Press("Yes"), Press("OK"));
+            Key(Grid("grdCapas"), Keys.Delete);
+            Assert.Equal(new[] { "A", "C" }, Column(Grid("grdCapas"), "Nomecapa"));
         }
 
         [Fact]
@@ -296,7 +302,13 @@ namespace NORVEVEX.Tests
         [Fact]
         public void MovingAPhotoSwapsItsNumberAndStopsAtTheEnds()
         {
-            ThreeCompressedPhotos();
+            // A PDF chosen first holds number 1, which the photo list leaves out.
+            AddType("RG");
+            AddType("LAUDO");
+            Upload(1, Files.Pdf("a.pdf", 200));
+            Upload(0, Photos(3));
+            Compress();
+            Tab(window, "radPageViewPage3");
             ClickCell(Grid("grdFotos"), 1, "Nomefoto");
             Click(window, "radButton4");
             Assert.Equal(new[] { "foto2.jpg", "foto1.jpg", "foto3.jpg" }, Column(Grid("grdFotos"), "Nomefoto"));

@@ -90,13 +90,13 @@ namespace NORVEVEX.Tests
             Next();
         }
 
-        // Page 4: photos for the first doc type, the PDF for the second.
+        // Page 4: photos for the first doc type, the PDF, chosen first, for the second.
         private void ChooseFiles(string pdf)
         {
-            Answer(Open(Photos(3)));
-            ClickCell(WizardGrid("grdCapasEscolher"), 0, "column1");
             Answer(Open(pdf));
             ClickCell(WizardGrid("grdCapasEscolher"), 1, "column1");
+            Answer(Open(Photos(3)));
+            ClickCell(WizardGrid("grdCapasEscolher"), 0, "column1");
             Next();
         }
 
