@@ -79,15 +79,19 @@ namespace NORVEVEX.Tests
         {
             AddType("RG");
             AddType("LAUDO");
+            AddType("VAZIO");
             Upload(0, Photos(1));
             Upload(1, Files.Pdf("a.pdf", 200));
             Tab(window, "radPageViewPage3");
-            Answer(Press("OK"), Press("OK"));
+            Answer(Press("OK"), Press("OK"), Press("OK"));
             Grid("grdCapas").Rows[0].IsCurrent = true;
             Click(window, "radButton10");
             Grid("grdCapas").Rows[1].IsCurrent = true;
             Click(window, "radButton10");
-            Assert.Equal(new[] { "Existem pastas com arquivos que ainda não foram compactados. É preciso compactá-los.", "Esta função está disponível apenas para imagens." }, Messages);
+            // A doc type with no file yet has no image to turn either.
+            Grid("grdCapas").Rows[2].IsCurrent = true;
+            Click(window, "radButton10");
+            Assert.Equal(new[] { "Existem pastas com arquivos que ainda não foram compactados. É preciso compactá-los.", "Esta função está disponível apenas para imagens.", "Esta função está disponível apenas para imagens." }, Messages);
         }
 
         [Fact]
