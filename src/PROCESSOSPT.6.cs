@@ -230,7 +230,7 @@ namespace NORVEVEX
                                         {
                                             fs.Write(result.DocumentBytes, 0, result.DocumentBytes.Length);
                                         }
-                                        files[ind] = "C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + cap.Nomecapa + "/" + itemservico.Nomefoto;
+                                        files[ind] = path2;
 
                                         report.Dispose();
                                         foto.Dispose();

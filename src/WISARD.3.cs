@@ -451,15 +451,15 @@ namespace NORVEVEX
 
                                                 var nomearquivo = c.Nomefoto.Replace(".pdf", "");
                                                 // The report rebuilds the converted item as one PDF.
-                                                // It is saved under the original file name, and that
-                                                // path is what goes into the merge list.
+                                                // It is saved under the original file name without
+                                                // ".pdf", and that path goes into the merge list.
                                                 var arquivoImportado = processor.RenderReport("PDF", report, deviceInfo);
                                                 var saida = nomearquivo + "." + arquivoImportado.Extension;
                                                 var caminhoArquivo = Path.Combine("C:/NORVEVEX/temp/" + lprocessos.processo.Nomeprocesso + "/" + capagrava.Nomecapa, saida);
                                                 FileStream fs = new FileStream(caminhoArquivo, FileMode.Create);
                                                 fs.Write(arquivoImportado.DocumentBytes, 0, arquivoImportado.DocumentBytes.Length);
                                                 fs.Close();
-                                                ArrayPDFOriginalPastaTemp[Cont] = "C:/NORVEVEX/temp/" + lprocessos.processo.Nomeprocesso + "/" + capagrava.Nomecapa + "/" + c.Nomefoto;
+                                                ArrayPDFOriginalPastaTemp[Cont] = caminhoArquivo;
                                                 report.Dispose();
                                                 creport.Dispose();
                                                 Cont++;

@@ -435,7 +435,7 @@ namespace NORVEVEX
                                             // The rebuilt report is written under the original
                                             // file name with ".pdf" removed, and this entry points
                                             // at that rebuilt file, not at the "_adj.pdf" copy.
-                                            imagesList2[x] = "C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + niusquetion.Nomecapa + "/" + pfd.Nomefoto;
+                                            imagesList2[x] = filenameout;
 
                                             rpt123.Dispose();
 

@@ -486,9 +486,9 @@ namespace NORVEVEX
 
                                                 RenderingResult result = reportProcessor.RenderReport("PDF", reportnow, deviceInfo);
 
-                                                // When the extension is "pdf", this file name is the
-                                                // original file name again, which is the path added
-                                                // to the merge list below.
+                                                // The file takes the original name without ".pdf" plus
+                                                // the report's extension, and this path is the one
+                                                // added to the merge list below.
                                                 string fileName = atual + "." + result.Extension;
                                                 string filePath = System.IO.Path.Combine("C:/NORVEVEX/temp/" + processos.Nomeprocesso + "/" + existecapa.Nomecapa, fileName);
 
@@ -499,7 +499,7 @@ namespace NORVEVEX
                                                 }
                                                 // The rebuilt PDF takes the place of the original in
                                                 // this cover's merge order.
-                                                mergerarquivo[contadorarray] = "C:/NORVEVEX/temp/" + processos.Nomeprocesso + "/" + existecapa.Nomecapa + "/" + todasfoto.Nomefoto;
+                                                mergerarquivo[contadorarray] = filePath;
                                                 reportnow.Dispose();
                                                 processodasfotos.Dispose();
 

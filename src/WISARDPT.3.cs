@@ -275,7 +275,7 @@ namespace NORVEVEX
                                             {
                                                 fs.Write(result3.DocumentBytes, 0, result3.DocumentBytes.Length);
                                             }
-                                            arquivos[ind] = "C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + imCapa.Nomecapa + "/" + item.Nomefoto;
+                                            arquivos[ind] = fileCreate5;
 
                                             report3.Dispose();
                                             reporteAPP.Dispose();

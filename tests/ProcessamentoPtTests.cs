@@ -113,13 +113,13 @@ namespace NORVEVEX.Tests
         public void CompressingAPdfTurnsPagesOverTheSizeIntoPageImages()
         {
             AddType("LAUDO");
-            Upload(0, Files.PdfOf("laudo.pdf", Files.Noise("p1.jpg", 500, 400), Files.Noise("p2.jpg", 400, 500)));
+            Upload(0, Files.PdfOf("laudo.PDF", Files.Noise("p1.jpg", 500, 400), Files.Noise("p2.jpg", 400, 500)));
             Compress(0);
             using (var db = new DADOS())
-                Assert.Equal(new[] { "laudo-1", "laudo-2" }, db.Tb_itempdfs.OrderBy(i => i.Itempdf_id).Select(i => i.Nome).ToArray());
+                Assert.Equal(new[] { "laudo.PDF-1", "laudo.PDF-2" }, db.Tb_itempdfs.OrderBy(i => i.Itempdf_id).Select(i => i.Nome).ToArray());
             Assert.Equal(2, Pages("C:/NORVEVEX/temp/CASA/LAUDO/LAUDO.pdf"));
             Assert.Equal(2, Pages("C:/NORVEVEX/FILES/CASA/INDIVIDUAL/LAUDO.pdf"));
-            Assert.True(new FileInfo("C:/NORVEVEX/temp/CASA/LAUDO/LAUDO.pdf").Length < new FileInfo("laudo.pdf").Length);
+            Assert.True(new FileInfo("C:/NORVEVEX/temp/CASA/LAUDO/LAUDO.pdf").Length < new FileInfo("laudo.PDF").Length);
         }
 
         [Fact]

@@ -180,7 +180,7 @@ namespace NORVEVEX.Tests
         {
             Name("NOVO");
             Types("FOTOS", "LAUDO");
-            ChooseFiles(Files.PdfOf("laudo.pdf", Files.Noise("p.jpg", 500, 400)));
+            ChooseFiles(Files.PdfOf("laudo.PDF", Files.Noise("p.jpg", 500, 400)));
             Next(Press("OK"));
             Assert.Equal(new[] { "É obrigatório selecionar o tamanho por página" }, Messages);
             Compress(0);
@@ -189,7 +189,7 @@ namespace NORVEVEX.Tests
             Assert.True(File.Exists("C:/NORVEVEX/temp/NOVO/FOTOS/foto3.jpg"));
             Assert.Equal(1, new iTextSharp.text.pdf.PdfReader("C:/NORVEVEX/FILES/NOVO/INDIVIDUAL/LAUDO.pdf").NumberOfPages);
             using (var db = new DADOS())
-                Assert.Equal(new[] { "laudo-1" }, db.Tb_itempdfs.Select(i => i.Nome).ToArray());
+                Assert.Equal(new[] { "laudo.PDF-1" }, db.Tb_itempdfs.Select(i => i.Nome).ToArray());
         }
 
         [Fact]
