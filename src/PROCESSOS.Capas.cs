@@ -409,11 +409,11 @@ namespace NORVEVEX
                         // Each section's items are deleted before the section itself, and
                         // sections, files and the case row are deleted in that order. Every delete
                         // is saved on its own.
-                        foreach (Tb_capadocumento fotosda in delcapas)
+                        foreach (Tb_capadocumento delcapa in delcapas)
                         {
 
                             // 2 passo - localizar fotos das capas
-                            List<Tb_itemservico> listafotos = db.Tb_itemservicos.Where(fc => fc.Capadocumento_id == fotosda.Capadocumento_id).ToList();
+                            List<Tb_itemservico> listafotos = db.Tb_itemservicos.Where(fc => fc.Capadocumento_id == delcapa.Capadocumento_id).ToList();
                             // 7 passo - apagar itens de todas as fotos abaixo da capa a ser excluída
                             foreach (Tb_itemservico fotos in listafotos)
                             {
@@ -421,7 +421,7 @@ namespace NORVEVEX
                                 db.SaveChanges();
                             }
 
-                            db.Delete(fotosda);
+                            db.Delete(delcapa);
                             db.SaveChanges();
                         }
 

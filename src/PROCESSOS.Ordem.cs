@@ -363,7 +363,7 @@ namespace NORVEVEX
 
                         List<Tb_capadocumento> capacorrige = Mydata.Tb_capadocumentos.Where(rc => rc.Processo_id == nprocesso).OrderBy(rc => rc.Indexar).ToList();
 
-                        var abc = 1;
+                        var contador = 1;
 
                         // The counter runs across every section in Indexar order, so photo numbers
                         // run 1..N for the whole case. Items with Arquivopdf set are renumbered
@@ -376,11 +376,11 @@ namespace NORVEVEX
 
                             foreach (Tb_itemservico renumerafoto in itemservicos)
                             {
-                                renumerafoto.Numero_foto = Convert.ToInt64(abc);
+                                renumerafoto.Numero_foto = Convert.ToInt64(contador);
 
                                 Mydata.SaveChanges();
 
-                                abc = abc + 1;
+                                contador = contador + 1;
 
                             }
 

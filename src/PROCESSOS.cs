@@ -114,20 +114,20 @@ namespace NORVEVEX
 
             // The context is disposed at the end of this block, so every query ends in ToList to
             // load the rows before the grids are bound.
-            using (DADOS dt = new DADOS())
+            using (DADOS db = new DADOS())
             {
 
 
                 //O DADOS VAI RESGATAR DA BASE DE DADOS OS PROCESSOS PARA SEREM ALTERADOS NO GRID
 
 
-                dtProcessos.DataSource = dt.Tb_processos.OrderByDescending(d => d.Processo_id).ToList();
+                dtProcessos.DataSource = db.Tb_processos.OrderByDescending(d => d.Processo_id).ToList();
                 // At load, nprocesso holds whatever the caller assigned before showing the form,
                 // or 0 when nothing was assigned.
-                grdFotos.DataSource = dt.Tb_itemservicos.Where(c =>
+                grdFotos.DataSource = db.Tb_itemservicos.Where(c =>
                         c.Processo_id == nprocesso && c.Arquivopdf == false).OrderBy(c => c.Numero_foto)
                     .ToList();
-                grdProcessos.DataSource = dt.Tb_processos.OrderByDescending(d => d.Processo_id).ToList();
+                grdProcessos.DataSource = db.Tb_processos.OrderByDescending(d => d.Processo_id).ToList();
 
             }
         }
@@ -150,10 +150,10 @@ namespace NORVEVEX
             {
                 object value = grdProcessos.Rows[posicao].Cells["Processo_id"].Value; //valor do Processo_id resgatado no grid
 
-                using (DADOS dt = new DADOS())
+                using (DADOS db = new DADOS())
                 {
                     Tb_processo
-                        processos = dt.Tb_processos.Where(pr => pr.Processo_id == Convert.ToInt64(value))
+                        processos = db.Tb_processos.Where(pr => pr.Processo_id == Convert.ToInt64(value))
                             .FirstOrDefault(); //tráz o nome do processo de acordo com o ID
                     lblNomeProcesso.Text = processos.Nomeprocesso; //variavel que vai guardar o Nome do processo
                     // nprocesso must be set before the queries below, because each one filters by
@@ -162,31 +162,31 @@ namespace NORVEVEX
                     //Capas do documento
                     //O DADOS vai resgatar da base de dados as capas do documento ao clicar sobre o mesmo
 
-                    grdCapas.DataSource = dt.Tb_capadocumentos.Where(c => c.Processo_id == nprocesso)
+                    grdCapas.DataSource = db.Tb_capadocumentos.Where(c => c.Processo_id == nprocesso)
                         .OrderBy(c => c.Indexar).ToList();
 
 
                     // This grid lists only the cover sections with at least one photo or PDF, so a
                     // newly created section stays out of it until something is counted on it.
-                    grdCapasReduzidos.DataSource = dt.Tb_capadocumentos
+                    grdCapasReduzidos.DataSource = db.Tb_capadocumentos
                         .Where(c => c.Processo_id == nprocesso && (c.Quantasfotos > 0 || c.Quantospdf > 0))
                         .OrderBy(c => c.Indexar).ToList();
 
 
                     // Fotos de produtos do documento
                     //O DADOS vai resgatar da base de dados as fotos do processo ao clicar sobre o mesmo
-                    grdFotos.DataSource = dt.Tb_itemservicos.Where(c => c.Processo_id == nprocesso && c.Arquivopdf ==false)
+                    grdFotos.DataSource = db.Tb_itemservicos.Where(c => c.Processo_id == nprocesso && c.Arquivopdf ==false)
                         .OrderBy(c => c.Numero_foto).ToList();
 
                     //PDF gerados no documento
                     //O DADOS vai resgatar da base de dados os PDFS das capas do documento ao clicar sobre o mesmo
-                    grdPdf.DataSource = dt.Tb_capadocumentos
+                    grdPdf.DataSource = db.Tb_capadocumentos
                         .Where(c => c.Processo_id == nprocesso && c.Fotosimportadas == true)
                         .OrderBy(c => c.Indexar).ToList();
 
                     //Arquivos de Itens do documento
                     //O DADOS vai resgatar da base de dados os arquivos de Itens ao clicar sobre o mesmo
-                    grdArquivos.DataSource = dt.Tb_arquivos.Where(c => c.Processo_id == nprocesso).ToList();
+                    grdArquivos.DataSource = db.Tb_arquivos.Where(c => c.Processo_id == nprocesso).ToList();
 
                     // The viewers are hidden and the picture cleared so content from the
                     // previously selected case is not shown next to the new one.
@@ -215,19 +215,19 @@ namespace NORVEVEX
             {
                 if (nprocesso != 0)
                 {
-                    using (DADOS dt = new DADOS())
+                    using (DADOS db = new DADOS())
                     {
                         Tb_processo processos =
-                            dt.Tb_processos.Where(pr => pr.Processo_id == nprocesso).FirstOrDefault();
+                            db.Tb_processos.Where(pr => pr.Processo_id == nprocesso).FirstOrDefault();
                         // The name is compared in its RemoverAcentos form, which is also the form
                         // saved at the Nomecapa assignment below, so the duplicate check matches
                         // what is stored.
-                        Tb_capadocumento capas = dt.Tb_capadocumentos.Where(ca => ca.Nomecapa == RemoverAcentos(txtCapa.Text)
+                        Tb_capadocumento capas = db.Tb_capadocumentos.Where(ca => ca.Nomecapa == RemoverAcentos(txtCapa.Text)
                                                                                   && ca.Processo_id == processos.Processo_id)
                             .FirstOrDefault();
                         if (capas == null)
                         {
-                            List<Tb_capadocumento> capa = dt.Tb_capadocumentos.Where(ca => ca.Processo_id == processos.Processo_id).ToList();
+                            List<Tb_capadocumento> capa = db.Tb_capadocumentos.Where(ca => ca.Processo_id == processos.Processo_id).ToList();
                             int contacapa = capa.Count;
                             Tb_capadocumento tbcapa = new Tb_capadocumento();
                             // The new section goes after the existing ones of this case; with 3
@@ -240,10 +240,10 @@ namespace NORVEVEX
                             tbcapa.Fotosimportadas = false;
                             tbcapa.Arquivojpgcriado = false;
 
-                            dt.Add(tbcapa);
+                            db.Add(tbcapa);
                             // The row is saved before the folder is created, so the record exists
                             // even if creating the folder fails.
-                            dt.SaveChanges();
+                            db.SaveChanges();
 
                             txtCapa.Text = string.Empty;
                             // The path is built from the stored Nomecapa, not from the text box,
@@ -260,16 +260,16 @@ namespace NORVEVEX
                             // The grids are reloaded from the same context after saving, so the
                             // new section shows in the full list; the PDF list leaves it out while
                             // Fotosimportadas is false.
-                            grdCapasReduzidos.DataSource = dt.Tb_capadocumentos
+                            grdCapasReduzidos.DataSource = db.Tb_capadocumentos
                                 .Where(c => c.Processo_id == nprocesso && (c.Quantasfotos > 0 || c.Quantospdf > 0))
                                 .OrderBy(c => c.Indexar).ToList();
 
 
-                            grdCapas.DataSource = dt.Tb_capadocumentos.Where(c => c.Processo_id == nprocesso)
+                            grdCapas.DataSource = db.Tb_capadocumentos.Where(c => c.Processo_id == nprocesso)
                                 .OrderBy(c => c.Indexar).ToList();
 
 
-                            grdPdf.DataSource = dt.Tb_capadocumentos
+                            grdPdf.DataSource = db.Tb_capadocumentos
                                 .Where(c => c.Processo_id == nprocesso && c.Fotosimportadas == true)
                                 .OrderBy(c => c.Indexar).ToList();
 

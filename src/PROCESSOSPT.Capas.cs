@@ -141,7 +141,7 @@ namespace NORVEVEX
                                         else if (arquivopdf == "sim")
                                         {
                                             string[] arqui = new string[1000];//lista de caminhos de destino dos arquivos
-                                            int jrn = 0;
+                                            int indice = 0;
                                             foreach (string file in openFileDialog1.FileNames)
                                             {
                                                 FileInfo fileInfo = new FileInfo(file);
@@ -164,8 +164,8 @@ namespace NORVEVEX
                                                 quantasfotos++;
                                                 // Each destination path is kept in arqui in
                                                 // selection order.
-                                                arqui[jrn] = destination;
-                                                jrn++;
+                                                arqui[indice] = destination;
+                                                indice++;
                                             }
 
                                             // atualiza capadocumentos com quantasfotos e pdf
@@ -260,8 +260,8 @@ namespace NORVEVEX
 
                     if ((e.Column).FieldName == "Quantasfotos")
                     {
-                        var valu = e.CellElement.RowInfo.Cells["Capadocumento_id"].Value.ToString();
-                        var capapdf = (from ca in _context.Tb_capadocumentos where ca.Capadocumento_id == Convert.ToInt64(valu) select ca).FirstOrDefault();
+                        var valuecapa = e.CellElement.RowInfo.Cells["Capadocumento_id"].Value.ToString();
+                        var capapdf = (from ca in _context.Tb_capadocumentos where ca.Capadocumento_id == Convert.ToInt64(valuecapa) select ca).FirstOrDefault();
                         // The count cell turns orange for types whose files were imported.
                         if (capapdf.Fotosimportadas == true)
                         {
@@ -312,8 +312,8 @@ namespace NORVEVEX
                                 _context.Delete(capa);
                                 _context.SaveChanges();
 
-                                foreach (var fotosda in fotosdacapa) {
-                                    _context.Delete(fotosda);
+                                foreach (var fotodacapa in fotosdacapa) {
+                                    _context.Delete(fotodacapa);
                                     _context.SaveChanges();
                                 } 
 
@@ -368,7 +368,7 @@ namespace NORVEVEX
                     string value = Convert.ToString(e.Rows[0].Cells["Processo_id"].Value);
                     // The doc deleted is the row being deleted, clicked or not.
                     nprocesso = Convert.ToInt64(value);
-                    var fotosda = _context.Tb_capadocumentos.Where(pr => pr.Processo_id == Convert.ToInt64(value)).ToList();
+                    var capasdoprocesso = _context.Tb_capadocumentos.Where(pr => pr.Processo_id == Convert.ToInt64(value)).ToList();
                     // DELETAR NO BANCO E NO DIRETORIO
 
                     var qualprocesso = (from pr in _context.Tb_processos where pr.Processo_id == nprocesso select pr).FirstOrDefault();
@@ -377,7 +377,7 @@ namespace NORVEVEX
                     {
                         // Items go before their document type, and every delete is committed
                         // immediately.
-                        foreach (var f in fotosda)
+                        foreach (var f in capasdoprocesso)
                         {
                             var fotosdacapa = _context.Tb_itemservicos.Where(fc => fc.Capadocumento_id == f.Capadocumento_id).ToList();
                             foreach (var fotodacapa in fotosdacapa)

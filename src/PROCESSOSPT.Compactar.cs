@@ -105,9 +105,9 @@ namespace NORVEVEX
                                 string newstr1 = newstr.Replace(".pdf", "");
                                 var outFileName = Path.Combine("C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + cap.Nomecapa + "/" + RemoverAcentos(newstr1) + "_adj.pdf");
                                 PdfReader pdfFiles = new PdfReader(itemservico.Caminhooriginal);
-                                int num = pdfFiles.NumberOfPages;
+                                int totalpaginas = pdfFiles.NumberOfPages;
                                 pdfFiles.Close();
-                                quantidade += num;
+                                quantidade += totalpaginas;
                             }
                         }
                         int contador = 1;
@@ -127,7 +127,7 @@ namespace NORVEVEX
                                 foreach (var itemservico in itensservico)
                                 {
                                     var item = itemservico;
-                                    string temmenos6megas = "nao";
+                                    string FlagPDFGrande = "nao";
 
                                     Tb_capadocumento cap = Modelo.Tb_capadocumentos.Where(nc => nc.Capadocumento_id == capa.Capadocumento_id).FirstOrDefault();
 
@@ -142,11 +142,11 @@ namespace NORVEVEX
                                     }
                                     PdfReader pdfFiles = new PdfReader(outFileName);
 
-                                    int num1 = 1;
-                                    int num = pdfFiles.NumberOfPages;
+                                    int paginainicial = 1;
+                                    int totalpaginas = pdfFiles.NumberOfPages;
                                     pdfFiles.Close();
 
-                                    string[] arrayImagens = new string[num];
+                                    string[] arrayImagens = new string[totalpaginas];
 
                                     int nfile = 1;
                                     int ncontrole = 1;
@@ -159,14 +159,14 @@ namespace NORVEVEX
                                         ncontrole = ncontrole + 1;
                                         if (tamanhoImagem > Convert.ToDecimal(ddlMaximoPagina.Text) * 1000)
                                         {
-                                            temmenos6megas = "sim";
+                                            FlagPDFGrande = "sim";
                                         }
                                     }
 
-                                    if (temmenos6megas == "sim")
+                                    if (FlagPDFGrande == "sim")
                                     {
                                         WaitingDialog.ShowDialog("Por favor aguarde o início do processo ...");
-                                        GetImages(num1, num, outFileName, outFileName);
+                                        GetImages(paginainicial, totalpaginas, outFileName, outFileName);
                                         WaitingDialog.CloseDialog();
 
                                         foreach (var arrayImagem in arrayImagens)
@@ -225,12 +225,12 @@ namespace NORVEVEX
                                         var finalName1 = itemservico.Nomefoto.Replace(@".pdf", "");
                                         RenderingResult result = reportProcessor.RenderReport("PDF", report, deviceInfo);
                                         string fileName1 = finalName1 + "." + result.Extension;
-                                        string path2 = System.IO.Path.Combine("C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + cap.Nomecapa, fileName1);
-                                        using (FileStream fs = new FileStream(path2, FileMode.Create))
+                                        string caminhoArquivo = System.IO.Path.Combine("C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + cap.Nomecapa, fileName1);
+                                        using (FileStream fs = new FileStream(caminhoArquivo, FileMode.Create))
                                         {
                                             fs.Write(result.DocumentBytes, 0, result.DocumentBytes.Length);
                                         }
-                                        files[ind] = path2;
+                                        files[ind] = caminhoArquivo;
 
                                         report.Dispose();
                                         foto.Dispose();
@@ -239,15 +239,15 @@ namespace NORVEVEX
                                     }
                                     else
                                     {
-                                        string path1 = "C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + capa.Nomecapa + ".pdf";
-                                        string path2 = "C:/NORVEVEX/FILES/" + processo.Nomeprocesso + "/INDIVIDUAL/" + capa.Nomecapa + ".pdf";
-                                        if (!File.Exists(path1))
+                                        string caminhotemp = "C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + capa.Nomecapa + ".pdf";
+                                        string caminhoindividual = "C:/NORVEVEX/FILES/" + processo.Nomeprocesso + "/INDIVIDUAL/" + capa.Nomecapa + ".pdf";
+                                        if (!File.Exists(caminhotemp))
                                         {
-                                            File.Copy(itemservico.Caminhooriginal, path1);
+                                            File.Copy(itemservico.Caminhooriginal, caminhotemp);
                                         }
-                                        if (!File.Exists(path2))
+                                        if (!File.Exists(caminhoindividual))
                                         {
-                                            File.Copy(itemservico.Caminhooriginal, path2);
+                                            File.Copy(itemservico.Caminhooriginal, caminhoindividual);
                                         }
                                         files[ind] = "C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + cap.Nomecapa + "/" + RemoverAcentos(newstr1) + "_adj.pdf";
                                         ind = ind + 1;
@@ -260,10 +260,8 @@ namespace NORVEVEX
                                 files = files.Where(x => !string.IsNullOrEmpty(x)).ToArray();
 
                                 //faz o merge dos pdfs temporarios que foram criandos
-                                string path12 = "C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + capa.Nomecapa + ".pdf";
-                                string path22 = "C:/NORVEVEX/FILES/" + processo.Nomeprocesso + "/INDIVIDUAL/" + capa.Nomecapa + ".pdf";
-                                MergeFiles(path12, files);
-                                MergeFiles(path22, files);
+                                MergeFiles("C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + capa.Nomecapa + ".pdf", files);
+                                MergeFiles("C:/NORVEVEX/FILES/" + processo.Nomeprocesso + "/INDIVIDUAL/" + capa.Nomecapa + ".pdf", files);
 
                                 if (temjpg == true)
                                 {

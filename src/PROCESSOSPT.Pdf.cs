@@ -59,20 +59,20 @@ namespace NORVEVEX
 
                             // processa o relatório, convertendo ele para PDF
                             Telerik.Reporting.Report consolidada = report.Report;
-                            ReportProcessor processador2aviacao = new ReportProcessor();
+                            ReportProcessor processador = new ReportProcessor();
                             // An empty table means no extra rendering settings are passed.
-                            System.Collections.Hashtable parametroDeEntrada2aviacao = new Hashtable();
+                            System.Collections.Hashtable parametroDeEntrada = new Hashtable();
 
-                            RenderingResult resultado2aviacao = processador2aviacao.RenderReport("PDF", consolidada, parametroDeEntrada2aviacao);
+                            RenderingResult resultado = processador.RenderReport("PDF", consolidada, parametroDeEntrada);
 
-                            string arquivo2aviacao = nome + "." + resultado2aviacao.Extension;
+                            string arquivo = nome + "." + resultado.Extension;
 
                             // salva o arquivo conforme parametros
-                            var path2aviacao = System.IO.Path.Combine("C:/NORVEVEX/temp/"+processos.Nomeprocesso+"/"+todas.Nomecapa , arquivo2aviacao);
+                            var caminhoArquivo = System.IO.Path.Combine("C:/NORVEVEX/temp/"+processos.Nomeprocesso+"/"+todas.Nomecapa , arquivo);
 
                             // Salva o relatório
-                            using (FileStream fs = new FileStream(path2aviacao, FileMode.Create))
-                                fs.Write(resultado2aviacao.DocumentBytes, 0, resultado2aviacao.DocumentBytes.Length);
+                            using (FileStream fs = new FileStream(caminhoArquivo, FileMode.Create))
+                                fs.Write(resultado.DocumentBytes, 0, resultado.DocumentBytes.Length);
                             // This must be the same path the file was just written to, since the
                             // PDF renderer's extension is "pdf".
                             pdfs[indexpdf] = "C:/NORVEVEX/temp/" +processos.Nomeprocesso+"/"+todas.Nomecapa+"/" + itemservico.Nomefoto  + ".pdf";

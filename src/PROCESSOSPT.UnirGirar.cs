@@ -35,13 +35,13 @@ namespace NORVEVEX
             {
 
                 // tamanho máximo selecionado
-                string imovelsel = ddlMaximoArquivo.Text;
+                string tamanhoselecionado = ddlMaximoArquivo.Text;
 
                 // The comparison is exact and case-sensitive. The substituted value is large
                 // enough that the size check below never splits in practice.
-                if(imovelsel == "SEM LIMITE")
+                if(tamanhoselecionado == "SEM LIMITE")
                 {
-                    imovelsel = "1000000000000";
+                    tamanhoselecionado = "1000000000000";
                 }
 
                 // The dots are thousands separators and are stripped, and the number is taken as
@@ -52,24 +52,24 @@ namespace NORVEVEX
                 {
 
                     // tamanho máximo passado em bytes
-                    long fs = Convert.ToInt64(imovelsel.Replace(".", "")) * 1000 - 150000;
+                    long tamanhomaximo = Convert.ToInt64(tamanhoselecionado.Replace(".", "")) * 1000 - 150000;
 
-                    using (DADOS TP = new DADOS())
+                    using (DADOS db = new DADOS())
                     {
                         // deleta caso exista algum item tb_arquivo gerada a partir deste processo
-                        List<Tb_arquivo> arquivo1 = TP.Tb_arquivos.Where(c => c.Processo_id == nprocesso).ToList();
+                        List<Tb_arquivo> arquivo1 = db.Tb_arquivos.Where(c => c.Processo_id == nprocesso).ToList();
                         // Records from an earlier run for this case are removed first, so a rerun
                         // does not list old parts next to new ones. Each deletion is saved on its
                         // own.
                         foreach (Tb_arquivo item in arquivo1)
                         {
-                            TP.Delete(item);
+                            db.Delete(item);
 
-                            TP.SaveChanges();
+                            db.SaveChanges();
                         }
 
                         // pegar o nome do processo
-                        Tb_processo processos = TP.Tb_processos.Where(pr => pr.Processo_id == nprocesso).FirstOrDefault();
+                        Tb_processo processos = db.Tb_processos.Where(pr => pr.Processo_id == nprocesso).FirstOrDefault();
 
                         // gerar o caminho do arquivo a ser gerado
                         string caminho = "C:/NORVEVEX/temp/" + processos.Nomeprocesso + "/";
@@ -78,7 +78,7 @@ namespace NORVEVEX
                         string caminho2 = "C:/NORVEVEX/FILES/" + processos.Nomeprocesso + "/MERGED/";
 
                         // definir a ordem das capas
-                        List<Tb_capadocumento> capasordem = TP.Tb_capadocumentos.Where(tc => tc.Processo_id == processos.Processo_id).OrderBy(tc => tc.Indexar).ToList();
+                        List<Tb_capadocumento> capasordem = db.Tb_capadocumentos.Where(tc => tc.Processo_id == processos.Processo_id).OrderBy(tc => tc.Indexar).ToList();
 
                         // gerar os arquivos completos a partir do caminho das capas, somente se as capas retornam.
 
@@ -130,9 +130,9 @@ namespace NORVEVEX
                                 PdfReader contadorpagina = new PdfReader(arquivocaminho);
                                 // The split works page by page. Each page is extracted to
                                 // DOCUMENTO_j.pdf and its size is added to a running total. Pages
-                                // are collected while the total stays below fs. The page that
-                                // reaches fs closes the pending pages into one part and opens the
-                                // next. Example with fs 4,850,000 and pages of 2,000,000 bytes:
+                                // are collected while the total stays below tamanhomaximo. The page that
+                                // reaches tamanhomaximo closes the pending pages into one part and opens the
+                                // next. Example with tamanhomaximo 4,850,000 and pages of 2,000,000 bytes:
                                 // pages 1 and 2 total 4,000,000, and page 3 brings it to
                                 // 6,000,000. So pages 1 and 2 become DOCUMENTO_FINAL_1.pdf and
                                 // page 3 starts part 2. Each single-page file carries its own
@@ -147,7 +147,7 @@ namespace NORVEVEX
                                 int contadorfinal = 1;
 
                                 // verifica se o arquivo gerado é maior que passado como parâmetro
-                                if (filemaiorsize > fs)
+                                if (filemaiorsize > tamanhomaximo)
                                 {
                                     // cria uma lista temporária de folhas
                                     string[] outfile = new string[totalpaginas];
@@ -167,8 +167,8 @@ namespace NORVEVEX
 
                                         // verificar se o tamanho do arquivo é menor do que o tamanho solicitado
                                         // The first page opens the first part even when it
-                                        // passes fs alone.
-                                        if (tamanhofile < fs || j == 1)
+                                        // passes tamanhomaximo alone.
+                                        if (tamanhofile < tamanhomaximo || j == 1)
                                         {
                                             // coloca o arquivo na lista dos pdfs
                                             outfile[j - 1] = caminho + "/" + "DOCUMENTO_" + j + ".pdf";
@@ -204,8 +204,8 @@ namespace NORVEVEX
                                                 // truncated. Example: 4,849,999 bytes gives "4849".
                                                 novoarquivo.Tamanho = Convert.ToString(tamanhofile / 1000);
 
-                                                TP.Add(novoarquivo);
-                                                TP.SaveChanges();
+                                                db.Add(novoarquivo);
+                                                db.SaveChanges();
                                             }
 
 
@@ -230,8 +230,8 @@ namespace NORVEVEX
                                             // Page j is not in this part.
                                             novoarquivo.Tamanho = Convert.ToString((tamanhofile - arquivopartial.Length) / 1000);
 
-                                            TP.Add(novoarquivo);
-                                            TP.SaveChanges();
+                                            db.Add(novoarquivo);
+                                            db.SaveChanges();
 
                                             // concatenar todos os files no caminho
 
@@ -270,8 +270,8 @@ namespace NORVEVEX
                                                 novoarquivo2.Nome = "DOCUMENTO_FINAL_" + contadorfinal + ".pdf";
                                                 novoarquivo2.Tamanho = Convert.ToString(arquivopartial.Length / 1000);
 
-                                                TP.Add(novoarquivo2);
-                                                TP.SaveChanges();
+                                                db.Add(novoarquivo2);
+                                                db.SaveChanges();
 
                                             }
 
@@ -296,8 +296,8 @@ namespace NORVEVEX
                                     novoarquivo.Nome = "DOCUMENTO.pdf";
                                     novoarquivo.Tamanho = Convert.ToString(filemaiorsize / 1000);
 
-                                    TP.Add(novoarquivo);
-                                    TP.SaveChanges();
+                                    db.Add(novoarquivo);
+                                    db.SaveChanges();
 
 
                                     
@@ -310,7 +310,7 @@ namespace NORVEVEX
                                 MessageBox.Show("O arquivo foi gerado com sucesso.");
 
                                 // aplicar na grid de arquivos
-                                grdArquivos.DataSource = TP.Tb_arquivos.Where(c => c.Processo_id == nprocesso).ToList();
+                                grdArquivos.DataSource = db.Tb_arquivos.Where(c => c.Processo_id == nprocesso).ToList();
                             }
                             else
                             {
@@ -343,7 +343,7 @@ namespace NORVEVEX
         private void radButton7_Click(object sender, EventArgs e)
         {
             // selecionar a linha atual na grid de fotos
-            using (DADOS TP = new DADOS())
+            using (DADOS db = new DADOS())
             {
                 // IndexOf returns -1 when the grid has no current row, which the check below
                 // relies on.
@@ -359,11 +359,11 @@ namespace NORVEVEX
                     var valueimovel = grdFotos.Rows[linhaatual].Cells["Itemservico_id"].Value;
 
                     // definindo parâmetros para a busca.
-                    Tb_processo processo = TP.Tb_processos.Where(te => te.Processo_id == nprocesso).FirstOrDefault();
-                    Tb_itemservico foto = TP.Tb_itemservicos.Where(fo => fo.Itemservico_id == Convert.ToInt64(valueimovel) && fo.Processo_id == processo.Processo_id).FirstOrDefault();
+                    Tb_processo processo = db.Tb_processos.Where(te => te.Processo_id == nprocesso).FirstOrDefault();
+                    Tb_itemservico foto = db.Tb_itemservicos.Where(fo => fo.Itemservico_id == Convert.ToInt64(valueimovel) && fo.Processo_id == processo.Processo_id).FirstOrDefault();
 
                     // busca a capa do documento
-                    Tb_capadocumento capa = TP.Tb_capadocumentos.Where(fo => fo.Capadocumento_id == foto.Capadocumento_id && fo.Processo_id == processo.Processo_id).FirstOrDefault();
+                    Tb_capadocumento capa = db.Tb_capadocumentos.Where(fo => fo.Capadocumento_id == foto.Capadocumento_id && fo.Processo_id == processo.Processo_id).FirstOrDefault();
 
                     // construindo o caminho do arquivo
                     string caminho = "C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + foto.Nomefoto;
@@ -387,7 +387,7 @@ namespace NORVEVEX
                     }
 
                     // Only photo items (Arquivopdf false) are reloaded, ordered by Numero_foto.
-                    grdFotos.DataSource = TP.Tb_itemservicos.Where(c => c.Processo_id == nprocesso && c.Arquivopdf == false).OrderBy(c => c.Numero_foto).ToList();
+                    grdFotos.DataSource = db.Tb_itemservicos.Where(c => c.Processo_id == nprocesso && c.Arquivopdf == false).OrderBy(c => c.Numero_foto).ToList();
                     // Reselects by position, so the same photo is selected only if the reloaded
                     // list keeps its order and length.
                     grdFotos.Rows[linhaatual].IsCurrent = true;
@@ -402,7 +402,7 @@ namespace NORVEVEX
         private void radButton8_Click(object sender, EventArgs e)
         {
             // selecionar a linha atual na grid de fotos
-            using (DADOS TP = new DADOS())
+            using (DADOS db = new DADOS())
             {
                 int linhaatual = grdFotos.Rows.IndexOf(grdFotos.CurrentRow);
 
@@ -416,11 +416,11 @@ namespace NORVEVEX
                     var valueimovel = grdFotos.Rows[linhaatual].Cells["Itemservico_id"].Value;
 
                     // definindo parâmetros para a busca.
-                    Tb_processo processo = TP.Tb_processos.Where(te => te.Processo_id == nprocesso).FirstOrDefault();
-                    Tb_itemservico foto = TP.Tb_itemservicos.Where(fo => fo.Itemservico_id == Convert.ToInt64(valueimovel) && fo.Processo_id == processo.Processo_id).FirstOrDefault();
+                    Tb_processo processo = db.Tb_processos.Where(te => te.Processo_id == nprocesso).FirstOrDefault();
+                    Tb_itemservico foto = db.Tb_itemservicos.Where(fo => fo.Itemservico_id == Convert.ToInt64(valueimovel) && fo.Processo_id == processo.Processo_id).FirstOrDefault();
 
                     // busca a capa do documento
-                    Tb_capadocumento capa = TP.Tb_capadocumentos.Where(fo => fo.Capadocumento_id == foto.Capadocumento_id && fo.Processo_id == processo.Processo_id).FirstOrDefault();
+                    Tb_capadocumento capa = db.Tb_capadocumentos.Where(fo => fo.Capadocumento_id == foto.Capadocumento_id && fo.Processo_id == processo.Processo_id).FirstOrDefault();
 
                     // construindo o caminho do arquivo
                     string caminho = "C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + foto.Nomefoto;
@@ -443,7 +443,7 @@ namespace NORVEVEX
                         WaitingDialog.CloseDialog();
                     }
 
-                    grdFotos.DataSource = TP.Tb_itemservicos.Where(c => c.Processo_id == nprocesso && c.Arquivopdf == false).OrderBy(c => c.Numero_foto).ToList();
+                    grdFotos.DataSource = db.Tb_itemservicos.Where(c => c.Processo_id == nprocesso && c.Arquivopdf == false).OrderBy(c => c.Numero_foto).ToList();
                     // Reselects by position, so the same photo is selected only if the reloaded
                     // list keeps its order and length.
                     grdFotos.Rows[linhaatual].IsCurrent = true;
@@ -456,7 +456,7 @@ namespace NORVEVEX
         /// </summary>
         private void radButton10_Click(object sender, EventArgs e)
         {
-            using (DADOS TP = new DADOS())
+            using (DADOS db = new DADOS())
             {
                 // selecionar a linha atual na grid de capas
                 int linhaatual = grdCapas.Rows.IndexOf(grdCapas.CurrentRow);
@@ -469,23 +469,23 @@ namespace NORVEVEX
 
                     //busca os parâmetros.
                     // busca o processo
-                    Tb_processo processo = TP.Tb_processos.Where(te => te.Processo_id == nprocesso).FirstOrDefault();
+                    Tb_processo processo = db.Tb_processos.Where(te => te.Processo_id == nprocesso).FirstOrDefault();
 
                     // busca a capa.
-                    Tb_capadocumento capa = TP.Tb_capadocumentos.Where(te => te.Capadocumento_id == Convert.ToInt32(value)).FirstOrDefault();
+                    Tb_capadocumento capa = db.Tb_capadocumentos.Where(te => te.Capadocumento_id == Convert.ToInt32(value)).FirstOrDefault();
 
                     // When no section matches, nothing is rotated and only the photo grid is
                     // reloaded.
                     if (capa != null)
                     {
                         // encontra os itemservicos correspondentes.
-                        List<Tb_itemservico> iservico = TP.Tb_itemservicos.Where(fo => fo.Capadocumento_id == capa.Capadocumento_id && fo.Processo_id == processo.Processo_id).ToList();
+                        List<Tb_itemservico> iservico = db.Tb_itemservicos.Where(fo => fo.Capadocumento_id == capa.Capadocumento_id && fo.Processo_id == processo.Processo_id).ToList();
 
                         // verificar se o arquivo selecionado é um arquivo PDF ou imagem
-                        Tb_itemservico oncapadocumento = TP.Tb_itemservicos.Where(fo => fo.Capadocumento_id == capa.Capadocumento_id && fo.Processo_id == processo.Processo_id).FirstOrDefault();
+                        Tb_itemservico oncapadocumento = db.Tb_itemservicos.Where(fo => fo.Capadocumento_id == capa.Capadocumento_id && fo.Processo_id == processo.Processo_id).FirstOrDefault();
 
                         // String para verificação
-                        string arquivoid = "sim";
+                        string arquivosexistem = "sim";
 
                         // condição para arquivos do tipo Foto. A doc type with no item yet gets the
                         // images-only message.
@@ -514,11 +514,11 @@ namespace NORVEVEX
                                 }
                                 else
                                 {
-                                    arquivoid = "nao";
+                                    arquivosexistem = "nao";
                                 }
                             }
 
-                            if (arquivoid == "sim")
+                            if (arquivosexistem == "sim")
                             {
                                 MessageBox.Show("As imagens foram rotacionadas com sucesso.");
                             }
@@ -541,7 +541,7 @@ namespace NORVEVEX
 
                 // aplica o valor atualizado
 
-                grdFotos.DataSource = TP.Tb_itemservicos.Where(c => c.Processo_id == nprocesso && c.Arquivopdf == false).OrderBy(c => c.Numero_foto).ToList();
+                grdFotos.DataSource = db.Tb_itemservicos.Where(c => c.Processo_id == nprocesso && c.Arquivopdf == false).OrderBy(c => c.Numero_foto).ToList();
             }
         }
 
@@ -550,7 +550,7 @@ namespace NORVEVEX
         /// </summary>
         private void radButton9_Click(object sender, EventArgs e)
         {
-            using (DADOS TP = new DADOS())
+            using (DADOS db = new DADOS())
             {
                 // selecionar a linha atual na grid de capas
                 int linhaatual = grdCapas.Rows.IndexOf(grdCapas.CurrentRow);
@@ -563,23 +563,23 @@ namespace NORVEVEX
 
                     //busca os parâmetros.
                     // busca o processo
-                    Tb_processo processo = TP.Tb_processos.Where(te => te.Processo_id == nprocesso).FirstOrDefault();
+                    Tb_processo processo = db.Tb_processos.Where(te => te.Processo_id == nprocesso).FirstOrDefault();
 
                     // busca a capa.
-                    Tb_capadocumento capa = TP.Tb_capadocumentos.Where(te => te.Capadocumento_id == Convert.ToInt32(value)).FirstOrDefault();
+                    Tb_capadocumento capa = db.Tb_capadocumentos.Where(te => te.Capadocumento_id == Convert.ToInt32(value)).FirstOrDefault();
 
                     // When no section matches, nothing is rotated and only the photo grid is
                     // reloaded.
                     if (capa != null)
                     {
                         // encontra os itemservicos correspondentes.
-                        List<Tb_itemservico> iservico = TP.Tb_itemservicos.Where(fo => fo.Capadocumento_id == capa.Capadocumento_id && fo.Processo_id == processo.Processo_id).ToList();
+                        List<Tb_itemservico> iservico = db.Tb_itemservicos.Where(fo => fo.Capadocumento_id == capa.Capadocumento_id && fo.Processo_id == processo.Processo_id).ToList();
 
                         // verificar se o arquivo selecionado é um arquivo PDF ou imagem
-                        Tb_itemservico oncapadocumento = TP.Tb_itemservicos.Where(fo => fo.Capadocumento_id == capa.Capadocumento_id && fo.Processo_id == processo.Processo_id).FirstOrDefault();
+                        Tb_itemservico oncapadocumento = db.Tb_itemservicos.Where(fo => fo.Capadocumento_id == capa.Capadocumento_id && fo.Processo_id == processo.Processo_id).FirstOrDefault();
 
                         // String para verificação
-                        string arquivoid = "sim";
+                        string arquivosexistem = "sim";
 
                         // condição para arquivos do tipo Foto. A doc type with no item yet gets the
                         // images-only message.
@@ -608,11 +608,11 @@ namespace NORVEVEX
                                 }
                                 else
                                 {
-                                    arquivoid = "nao";
+                                    arquivosexistem = "nao";
                                 }
                             }
 
-                            if (arquivoid == "sim")
+                            if (arquivosexistem == "sim")
                             {
                                 MessageBox.Show("As imagens foram rotacionadas com sucesso.");
                             }
@@ -635,7 +635,7 @@ namespace NORVEVEX
 
                 // aplica o valor atualizado
 
-                grdFotos.DataSource = TP.Tb_itemservicos.Where(c => c.Processo_id == nprocesso && c.Arquivopdf == false).OrderBy(c => c.Numero_foto).ToList();
+                grdFotos.DataSource = db.Tb_itemservicos.Where(c => c.Processo_id == nprocesso && c.Arquivopdf == false).OrderBy(c => c.Numero_foto).ToList();
 
             }
         }

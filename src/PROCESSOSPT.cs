@@ -118,8 +118,8 @@ namespace NORVEVEX
         }
         private void PROCESSOS_Load(object sender, EventArgs e)
         {
-            using (DADOS lista = new DADOS())
-                this.dtProcessos.DataSource = lista.Tb_processos.OrderByDescending(d => d.Processo_id).ToList();
+            using (DADOS db = new DADOS())
+                this.dtProcessos.DataSource = db.Tb_processos.OrderByDescending(d => d.Processo_id).ToList();
 
    using (DADOS dados = new DADOS()){
               // At load this uses whatever nprocesso holds. If it is still 0, only items stored
@@ -195,16 +195,16 @@ namespace NORVEVEX
                 if (nprocesso != 0)
                 {
 
-                    using (var dr = new DADOS())
+                    using (var db = new DADOS())
                     {
-                        Tb_processo processos = dr.Tb_processos.Where(pr => pr.Processo_id == nprocesso).FirstOrDefault();
+                        Tb_processo processos = db.Tb_processos.Where(pr => pr.Processo_id == nprocesso).FirstOrDefault();
                         // The lookup uses the RemoverAcentos form of the typed name, the same form
                         // saved on line 197, so the duplicate check matches the stored value
                         // rather than the raw text.
-                        Tb_capadocumento capac = dr.Tb_capadocumentos.Where(ca => ca.Nomecapa == RemoverAcentos(txtCapa.Text) && ca.Processo_id == processos.Processo_id).FirstOrDefault();
+                        Tb_capadocumento capac = db.Tb_capadocumentos.Where(ca => ca.Nomecapa == RemoverAcentos(txtCapa.Text) && ca.Processo_id == processos.Processo_id).FirstOrDefault();
                         if (capac == null)
                         {
-                            List<Tb_capadocumento> capasdocumentos = (from ca in dr.Tb_capadocumentos where ca.Processo_id == processos.Processo_id select ca).ToList();
+                            List<Tb_capadocumento> capasdocumentos = (from ca in db.Tb_capadocumentos where ca.Processo_id == processos.Processo_id select ca).ToList();
 
                             int quantidade = capasdocumentos.Count;
 
@@ -219,8 +219,8 @@ namespace NORVEVEX
                             capa.Fotosincluidas = false;
                             capa.Fotosimportadas = false;
                             capa.Arquivojpgcriado = false;
-                            dr.Add(capa);
-                            dr.SaveChanges();
+                            db.Add(capa);
+                            db.SaveChanges();
 
                             txtCapa.Text = "";
                             var pasta = "C:/NORVEVEX/temp/" + processos.Nomeprocesso + "/" + capa.Nomecapa;
@@ -231,12 +231,12 @@ namespace NORVEVEX
 
                             // Refresh the three document grids with the same filters and order
                             // used when a case is selected, so the new document appears at once.
-                            grdCapasReduzidos.DataSource = (from c in dr.Tb_capadocumentos
+                            grdCapasReduzidos.DataSource = (from c in db.Tb_capadocumentos
                                                             where c.Processo_id == nprocesso && (c.Quantasfotos > 0 || c.Quantospdf > 0)
                                                             orderby c.Indexar ascending
                                                             select c).ToList();
-                            grdCapas.DataSource = (from c in dr.Tb_capadocumentos where c.Processo_id == nprocesso orderby c.Indexar ascending select c).ToList();
-                            grdPdf.DataSource = (from c in dr.Tb_capadocumentos where c.Processo_id == nprocesso && c.Fotosimportadas == true orderby c.Indexar ascending select c).ToList();
+                            grdCapas.DataSource = (from c in db.Tb_capadocumentos where c.Processo_id == nprocesso orderby c.Indexar ascending select c).ToList();
+                            grdPdf.DataSource = (from c in db.Tb_capadocumentos where c.Processo_id == nprocesso && c.Fotosimportadas == true orderby c.Indexar ascending select c).ToList();
                         }
                         else
                         {

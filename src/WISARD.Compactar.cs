@@ -96,7 +96,7 @@ namespace NORVEVEX
                                     {
                                         var pfd = upfd;
 
-                                        PROCESSOS imagens = new PROCESSOS();
+                                        PROCESSOS processos = new PROCESSOS();
 
                                         try
                                         {
@@ -145,19 +145,19 @@ namespace NORVEVEX
 
                                             progressBar1.Refresh();
 
-                                            int percentagebar1 = (int)(((double)progressBar1.Value / (double)progressBar1.Maximum) * 100);
+                                            int percent = (int)(((double)progressBar1.Value / (double)progressBar1.Maximum) * 100);
 
                                             // The percentage is painted straight onto the bar
                                             // after it refreshes, so it disappears on the next
                                             // repaint.
                                             using (var grafico = progressBar1.CreateGraphics())
                                             using (var fonte = new System.Drawing.Font("Arial", (float)8.25, System.Drawing.FontStyle.Regular))
-                                                grafico.DrawString(percentagebar1.ToString() + "%", fonte, Brushes.Black, new PointF(progressBar1.Width / 2 - 10, progressBar1.Height / 2 - 7));
+                                                grafico.DrawString(percent.ToString() + "%", fonte, Brushes.Black, new PointF(progressBar1.Width / 2 - 10, progressBar1.Height / 2 - 7));
 
                                         }
                                         finally
                                         {
-                                            if (imagens != null) ((IDisposable)imagens).Dispose();
+                                            if (processos != null) ((IDisposable)processos).Dispose();
                                         }
 
 
@@ -204,17 +204,13 @@ namespace NORVEVEX
                                 {
                                     var pfd = upfd;
 
-                                    Tb_capadocumento niusquetion1 = dc.Tb_capadocumentos.Where(nc => nc.Capadocumento_id == ucapa2.Capadocumento_id).FirstOrDefault();
-
-                                    string nomearquivo12 = pfd.Nomefoto.Replace("%", "");
-                                    string nomearquivo22 = nomearquivo12.Replace(".pdf", "");
-
-                                    string filename22 = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + niusquetion1.Nomecapa + "/" + RemoverAcentos(nomearquivo22) + @"_adj.pdf");
 
 
-                                    PdfReader teste12 = new PdfReader(pfd.Caminhooriginal);
-                                    int pageCount2 = teste12.NumberOfPages;
-                                    teste12.Close();
+
+
+                                    PdfReader reader = new PdfReader(pfd.Caminhooriginal);
+                                    int pageCount2 = reader.NumberOfPages;
+                                    reader.Close();
 
                                     // The page total sets the progress maximum for this pass;
                                     // counting opens each original with PdfReader just to read its
@@ -232,8 +228,6 @@ namespace NORVEVEX
                             progressBar1.Maximum = contafotoscapa2;
                             progressBar1.Step = 1;
 
-                            // capacole keeps the id of the last cover processed.
-                            Int64 capacole = 0;
 
                             foreach (var ucapa2 in listacapapdf)
                             {
@@ -256,19 +250,17 @@ namespace NORVEVEX
                                     {
                                         var pfd = upfd;
 
-                                        string tirarmarca = "nao";
+                                        string FlagPDFGrande = "nao";
 
                                         //NOME DA CAPA PARA CRIAR PASTA
-                                        Tb_capadocumento niusquetion = dc.Tb_capadocumentos.Where(nc => nc.Capadocumento_id == ucapa2.Capadocumento_id).FirstOrDefault();
+                                        Tb_capadocumento capapasta = dc.Tb_capadocumentos.Where(nc => nc.Capadocumento_id == ucapa2.Capadocumento_id).FirstOrDefault();
 
                                         string nomearquivo1 = pfd.Nomefoto.Replace("%", "");
                                         string nomearquivo2 = nomearquivo1.Replace(".pdf", "");
 
-                                        string filename = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + niusquetion.Nomecapa + "/" + RemoverAcentos(nomearquivo2) + @"_adj.pdf");
+                                        string filename = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + capapasta.Nomecapa + "/" + RemoverAcentos(nomearquivo2) + @"_adj.pdf");
 
-                                        string filename222 = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + niusquetion.Nomecapa);
 
-                                        capacole = niusquetion.Capadocumento_id;
 
                                         // The original is copied into the cover's temp folder
                                         // once, under its accent-stripped name with "_adj.pdf"
@@ -279,12 +271,12 @@ namespace NORVEVEX
                                             File.Copy(pfd.Caminhooriginal, filename);
                                         }
 
-                                        PdfReader teste1 = new PdfReader(filename);
+                                        PdfReader reader = new PdfReader(filename);
 
                                         int pageCount1 = 1;
 
-                                        int pageCount2 = teste1.NumberOfPages;
-                                        teste1.Close();
+                                        int pageCount2 = reader.NumberOfPages;
+                                        reader.Close();
 
                                         string[] imagesList = new string[pageCount2];
 
@@ -314,14 +306,14 @@ namespace NORVEVEX
                                             // choosing 500 flags any page over 500000 bytes.
                                             if (pesoindividual > Convert.ToDecimal(ddlMaximoPagina.Text) * 1000)
                                             {
-                                                tirarmarca = "sim";
+                                                FlagPDFGrande = "sim";
                                             }
 
 
 
                                         }
 
-                                        if (tirarmarca == "sim")
+                                        if (FlagPDFGrande == "sim")
                                         {
                                             // The waiting dialog is shown only while the page
                                             // images are produced.
@@ -339,27 +331,27 @@ namespace NORVEVEX
                                             {
 
 
-                                                PROCESSOS imagens = new PROCESSOS();
+                                                PROCESSOS processos = new PROCESSOS();
 
                                                 try
                                                 {
 
-                                                    string nomearquivo123 = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + niusquetion.Nomecapa + "/" + RemoverAcentos(nomearquivo2) + "_adj_" + pcount + ".jpg");
+                                                    string caminhojpg = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + capapasta.Nomecapa + "/" + RemoverAcentos(nomearquivo2) + "_adj_" + pcount + ".jpg");
 
-                                                    string nomearquivo1234 = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + niusquetion.Nomecapa + "/" + RemoverAcentos(nomearquivo2) + "-" + pcount + ".jpg");
+                                                    string caminhojpgreduzido = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + capapasta.Nomecapa + "/" + RemoverAcentos(nomearquivo2) + "-" + pcount + ".jpg");
 
                                                     int calcpdf = Convert.ToInt32((Convert.ToDecimal(ddlMaximoPagina.Text) * Convert.ToDecimal(0.9)));
 
 
-                                                    System.Drawing.Image fd134 = System.Drawing.Image.FromFile(nomearquivo123);
+                                                    System.Drawing.Image img = System.Drawing.Image.FromFile(caminhojpg);
 
-                                                    System.Drawing.Image fotopdf = ScaleDownToKb(fd134, calcpdf, 100);
+                                                    System.Drawing.Image fotopdf = ScaleDownToKb(img, calcpdf, 100);
 
-                                                    SaveJpeg(fotopdf, nomearquivo1234, 100);
+                                                    SaveJpeg(fotopdf, caminhojpgreduzido, 100);
 
 
-                                                    fd134.Dispose();
-                                                    fd134 = null;
+                                                    img.Dispose();
+                                                    img = null;
 
                                                     fotopdf.Dispose();
                                                     fotopdf = null;
@@ -370,7 +362,7 @@ namespace NORVEVEX
                                                     // records by Itemservico_id.
                                                     Tb_itempdf novofotopdf = new Tb_itempdf();
 
-                                                    novofotopdf.Caminho = nomearquivo1234;
+                                                    novofotopdf.Caminho = caminhojpgreduzido;
                                                     novofotopdf.Capadocumento_id = pfd.Capadocumento_id;
                                                     novofotopdf.Processo_id = pfd.Processo_id;
                                                     novofotopdf.Itemservico_id = pfd.Itemservico_id;
@@ -398,15 +390,15 @@ namespace NORVEVEX
 
                                                     progressBar1.Refresh();
 
-                                                    int percentagebar1 = (int)(((double)progressBar1.Value / (double)progressBar1.Maximum) * 100);
+                                                    int percent = (int)(((double)progressBar1.Value / (double)progressBar1.Maximum) * 100);
 
                                                     using (var grafico = progressBar1.CreateGraphics())
                                                     using (var fonte = new System.Drawing.Font("Arial", (float)8.25, System.Drawing.FontStyle.Regular))
-                                                        grafico.DrawString(percentagebar1.ToString() + "%", fonte, Brushes.Black, new PointF(progressBar1.Width / 2 - 10, progressBar1.Height / 2 - 7));
+                                                        grafico.DrawString(percent.ToString() + "%", fonte, Brushes.Black, new PointF(progressBar1.Width / 2 - 10, progressBar1.Height / 2 - 7));
                                                 }
                                                 finally
                                                 {
-                                                    if (imagens != null) ((IDisposable)imagens).Dispose();
+                                                    if (processos != null) ((IDisposable)processos).Dispose();
                                                 }
                                             }
 
@@ -414,18 +406,18 @@ namespace NORVEVEX
 
                                             rpt.ReportParameters["Itemservico_id"].Value = pfd.Itemservico_id;
 
-                                            Telerik.Reporting.Report rpt123 = rpt.Report;
+                                            Telerik.Reporting.Report report = rpt.Report;
 
                                             Telerik.Reporting.Processing.ReportProcessor reportprocessor = new Telerik.Reporting.Processing.ReportProcessor();
-                                            System.Collections.Hashtable h = new System.Collections.Hashtable();
+                                            System.Collections.Hashtable deviceInfo = new System.Collections.Hashtable();
 
                                             string nomesemext = pfd.Nomefoto.Replace(".pdf", "");
 
-                                            Telerik.Reporting.Processing.RenderingResult result = reportprocessor.RenderReport("PDF", rpt123, h);
+                                            Telerik.Reporting.Processing.RenderingResult result = reportprocessor.RenderReport("PDF", report, deviceInfo);
 
-                                            string filename12 = nomesemext + "." + result.Extension;
+                                            string fileNamePdf = nomesemext + "." + result.Extension;
 
-                                            string filenameout = Path.Combine("C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + niusquetion.Nomecapa, filename12);
+                                            string filenameout = Path.Combine("C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + capapasta.Nomecapa, fileNamePdf);
 
                                             using (FileStream fileStream = new FileStream(filenameout, FileMode.Create))
                                             {
@@ -437,7 +429,7 @@ namespace NORVEVEX
                                             // at that rebuilt file, not at the "_adj.pdf" copy.
                                             imagesList2[x] = filenameout;
 
-                                            rpt123.Dispose();
+                                            report.Dispose();
 
                                             rpt.Dispose();
 
@@ -452,9 +444,9 @@ namespace NORVEVEX
                                             // These copies are only made if the target does not
                                             // exist yet; the MergeFiles calls further down use the
                                             // same two paths.
-                                            string filenamefinal = "C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + niusquetion.Nomecapa + "/" + niusquetion.Nomecapa + ".pdf";
+                                            string filenamefinal = "C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + capapasta.Nomecapa + "/" + capapasta.Nomecapa + ".pdf";
 
-                                            string filenamefinal_individual = "C:/NORVEVEX/FILES/" + processo.Nomeprocesso + "/" + "INDIVIDUAL/" + niusquetion.Nomecapa + ".pdf";
+                                            string filenamefinal_individual = "C:/NORVEVEX/FILES/" + processo.Nomeprocesso + "/" + "INDIVIDUAL/" + capapasta.Nomecapa + ".pdf";
 
                                             if (!File.Exists(filenamefinal))
                                             {
@@ -468,13 +460,13 @@ namespace NORVEVEX
 
                                             // When no page is oversized, the unchanged "_adj.pdf"
                                             // copy is what goes into the merge.
-                                            imagesList2[x] = "C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + niusquetion.Nomecapa + "/" + RemoverAcentos(nomearquivo2) + "_adj.pdf";
+                                            imagesList2[x] = "C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + capapasta.Nomecapa + "/" + RemoverAcentos(nomearquivo2) + "_adj.pdf";
 
                                             x++;
 
                                         }
 
-                                        niusquetion.Arquivojpgcriado = true;
+                                        capapasta.Arquivojpgcriado = true;
 
                                         dc.SaveChanges();
 

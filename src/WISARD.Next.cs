@@ -242,7 +242,7 @@ namespace NORVEVEX
                                         {
                                             var c = item;
 
-                                            using (var conexao = new PROCESSOS())
+                                            using (var processos = new PROCESSOS())
                                             {
 
                                                 // The compressed copy keeps the original file name
@@ -280,10 +280,10 @@ namespace NORVEVEX
                                                 // of Maximum 8 gives 37. The text is painted
                                                 // straight onto the control after Refresh, so the
                                                 // next Refresh erases it.
-                                                int teste = (int)(((double)progressBar1.Value / (double)progressBar1.Maximum) * 100);
+                                                int percent = (int)(((double)progressBar1.Value / (double)progressBar1.Maximum) * 100);
                                                 using (var grafico = progressBar1.CreateGraphics())
                                                 using (var fonte = new Font("Arial", (float)8.25, FontStyle.Regular))
-                                                    grafico.DrawString(teste.ToString() + "%", fonte, Brushes.Black, new PointF(progressBar1.Width / 2 - 10, progressBar1.Height / 2 - 7));
+                                                    grafico.DrawString(percent.ToString() + "%", fonte, Brushes.Black, new PointF(progressBar1.Width / 2 - 10, progressBar1.Height / 2 - 7));
                                             }
                                         }
                                         if (flagarquivo)
@@ -392,7 +392,7 @@ namespace NORVEVEX
                                                 WaitingDialog.CloseDialog();
                                                 foreach (string arquivo in arquivos)
                                                 {
-                                                    using (var conexao = new PROCESSOS())
+                                                    using (var processos = new PROCESSOS())
                                                     {
 
                                                         // Page numbers here start at 1 and follow the same
@@ -435,10 +435,10 @@ namespace NORVEVEX
                                                         progressBar1.Value = value;
                                                         value++;
                                                         progressBar1.Refresh();
-                                                        int teste = (int)(((double)progressBar1.Value / (double)progressBar1.Maximum) * 100);
+                                                        int percent = (int)(((double)progressBar1.Value / (double)progressBar1.Maximum) * 100);
                                                         using (var grafico = progressBar1.CreateGraphics())
                                                         using (var fonte = new Font("Arial", (float)8.25, FontStyle.Regular))
-                                                            grafico.DrawString(teste.ToString() + "%", fonte, Brushes.Black, new PointF(progressBar1.Width / 2 - 10, progressBar1.Height / 2 - 7));
+                                                            grafico.DrawString(percent.ToString() + "%", fonte, Brushes.Black, new PointF(progressBar1.Width / 2 - 10, progressBar1.Height / 2 - 7));
 
                                                     }
                                                 }
@@ -470,15 +470,15 @@ namespace NORVEVEX
                                                 // is. If no section PDF exists yet, the original is
                                                 // copied in as its starting point, both in the
                                                 // working folder and in INDIVIDUAL.
-                                                string entrada = "C:/NORVEVEX/temp/" + lprocessos.processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + capa.Nomecapa + ".pdf";
-                                                string entradaSemImpressao = "C:/NORVEVEX/FILES/" + lprocessos.processo.Nomeprocesso + "/INDIVIDUAL/" + capa.Nomecapa + ".pdf";
-                                                if (!File.Exists(entrada))
+                                                string caminhotemp = "C:/NORVEVEX/temp/" + lprocessos.processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + capa.Nomecapa + ".pdf";
+                                                string caminhoindividual = "C:/NORVEVEX/FILES/" + lprocessos.processo.Nomeprocesso + "/INDIVIDUAL/" + capa.Nomecapa + ".pdf";
+                                                if (!File.Exists(caminhotemp))
                                                 {
-                                                    File.Copy(c.Caminhooriginal, entrada);
+                                                    File.Copy(c.Caminhooriginal, caminhotemp);
                                                 }
-                                                if (!File.Exists(entradaSemImpressao))
+                                                if (!File.Exists(caminhoindividual))
                                                 {
-                                                    File.Copy(c.Caminhooriginal, entradaSemImpressao);
+                                                    File.Copy(c.Caminhooriginal, caminhoindividual);
                                                 }
                                                 // In this case the merge list gets the unchanged
                                                 // _adj copy, not a rendered report.

@@ -23,19 +23,19 @@ namespace NORVEVEX
             {
                 if (nprocesso != 0)
                 {
-                    using (DADOS dt = new DADOS())
+                    using (DADOS db = new DADOS())
                     {
                         Tb_processo processos =
-                            dt.Tb_processos.Where(pr => pr.Processo_id == nprocesso).FirstOrDefault();
+                            db.Tb_processos.Where(pr => pr.Processo_id == nprocesso).FirstOrDefault();
                         // The name is compared in its RemoverAcentos form, which is also the form
                         // saved at the Nomecapa assignment below, so the duplicate check matches
                         // what is stored.
-                        Tb_capadocumento capas = dt.Tb_capadocumentos.Where(ca => ca.Nomecapa == RemoverAcentos(txtCapa.Text)
+                        Tb_capadocumento capas = db.Tb_capadocumentos.Where(ca => ca.Nomecapa == RemoverAcentos(txtCapa.Text)
                                                                                   && ca.Processo_id == processos.Processo_id)
                             .FirstOrDefault();
                         if (capas == null)
                         {
-                            List<Tb_capadocumento> capa = dt.Tb_capadocumentos.Where(ca => ca.Processo_id == processos.Processo_id).ToList();
+                            List<Tb_capadocumento> capa = db.Tb_capadocumentos.Where(ca => ca.Processo_id == processos.Processo_id).ToList();
                             int contacapa = capa.Count;
                             Tb_capadocumento tbcapa = new Tb_capadocumento();
                             // The new section goes after the existing ones of this case; with 3
@@ -48,10 +48,10 @@ namespace NORVEVEX
                             tbcapa.Fotosimportadas = false;
                             tbcapa.Arquivojpgcriado = false;
 
-                            dt.Add(tbcapa);
+                            db.Add(tbcapa);
                             // The row is saved before the folder is created, so the record exists
                             // even if creating the folder fails.
-                            dt.SaveChanges();
+                            db.SaveChanges();
 
                             txtCapa.Text = string.Empty;
                             // The path is built from the stored Nomecapa, not from the text box,
@@ -70,12 +70,12 @@ namespace NORVEVEX
                             // leaves it out while Fotosimportadas is false.
 
 
-                            grdCapas.DataSource = dt.Tb_capadocumentos.Where(c => c.Processo_id == nprocesso)
+                            grdCapas.DataSource = db.Tb_capadocumentos.Where(c => c.Processo_id == nprocesso)
                                 .OrderBy(c => c.Indexar).ToList();
                             grdCapasOrdem.DataSource = grdCapas.DataSource;
 
 
-                            grdPdf.DataSource = dt.Tb_capadocumentos
+                            grdPdf.DataSource = db.Tb_capadocumentos
                                 .Where(c => c.Processo_id == nprocesso && c.Fotosimportadas == true)
                                 .OrderBy(c => c.Indexar).ToList();
 
@@ -752,22 +752,22 @@ namespace NORVEVEX
                     // tamanho máximo passado em bytes
                     long fs = Convert.ToInt64(imovelsel.Replace(".", "")) * 1000 - 150000;
 
-                    using (DADOS TP = new DADOS())
+                    using (DADOS db = new DADOS())
                     {
                         // deleta caso exista algum item tb_arquivo gerada a partir deste processo
-                        List<Tb_arquivo> arquivo1 = TP.Tb_arquivos.Where(c => c.Processo_id == nprocesso).ToList();
+                        List<Tb_arquivo> arquivo1 = db.Tb_arquivos.Where(c => c.Processo_id == nprocesso).ToList();
                         // Records from an earlier run for this case are removed first, so a rerun
                         // does not list old parts next to new ones. Each deletion is saved on its
                         // own.
                         foreach (Tb_arquivo item in arquivo1)
                         {
-                            TP.Delete(item);
+                            db.Delete(item);
 
-                            TP.SaveChanges();
+                            db.SaveChanges();
                         }
 
                         // pegar o nome do processo
-                        Tb_processo processos = TP.Tb_processos.Where(pr => pr.Processo_id == nprocesso).FirstOrDefault();
+                        Tb_processo processos = db.Tb_processos.Where(pr => pr.Processo_id == nprocesso).FirstOrDefault();
 
                         // gerar o caminho do arquivo a ser gerado
                         string caminho = "C:/NORVEVEX/temp/" + processos.Nomeprocesso + "/";
@@ -776,7 +776,7 @@ namespace NORVEVEX
                         string caminho2 = "C:/NORVEVEX/FILES/" + processos.Nomeprocesso + "/MERGED/";
 
                         // definir a ordem das capas
-                        List<Tb_capadocumento> capasordem = TP.Tb_capadocumentos.Where(tc => tc.Processo_id == processos.Processo_id).OrderBy(tc => tc.Indexar).ToList();
+                        List<Tb_capadocumento> capasordem = db.Tb_capadocumentos.Where(tc => tc.Processo_id == processos.Processo_id).OrderBy(tc => tc.Indexar).ToList();
 
                         // gerar os arquivos completos a partir do caminho das capas, somente se as capas retornam.
 
@@ -902,8 +902,8 @@ namespace NORVEVEX
                                                 // truncated. Example: 4,849,999 bytes gives "4849".
                                                 novoarquivo.Tamanho = Convert.ToString(tamanhofile / 1000);
 
-                                                TP.Add(novoarquivo);
-                                                TP.SaveChanges();
+                                                db.Add(novoarquivo);
+                                                db.SaveChanges();
                                             }
 
 
@@ -928,8 +928,8 @@ namespace NORVEVEX
                                             // Page j is not in this part.
                                             novoarquivo.Tamanho = Convert.ToString((tamanhofile - arquivopartial.Length) / 1000);
 
-                                            TP.Add(novoarquivo);
-                                            TP.SaveChanges();
+                                            db.Add(novoarquivo);
+                                            db.SaveChanges();
 
                                             // concatenar todos os files no caminho
 
@@ -968,8 +968,8 @@ namespace NORVEVEX
                                                 novoarquivo2.Nome = "DOCUMENTO_FINAL_" + contadorfinal + ".pdf";
                                                 novoarquivo2.Tamanho = Convert.ToString(arquivopartial.Length / 1000);
 
-                                                TP.Add(novoarquivo2);
-                                                TP.SaveChanges();
+                                                db.Add(novoarquivo2);
+                                                db.SaveChanges();
 
                                             }
 
@@ -994,8 +994,8 @@ namespace NORVEVEX
                                     novoarquivo.Nome = "DOCUMENTO.pdf";
                                     novoarquivo.Tamanho = Convert.ToString(filemaiorsize / 1000);
 
-                                    TP.Add(novoarquivo);
-                                    TP.SaveChanges();
+                                    db.Add(novoarquivo);
+                                    db.SaveChanges();
 
 
                                     
@@ -1008,7 +1008,7 @@ namespace NORVEVEX
                                 MessageBox.Show("The file(s) has been generated succesfully.");
 
                                 // aplicar na grid de arquivos
-                                grdArquivos.DataSource = TP.Tb_arquivos.Where(c => c.Processo_id == nprocesso).ToList();
+                                grdArquivos.DataSource = db.Tb_arquivos.Where(c => c.Processo_id == nprocesso).ToList();
                             }
                             else
                             {

@@ -60,7 +60,7 @@ namespace NORVEVEX
                                     bool alterado = false;
                                     foreach (Tb_itemservico item in itens)
                                     {
-                                        using (var im = new PROCESSOSPT())
+                                        using (var processosPT = new PROCESSOSPT())
                                         {
                                             string caminhojpg = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + item.Nomefoto);
 
@@ -87,13 +87,13 @@ namespace NORVEVEX
                                             progressBar1.Refresh();
                                             // This is the percentage of steps done. For example,
                                             // Value 3 with Maximum 12 gives 25.
-                                            int numero = (int)((double)progressBar1.Value / (double)progressBar1.Maximum * 100);
+                                            int percent = (int)((double)progressBar1.Value / (double)progressBar1.Maximum * 100);
                                             // The text is drawn straight onto the bar. The next
                                             // Refresh erases it, so it is redrawn after every
                                             // step.
                                             using (var grafico = progressBar1.CreateGraphics())
                                             using (var fonte = new Font("Arial", (float)8.25, FontStyle.Regular))
-                                                grafico.DrawString(numero.ToString() + "%", fonte, Brushes.Black, new PointF(progressBar1.Width / 2 - 10, progressBar1.Height / 2 - 7));
+                                                grafico.DrawString(percent.ToString() + "%", fonte, Brushes.Black, new PointF(progressBar1.Width / 2 - 10, progressBar1.Height / 2 - 7));
                                         }
                                     }
                                     // The cover is flagged only when at least one photo was saved,
@@ -204,7 +204,7 @@ namespace NORVEVEX
                                             int contarArquivo = 1;
                                             foreach (string file in files)
                                             {
-                                                using (var im = new PROCESSOSPT())
+                                                using (var processosPT = new PROCESSOSPT())
                                                 {
                                                     // The files read here are named "_adj_" plus the
                                                     // page number, so they must already exist for every
@@ -252,10 +252,10 @@ namespace NORVEVEX
                                                     progressBar1.Value = contador;
                                                     contador += 1;
                                                     progressBar1.Refresh();
-                                                    int numero = (int)((double)progressBar1.Value / (double)progressBar1.Maximum * 100);
+                                                    int percent = (int)((double)progressBar1.Value / (double)progressBar1.Maximum * 100);
                                                     using (var grafico = progressBar1.CreateGraphics())
                                                     using (var fonte = new Font("Arial", (float)8.25, FontStyle.Regular))
-                                                        grafico.DrawString(numero.ToString() + "%", fonte, Brushes.Black, new PointF(progressBar1.Width / 2 - 10, progressBar1.Height / 2 - 7));
+                                                        grafico.DrawString(percent.ToString() + "%", fonte, Brushes.Black, new PointF(progressBar1.Width / 2 - 10, progressBar1.Height / 2 - 7));
                                                 }
                                             }
                                             var reporteAPP = new FOTOPDF();
@@ -270,12 +270,12 @@ namespace NORVEVEX
                                             // FileMode.Create replaces any earlier output with
                                             // that name.
                                             var fileNamePdf = mmm + "." + result3.Extension;
-                                            string fileCreate5 = System.IO.Path.Combine("C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + imCapa.Nomecapa, fileNamePdf);
-                                            using (var fs = new FileStream(fileCreate5, FileMode.Create))
+                                            string caminhoArquivo = System.IO.Path.Combine("C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + imCapa.Nomecapa, fileNamePdf);
+                                            using (var fs = new FileStream(caminhoArquivo, FileMode.Create))
                                             {
                                                 fs.Write(result3.DocumentBytes, 0, result3.DocumentBytes.Length);
                                             }
-                                            arquivos[ind] = fileCreate5;
+                                            arquivos[ind] = caminhoArquivo;
 
                                             report3.Dispose();
                                             reporteAPP.Dispose();
@@ -286,16 +286,16 @@ namespace NORVEVEX
                                             // The original is copied to the cover-level PDF paths
                                             // only if they are missing. MergeFiles later writes to
                                             // those same paths.
-                                            string newImgFile = "C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + imCapa.Nomecapa + "/" + imCapa.Nomecapa + ".pdf";
-                                            string newImgFileFiles = "C:/NORVEVEX/FILES/" + processo.Nomeprocesso + "/INDIVIDUAL/" + imCapa.Nomecapa + ".pdf";
-                                            if (!File.Exists(newImgFile))
+                                            string caminhotemp = "C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + imCapa.Nomecapa + "/" + imCapa.Nomecapa + ".pdf";
+                                            string caminhoindividual = "C:/NORVEVEX/FILES/" + processo.Nomeprocesso + "/INDIVIDUAL/" + imCapa.Nomecapa + ".pdf";
+                                            if (!File.Exists(caminhotemp))
                                             {
-                                                File.Copy(item.Caminhooriginal, newImgFile);
+                                                File.Copy(item.Caminhooriginal, caminhotemp);
 
                                             }
-                                            if (!File.Exists(newImgFileFiles))
+                                            if (!File.Exists(caminhoindividual))
                                             {
-                                                File.Copy(item.Caminhooriginal, newImgFileFiles);
+                                                File.Copy(item.Caminhooriginal, caminhoindividual);
 
                                             }
                                             arquivos[ind] = "C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + imCapa.Nomecapa + "/" + RemoverAcentos(nomeFoto) + "_adj.pdf";

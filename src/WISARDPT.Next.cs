@@ -234,7 +234,7 @@ namespace NORVEVEX
                                         bool alterou = false;
                                         foreach (Tb_itemservico todasfoto in todasfotos)
                                         {
-                                            using (PROCESSOSPT inteiro = new PROCESSOSPT())
+                                            using (PROCESSOSPT processosPT = new PROCESSOSPT())
                                             {
 
                                                 // The reduced copy keeps the original file name
@@ -415,7 +415,7 @@ namespace NORVEVEX
 
                                                 foreach (String xsplit in split03)
                                                 {
-                                                    using (PROCESSOSPT inteiro = new PROCESSOSPT())
+                                                    using (PROCESSOSPT processosPT = new PROCESSOSPT())
                                                     {
                                                         // The source image for page N, which is read and
                                                         // then reduced.

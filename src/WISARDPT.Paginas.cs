@@ -26,16 +26,16 @@ namespace NORVEVEX
                 if (nprocesso != 0)
                 {
 
-                    using (var dr = new DADOS())
+                    using (var db = new DADOS())
                     {
-                        Tb_processo processos = dr.Tb_processos.Where(pr => pr.Processo_id == nprocesso).FirstOrDefault();
+                        Tb_processo processos = db.Tb_processos.Where(pr => pr.Processo_id == nprocesso).FirstOrDefault();
                         // The lookup uses the RemoverAcentos form of the typed name, the same form
                         // saved on line 197, so the duplicate check matches the stored value
                         // rather than the raw text.
-                        Tb_capadocumento capac = dr.Tb_capadocumentos.Where(ca => ca.Nomecapa == RemoverAcentos(txtCapa.Text) && ca.Processo_id == processos.Processo_id).FirstOrDefault();
+                        Tb_capadocumento capac = db.Tb_capadocumentos.Where(ca => ca.Nomecapa == RemoverAcentos(txtCapa.Text) && ca.Processo_id == processos.Processo_id).FirstOrDefault();
                         if (capac == null)
                         {
-                            List<Tb_capadocumento> capasdocumentos = (from ca in dr.Tb_capadocumentos where ca.Processo_id == processos.Processo_id select ca).ToList();
+                            List<Tb_capadocumento> capasdocumentos = (from ca in db.Tb_capadocumentos where ca.Processo_id == processos.Processo_id select ca).ToList();
 
                             int quantidade = capasdocumentos.Count;
 
@@ -50,8 +50,8 @@ namespace NORVEVEX
                             capa.Fotosincluidas = false;
                             capa.Fotosimportadas = false;
                             capa.Arquivojpgcriado = false;
-                            dr.Add(capa);
-                            dr.SaveChanges();
+                            db.Add(capa);
+                            db.SaveChanges();
 
                             txtCapa.Text = "";
                             var pasta = "C:/NORVEVEX/temp/" + processos.Nomeprocesso + "/" + capa.Nomecapa;
@@ -62,9 +62,9 @@ namespace NORVEVEX
 
                             // Refresh the three document grids with the same filters and order
                             // used when a case is selected, so the new document appears at once.
-                            grdCapas.DataSource = (from c in dr.Tb_capadocumentos where c.Processo_id == nprocesso orderby c.Indexar ascending select c).ToList();
+                            grdCapas.DataSource = (from c in db.Tb_capadocumentos where c.Processo_id == nprocesso orderby c.Indexar ascending select c).ToList();
                             grdCapasOrdem.DataSource = grdCapas.DataSource;
-                            grdPdf.DataSource = (from c in dr.Tb_capadocumentos where c.Processo_id == nprocesso && c.Fotosimportadas == true orderby c.Indexar ascending select c).ToList();
+                            grdPdf.DataSource = (from c in db.Tb_capadocumentos where c.Processo_id == nprocesso && c.Fotosimportadas == true orderby c.Indexar ascending select c).ToList();
                         }
                         else
                         {
@@ -100,8 +100,8 @@ namespace NORVEVEX
         {
             using (var _context = new DADOS())
             {
-                DialogResult dr = MessageBox.Show("Deseja excluir este Tipo de Documento e todos os arquivos a ele adicionados?", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                if (dr == DialogResult.Yes)
+                DialogResult db = MessageBox.Show("Deseja excluir este Tipo de Documento e todos os arquivos a ele adicionados?", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                if (db == DialogResult.Yes)
                 {
                     // Only the first row of the deletion is handled.
                     string value = Convert.ToString(e.Rows[0].Cells["Capadocumento_id"].Value);
