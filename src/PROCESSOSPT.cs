@@ -266,7 +266,7 @@ namespace NORVEVEX
         {
 
             Bitmap b = new System.Drawing.Bitmap(width, height);
-            using (Graphics g = System.Drawing.Graphics.FromImage((Image)b))
+            using (Graphics g = System.Drawing.Graphics.FromImage(b))
             {
                 g.DrawImage(img, 0, 0, width, height);
             }

@@ -151,13 +151,13 @@ namespace NORVEVEX
                                             // after it refreshes, so it disappears on the next
                                             // repaint.
                                             using (var grafico = progressBar1.CreateGraphics())
-                                            using (var fonte = new System.Drawing.Font("Arial", (float)8.25, System.Drawing.FontStyle.Regular))
+                                            using (var fonte = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular))
                                                 grafico.DrawString(percent.ToString() + "%", fonte, Brushes.Black, new PointF(progressBar1.Width / 2 - 10, progressBar1.Height / 2 - 7));
 
                                         }
                                         finally
                                         {
-                                            if (processos != null) ((IDisposable)processos).Dispose();
+                                            processos?.Dispose();
                                         }
 
 
@@ -393,12 +393,12 @@ namespace NORVEVEX
                                                     int percent = (int)(((double)progressBar1.Value / (double)progressBar1.Maximum) * 100);
 
                                                     using (var grafico = progressBar1.CreateGraphics())
-                                                    using (var fonte = new System.Drawing.Font("Arial", (float)8.25, System.Drawing.FontStyle.Regular))
+                                                    using (var fonte = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular))
                                                         grafico.DrawString(percent.ToString() + "%", fonte, Brushes.Black, new PointF(progressBar1.Width / 2 - 10, progressBar1.Height / 2 - 7));
                                                 }
                                                 finally
                                                 {
-                                                    if (processos != null) ((IDisposable)processos).Dispose();
+                                                    processos?.Dispose();
                                                 }
                                             }
 

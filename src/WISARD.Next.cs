@@ -282,7 +282,7 @@ namespace NORVEVEX
                                                 // next Refresh erases it.
                                                 int percent = (int)(((double)progressBar1.Value / (double)progressBar1.Maximum) * 100);
                                                 using (var grafico = progressBar1.CreateGraphics())
-                                                using (var fonte = new Font("Arial", (float)8.25, FontStyle.Regular))
+                                                using (var fonte = new Font("Arial", 8.25F, FontStyle.Regular))
                                                     grafico.DrawString(percent.ToString() + "%", fonte, Brushes.Black, new PointF(progressBar1.Width / 2 - 10, progressBar1.Height / 2 - 7));
                                             }
                                         }
@@ -437,7 +437,7 @@ namespace NORVEVEX
                                                         progressBar1.Refresh();
                                                         int percent = (int)(((double)progressBar1.Value / (double)progressBar1.Maximum) * 100);
                                                         using (var grafico = progressBar1.CreateGraphics())
-                                                        using (var fonte = new Font("Arial", (float)8.25, FontStyle.Regular))
+                                                        using (var fonte = new Font("Arial", 8.25F, FontStyle.Regular))
                                                             grafico.DrawString(percent.ToString() + "%", fonte, Brushes.Black, new PointF(progressBar1.Width / 2 - 10, progressBar1.Height / 2 - 7));
 
                                                     }

@@ -12,7 +12,7 @@ namespace NORVEVEX
 
 
         /// <summary>
-        /// On close, rebuilds every grid of the open PROCESSOSPT window for job nprocesso from the
+        /// On close, rebuilds every grid of the open PROCESSOSPT window for the doc nprocesso from the
         /// same DADOS context. If no Tb_processo has that id, nothing is refreshed.
         /// </summary>
         private void WISARD_FormClosing(object sender, FormClosingEventArgs e)
@@ -28,23 +28,23 @@ namespace NORVEVEX
                     PROCESSOSPT processos = (PROCESSOSPT)Application.OpenForms["PROCESSOSPT"];
                     // ToList runs each query now, before the context is disposed, so the grids
                     // bind to loaded lists rather than live queries.
-                    processos.grdProcessos.DataSource = Enumerable.ToList<Tb_processo>(dc.Tb_processos.OrderByDescending<Tb_processo, Int64>(d => d.Processo_id));
+                    processos.grdProcessos.DataSource = dc.Tb_processos.OrderByDescending(d => d.Processo_id).ToList();
 
                     processos.lblNomeProcesso.Text = processo.Nomeprocesso;
 
 
-                    processos.grdCapas.DataSource = Enumerable.ToList<Tb_capadocumento>(dc.Tb_capadocumentos.Where(c => c.Processo_id == nprocesso).OrderBy(c=>c.Indexar));
+                    processos.grdCapas.DataSource = dc.Tb_capadocumentos.Where(c => c.Processo_id == nprocesso).OrderBy(c=>c.Indexar).ToList();
                     // Covers with at least one photo or one PDF; a cover with zero of both appears
                     // only in grdCapas.
-                    processos.grdCapasReduzidos.DataSource = Enumerable.ToList<Tb_capadocumento>(dc.Tb_capadocumentos.Where(c => c.Processo_id == nprocesso&&(c.Quantasfotos>0 ||c.Quantospdf>0)).OrderBy<Tb_capadocumento, int?>(c => c.Indexar));
+                    processos.grdCapasReduzidos.DataSource = dc.Tb_capadocumentos.Where(c => c.Processo_id == nprocesso&&(c.Quantasfotos>0 ||c.Quantospdf>0)).OrderBy(c => c.Indexar).ToList();
 
                     // Photos only: items flagged as PDF files are excluded and the rest follow
                     // photo number.
-                    processos.grdFotos.DataSource = Enumerable.ToList<Tb_itemservico>(dc.Tb_itemservicos.Where(c => c.Processo_id == nprocesso&&c.Arquivopdf==false).OrderBy<Tb_itemservico, Int64?>(c => c.Numero_foto));
-                    processos.grdPdf.DataSource = Enumerable.ToList<Tb_capadocumento>(dc.Tb_capadocumentos.Where(c => c.Processo_id == nprocesso&&c.Fotosimportadas==true).OrderBy(c=>c.Indexar));
+                    processos.grdFotos.DataSource = dc.Tb_itemservicos.Where(c => c.Processo_id == nprocesso&&c.Arquivopdf==false).OrderBy(c => c.Numero_foto).ToList();
+                    processos.grdPdf.DataSource = dc.Tb_capadocumentos.Where(c => c.Processo_id == nprocesso&&c.Fotosimportadas==true).OrderBy(c=>c.Indexar).ToList();
 
-                    processos.grdArquivos.DataSource = Enumerable.ToList<Tb_arquivo>(dc.Tb_arquivos.Where(c => c.Processo_id == nprocesso));
-                    // Keeps the main window's job id in step with the lists just loaded.
+                    processos.grdArquivos.DataSource = dc.Tb_arquivos.Where(c => c.Processo_id == nprocesso).ToList();
+                    // Keeps the main window's doc id in step with the lists just loaded.
                     processos.nprocesso = nprocesso;
                 }
             }

@@ -276,7 +276,7 @@ namespace NORVEVEX
                                                 // Refresh so the repaint does not wipe it. It lasts
                                                 // only until the bar's next repaint.
                                                 using (var grafico = progressBar1.CreateGraphics())
-                                                using (var fonte = new System.Drawing.Font("Arial", (float)8.25, FontStyle.Regular))
+                                                using (var fonte = new System.Drawing.Font("Arial", 8.25F, FontStyle.Regular))
                                                     grafico.DrawString(percent.ToString() + "%", fonte, Brushes.Black, new PointF(progressBar1.Width / 2 - 10, progressBar1.Height / 2 - 7));
                                             }
                                         }
@@ -467,7 +467,7 @@ namespace NORVEVEX
 
                                                         Int32 percent = (int)(((double)progressBar1.Value / (double)progressBar1.Maximum) * 100);
                                                         using (var grafico = progressBar1.CreateGraphics())
-                                                        using (var fonte = new System.Drawing.Font("Arial", (float)8.25, FontStyle.Regular))
+                                                        using (var fonte = new System.Drawing.Font("Arial", 8.25F, FontStyle.Regular))
                                                             grafico.DrawString(percent.ToString() + "%", fonte, Brushes.Black, new PointF(progressBar1.Width / 2 - 10, progressBar1.Height / 2 - 7));
                                                     }
                                                 }
