@@ -131,7 +131,7 @@ namespace NORVEVEX
                 // preview empty instead of raising an error.
                 try
                 {
-                    Tb_processo post = Mydata.Tb_processos.Where(pr => pr.Processo_id == nprocesso).FirstOrDefault();
+                    Tb_processo processo = Mydata.Tb_processos.Where(pr => pr.Processo_id == nprocesso).FirstOrDefault();
 
                     int indice = grdFotos.Rows.IndexOf(grdFotos.CurrentRow);
 
@@ -147,7 +147,7 @@ namespace NORVEVEX
 
                     // The preview path is C:/NORVEVEX/temp/<case name>/<section name>/<photo file
                     // name>.
-                    string caminho = Path.Combine("C:/NORVEVEX/temp/", post.Nomeprocesso + "/" + capadoc.Nomecapa + "/" + Registro.Nomefoto);
+                    string caminho = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + capadoc.Nomecapa + "/" + Registro.Nomefoto);
 
                     pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
 
@@ -169,7 +169,7 @@ namespace NORVEVEX
                 // preview empty.
                 try
                 {
-                    Tb_processo post = Mydata.Tb_processos.Where(pr => pr.Processo_id == nprocesso).FirstOrDefault();
+                    Tb_processo processo = Mydata.Tb_processos.Where(pr => pr.Processo_id == nprocesso).FirstOrDefault();
 
                     int indice = grdFotos.Rows.IndexOf(grdFotos.CurrentRow);
 
@@ -183,7 +183,7 @@ namespace NORVEVEX
 
                     PictureBox pictureBox1 = new PictureBox();
 
-                    string caminho = Path.Combine("C:/NORVEVEX/temp/", post.Nomeprocesso + "/" + capadoc.Nomecapa + "/" + Registro.Nomefoto);
+                    string caminho = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + capadoc.Nomecapa + "/" + Registro.Nomefoto);
 
                     pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
 
@@ -342,13 +342,13 @@ namespace NORVEVEX
                 {
                     WaitingDialog.ShowDialog("Deleting ...");
 
-                    Tb_itemservico post = Mydata.Tb_itemservicos.Where(pr => pr.Itemservico_id == Convert.ToInt64(value)).FirstOrDefault();
+                    Tb_itemservico foto = Mydata.Tb_itemservicos.Where(pr => pr.Itemservico_id == Convert.ToInt64(value)).FirstOrDefault();
 
-                    Tb_capadocumento capadoc = Mydata.Tb_capadocumentos.Where(fc => fc.Capadocumento_id == post.Capadocumento_id).FirstOrDefault();
+                    Tb_capadocumento capadoc = Mydata.Tb_capadocumentos.Where(fc => fc.Capadocumento_id == foto.Capadocumento_id).FirstOrDefault();
 
                     Tb_processo processo = Mydata.Tb_processos.Where(pr => pr.Processo_id == nprocesso).FirstOrDefault();
 
-                    string caminho = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + capadoc.Nomecapa + "/" + post.Nomefoto);
+                    string caminho = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + capadoc.Nomecapa + "/" + foto.Nomefoto);
 
                     try
                     {
@@ -357,7 +357,7 @@ namespace NORVEVEX
                         // record is still removed.
                         File.Delete(caminho);
 
-                        Mydata.Delete(post);
+                        Mydata.Delete(foto);
 
                         Mydata.SaveChanges();
 

@@ -44,9 +44,8 @@ namespace NORVEVEX
                             {
                                 var itensservico = Modelo.Tb_itemservicos.Where(cj => cj.Processo_id == nprocesso && cj.Arquivopdf == false && cj.Capadocumento_id == capa.Capadocumento_id).ToList();
                                 Boolean temjpg = false;
-                                foreach (var itemservico in itensservico)
+                                foreach (var item in itensservico)
                                 {
-                                    var item = itemservico;
                                     PROCESSOSPT processosPT = new PROCESSOSPT();
                                     try
                                     {
@@ -124,21 +123,20 @@ namespace NORVEVEX
                                 int ind = 0;
                                 string[] files = new string[10000];
 
-                                foreach (var itemservico in itensservico)
+                                foreach (var item in itensservico)
                                 {
-                                    var item = itemservico;
                                     string FlagPDFGrande = "nao";
 
                                     Tb_capadocumento cap = Modelo.Tb_capadocumentos.Where(nc => nc.Capadocumento_id == capa.Capadocumento_id).FirstOrDefault();
 
-                                    string newstr = itemservico.Nomefoto.Replace("%", "");
+                                    string newstr = item.Nomefoto.Replace("%", "");
                                     string newstr1 = newstr.Replace(".pdf", "");
                                     var outFileName = Path.Combine("C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + cap.Nomecapa + "/" + RemoverAcentos(newstr1) + "_adj.pdf");
                                     var outFileNameImages = Path.Combine("C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + cap.Nomecapa); id = cap.Capadocumento_id;
 
                                     if (!File.Exists(outFileName))
                                     {
-                                        File.Copy(itemservico.Caminhooriginal, outFileName);
+                                        File.Copy(item.Caminhooriginal, outFileName);
                                     }
                                     PdfReader pdfFiles = new PdfReader(outFileName);
 
@@ -222,7 +220,7 @@ namespace NORVEVEX
                                         Telerik.Reporting.Report report = foto.Report;
                                         ReportProcessor reportProcessor = new ReportProcessor();
                                         System.Collections.Hashtable deviceInfo = new System.Collections.Hashtable();
-                                        var finalName1 = itemservico.Nomefoto.Replace(@".pdf", "");
+                                        var finalName1 = item.Nomefoto.Replace(@".pdf", "");
                                         RenderingResult result = reportProcessor.RenderReport("PDF", report, deviceInfo);
                                         string fileName1 = finalName1 + "." + result.Extension;
                                         string caminhoArquivo = System.IO.Path.Combine("C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + cap.Nomecapa, fileName1);
@@ -243,11 +241,11 @@ namespace NORVEVEX
                                         string caminhoindividual = "C:/NORVEVEX/FILES/" + processo.Nomeprocesso + "/INDIVIDUAL/" + capa.Nomecapa + ".pdf";
                                         if (!File.Exists(caminhotemp))
                                         {
-                                            File.Copy(itemservico.Caminhooriginal, caminhotemp);
+                                            File.Copy(item.Caminhooriginal, caminhotemp);
                                         }
                                         if (!File.Exists(caminhoindividual))
                                         {
-                                            File.Copy(itemservico.Caminhooriginal, caminhoindividual);
+                                            File.Copy(item.Caminhooriginal, caminhoindividual);
                                         }
                                         files[ind] = "C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + cap.Nomecapa + "/" + RemoverAcentos(newstr1) + "_adj.pdf";
                                         ind = ind + 1;

@@ -56,9 +56,8 @@ namespace NORVEVEX
 
                             int contafotoscapa1 = 0;
 
-                            foreach (var ucapa in listacapafoto)
+                            foreach (var capa in listacapafoto)
                             {
-                                var capa = ucapa;
 
                                 //LISTAR TODAS FOTOS NAO PDF DO PROCESSO
                                 List<Tb_itemservico> listafotopdf = dc.Tb_itemservicos.Where(cj => cj.Processo_id == nprocesso && cj.Arquivopdf == false && cj.Capadocumento_id == capa.Capadocumento_id).ToList();
@@ -78,9 +77,8 @@ namespace NORVEVEX
                             progressBar1.Maximum = contafotoscapa1;
                             progressBar1.Step = 1;
 
-                            foreach (var ucapa in listacapafoto)
+                            foreach (var capa in listacapafoto)
                             {
-                                var capa = ucapa;
 
                                 //LISTAR TODAS FOTOS NAO PDF DO PROCESSO
                                 if (capa.Fotosimportadas == false)
@@ -92,9 +90,8 @@ namespace NORVEVEX
                                     bool algumaimagem = false;
 
 
-                                    foreach (var upfd in listafotopdf)
+                                    foreach (var pfd in listafotopdf)
                                     {
-                                        var pfd = upfd;
 
                                         PROCESSOS processos = new PROCESSOS();
 
@@ -190,9 +187,8 @@ namespace NORVEVEX
 
                             int contafotoscapa2 = 0;
 
-                            foreach (var ucapa2 in listacapapdf)
+                            foreach (var capa in listacapapdf)
                             {
-                                var capa = ucapa2;
 
                                 // The Fotosimportadas check refers to the cover, not the item, so
                                 // an already imported cover contributes no pages to the count.
@@ -200,9 +196,8 @@ namespace NORVEVEX
 
 
 
-                                foreach (var upfd in listafotopdf)
+                                foreach (var pfd in listafotopdf)
                                 {
-                                    var pfd = upfd;
 
 
 
@@ -229,9 +224,8 @@ namespace NORVEVEX
                             progressBar1.Step = 1;
 
 
-                            foreach (var ucapa2 in listacapapdf)
+                            foreach (var capa in listacapapdf)
                             {
-                                var capa = ucapa2;
 
                                 if (capa.Fotosimportadas == false)
                                 {
@@ -246,14 +240,13 @@ namespace NORVEVEX
 
                                     int x = 0;
 
-                                    foreach (var upfd in listafotopdf)
+                                    foreach (var pfd in listafotopdf)
                                     {
-                                        var pfd = upfd;
 
                                         string FlagPDFGrande = "nao";
 
                                         //NOME DA CAPA PARA CRIAR PASTA
-                                        Tb_capadocumento capapasta = dc.Tb_capadocumentos.Where(nc => nc.Capadocumento_id == ucapa2.Capadocumento_id).FirstOrDefault();
+                                        Tb_capadocumento capapasta = dc.Tb_capadocumentos.Where(nc => nc.Capadocumento_id == capa.Capadocumento_id).FirstOrDefault();
 
                                         string nomearquivo1 = pfd.Nomefoto.Replace("%", "");
                                         string nomearquivo2 = nomearquivo1.Replace(".pdf", "");

@@ -99,13 +99,13 @@ namespace NORVEVEX
                     // Finds the neighbour currently holding Numero_foto one lower in the same
                     // section, process and non-PDF set; the two numbers are then swapped so
                     // numbering stays contiguous.
-                    var varitem2 = db.Tb_itemservicos.Where(fo => fo.Numero_foto == Convert.ToInt64(numeroajustado) && fo.Capadocumento_id == varcapa.Capadocumento_id && fo.Processo_id == varprocesso.Processo_id && fo.Arquivopdf == false).FirstOrDefault();
+                    var fotoupdate = db.Tb_itemservicos.Where(fo => fo.Numero_foto == Convert.ToInt64(numeroajustado) && fo.Capadocumento_id == varcapa.Capadocumento_id && fo.Processo_id == varprocesso.Processo_id && fo.Arquivopdf == false).FirstOrDefault();
                     // The moved photo takes the lower number first and is saved, then the
                     // neighbour takes the old number; between the two saves both rows briefly
                     // share the same Numero_foto.
                     varitem.Numero_foto = (numeronaimagem - 1);
                     db.SaveChanges();
-                    varitem2.Numero_foto = numeronaimagem;
+                    fotoupdate.Numero_foto = numeronaimagem;
                     db.SaveChanges();
                     PictureBox pb = new PictureBox();
                     String nomenovo = System.IO.Path.Combine("C:/NORVEVEX/temp/", varprocesso.Nomeprocesso + "/" + varcapa.Nomecapa + "/" + varitem.Nomefoto);
@@ -153,14 +153,14 @@ namespace NORVEVEX
                 
                 // The neighbour one number higher is looked up before the bounds check, so on the
                 // last photo it may be absent, but it is only used inside the branch below.
-                var varitem2 = db.Tb_itemservicos.Where(fo => fo.Numero_foto == Convert.ToInt64(numeroajustado) && fo.Capadocumento_id == varcapa.Capadocumento_id && fo.Processo_id == varprocesso.Processo_id && fo.Arquivopdf == false).FirstOrDefault();
+                var fotoupdate = db.Tb_itemservicos.Where(fo => fo.Numero_foto == Convert.ToInt64(numeroajustado) && fo.Capadocumento_id == varcapa.Capadocumento_id && fo.Processo_id == varprocesso.Processo_id && fo.Arquivopdf == false).FirstOrDefault();
                 if (numeronaimagem < maximo)
                 {
                     // Same two-step swap as moving up: this photo takes the higher number, then
                     // the neighbour takes the old one, each with its own save.
                     varitem.Numero_foto = (numeronaimagem + 1);
                     db.SaveChanges();
-                    varitem2.Numero_foto = numeronaimagem;
+                    fotoupdate.Numero_foto = numeronaimagem;
                     db.SaveChanges();
                     PictureBox pb = new PictureBox();
                     String nomenovo = System.IO.Path.Combine("C:/NORVEVEX/temp/", varprocesso.Nomeprocesso + "/" + varcapa.Nomecapa + "/" + varitem.Nomefoto);

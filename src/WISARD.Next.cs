@@ -238,9 +238,8 @@ namespace NORVEVEX
 
 
                                         bool flagarquivo = false;
-                                        foreach (var item in fotos)
+                                        foreach (var c in fotos)
                                         {
-                                            var c = item;
 
                                             using (var processos = new PROCESSOS())
                                             {
@@ -309,9 +308,8 @@ namespace NORVEVEX
                                 foreach (var capa in lpdf)
                                 {
                                     var fotos = dados.Tb_itemservicos.Where(cj => cj.Processo_id == nprocesso && cj.Arquivopdf == true && cj.Capadocumento_id == capa.Capadocumento_id && capa.Fotosimportadas == false).ToList();
-                                    foreach (var item in fotos)
+                                    foreach (var c in fotos)
                                     {
-                                        var c = item;
                                         var capagrava = dados.Tb_capadocumentos.Where(nc => nc.Capadocumento_id == capa.Capadocumento_id).FirstOrDefault();
                                         string filename = c.Nomefoto.Replace("%", "");
                                         string filenamesemextensao = filename.Replace(".pdf", "");
@@ -340,9 +338,8 @@ namespace NORVEVEX
                                         // merging.
                                         string[] ArrayPDFOriginalPastaTemp = new string[10000];
                                         int Cont = 0;
-                                        foreach (var item in fotos)
+                                        foreach (var c in fotos)
                                         {
-                                            var c = item;
                                             string FlagPDFGrande = "nao";
                                             var capagrava = dados.Tb_capadocumentos.Where(nc => nc.Capadocumento_id == capa.Capadocumento_id).FirstOrDefault();
                                             string filename = c.Nomefoto.Replace("%", "");
@@ -564,7 +561,7 @@ namespace NORVEVEX
                             {
 
 
-                                int limpar = 0;
+                                int indice = 0;
                                 string[] PDF = new string[10000];
                                 // Every item in the section is rendered, with no filter on
                                 // Arquivopdf, in the photos' order (Numero_foto).
@@ -589,10 +586,10 @@ namespace NORVEVEX
                                     FileStream fs = new FileStream(caminhoArquivo, FileMode.Create);
                                     fs.Write(arquivoImportado.DocumentBytes, 0, arquivoImportado.DocumentBytes.Length);
                                     fs.Close();
-                                    PDF[limpar] = "C:/NORVEVEX/temp/" + criaImagem.processos.Nomeprocesso + "/" + todas.Nomecapa + "/" + filho.Nomefoto + ".pdf";
+                                    PDF[indice] = "C:/NORVEVEX/temp/" + criaImagem.processos.Nomeprocesso + "/" + todas.Nomecapa + "/" + filho.Nomefoto + ".pdf";
                                     report.Dispose();
                                     creport.Dispose();
-                                    limpar++;
+                                    indice++;
                                 }
                                 PDF = PDF.Where(x => !string.IsNullOrEmpty(x)).ToArray();
                                 // The section's merged PDF is written to both the working folder

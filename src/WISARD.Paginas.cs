@@ -598,13 +598,13 @@ namespace NORVEVEX
                 {
                     WaitingDialog.ShowDialog("Deleting ...");
 
-                    Tb_itemservico post = Mydata.Tb_itemservicos.Where(pr => pr.Itemservico_id == Convert.ToInt64(value)).FirstOrDefault();
+                    Tb_itemservico foto = Mydata.Tb_itemservicos.Where(pr => pr.Itemservico_id == Convert.ToInt64(value)).FirstOrDefault();
 
-                    Tb_capadocumento capadoc = Mydata.Tb_capadocumentos.Where(fc => fc.Capadocumento_id == post.Capadocumento_id).FirstOrDefault();
+                    Tb_capadocumento capadoc = Mydata.Tb_capadocumentos.Where(fc => fc.Capadocumento_id == foto.Capadocumento_id).FirstOrDefault();
 
                     Tb_processo processo = Mydata.Tb_processos.Where(pr => pr.Processo_id == nprocesso).FirstOrDefault();
 
-                    string caminho = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + capadoc.Nomecapa + "/" + post.Nomefoto);
+                    string caminho = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + capadoc.Nomecapa + "/" + foto.Nomefoto);
 
                     try
                     {
@@ -613,7 +613,7 @@ namespace NORVEVEX
                         // record is still removed.
                         File.Delete(caminho);
 
-                        Mydata.Delete(post);
+                        Mydata.Delete(foto);
 
                         Mydata.SaveChanges();
 

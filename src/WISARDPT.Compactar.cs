@@ -260,24 +260,24 @@ namespace NORVEVEX
                                             }
                                             var reporteAPP = new FOTOPDF();
                                             reporteAPP.ReportParameters["Itemservico_id"].Value = item.Itemservico_id;
-                                            var report3 = reporteAPP.Report;
+                                            var report = reporteAPP.Report;
                                             var reportPdf = new Telerik.Reporting.Processing.ReportProcessor();
-                                            System.Collections.Hashtable deviceInfo3 = new System.Collections.Hashtable();
-                                            string mmm = item.Nomefoto.Replace(".pdf", "");
-                                            var result3 = reportPdf.RenderReport("PDF", report3, deviceInfo3);
+                                            System.Collections.Hashtable deviceInfo = new System.Collections.Hashtable();
+                                            string nomesemext = item.Nomefoto.Replace(".pdf", "");
+                                            var result = reportPdf.RenderReport("PDF", report, deviceInfo);
                                             // The rendered PDF takes the item's name without
                                             // ".pdf" and is written into the cover folder.
                                             // FileMode.Create replaces any earlier output with
                                             // that name.
-                                            var fileNamePdf = mmm + "." + result3.Extension;
+                                            var fileNamePdf = nomesemext + "." + result.Extension;
                                             string caminhoArquivo = System.IO.Path.Combine("C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + imCapa.Nomecapa, fileNamePdf);
                                             using (var fs = new FileStream(caminhoArquivo, FileMode.Create))
                                             {
-                                                fs.Write(result3.DocumentBytes, 0, result3.DocumentBytes.Length);
+                                                fs.Write(result.DocumentBytes, 0, result.DocumentBytes.Length);
                                             }
                                             arquivos[ind] = caminhoArquivo;
 
-                                            report3.Dispose();
+                                            report.Dispose();
                                             reporteAPP.Dispose();
                                             ind = ind + 1;
                                           }
