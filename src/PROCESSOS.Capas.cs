@@ -238,7 +238,7 @@ namespace NORVEVEX
                     {
                         if (e.Column.Name == "column1")
                         {
-                            string lancar;
+                            string valuecapa;
                             RadButtonElement commandButton = (RadButtonElement)e.CellElement.Children[0];
                             // Unbinding keeps the button text fixed to "Select" instead of the
                             // cell's bound value.
@@ -249,11 +249,11 @@ namespace NORVEVEX
                             commandButton.DisplayStyle = Telerik.WinControls.DisplayStyle.Text;
                             commandButton.TextAlignment = ContentAlignment.MiddleCenter;
 
-                            lancar = e.CellElement.RowInfo.Cells["Capadocumento_id"].Value.ToString();
+                            valuecapa = e.CellElement.RowInfo.Cells["Capadocumento_id"].Value.ToString();
 
                             // This queries the database once for every formatted cell of this
                             // column.
-                            Tb_capadocumento bloqueio = db.Tb_capadocumentos.Where(ca => ca.Capadocumento_id == Convert.ToInt64(lancar)).FirstOrDefault();
+                            Tb_capadocumento bloqueio = db.Tb_capadocumentos.Where(ca => ca.Capadocumento_id == Convert.ToInt64(valuecapa)).FirstOrDefault();
                             // The cast throws when Fotosincluidas is null or no section matched.
                             // The empty catch then swallows it and the button stays enabled.
                             if ((bool)bloqueio.Fotosincluidas == true)
@@ -268,11 +268,11 @@ namespace NORVEVEX
                     if (e.Column.FieldName == "Quantasfotos")
                     {
 
-                        string lancar;
+                        string valuecapa;
 
-                        lancar = e.CellElement.RowInfo.Cells["Capadocumento_id"].Value.ToString();
+                        valuecapa = e.CellElement.RowInfo.Cells["Capadocumento_id"].Value.ToString();
 
-                        Tb_capadocumento bloqueio = db.Tb_capadocumentos.Where(ca => ca.Capadocumento_id == Convert.ToInt64(lancar)).FirstOrDefault();
+                        Tb_capadocumento bloqueio = db.Tb_capadocumentos.Where(ca => ca.Capadocumento_id == Convert.ToInt64(valuecapa)).FirstOrDefault();
                         // Sections whose files were imported get their count cell filled orange.
                         if ((bool)bloqueio.Fotosimportadas == true)
                         {

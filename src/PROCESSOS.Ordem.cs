@@ -209,11 +209,11 @@ namespace NORVEVEX
 
                 if (indice >= 0)
                 {
-                    var valueimovel = grdFotos.Rows[indice].Cells["Itemservico_id"].Value;
+                    var valuefoto = grdFotos.Rows[indice].Cells["Itemservico_id"].Value;
 
                     Tb_processo processo = Mydata.Tb_processos.Where(te => te.Processo_id == nprocesso).FirstOrDefault();
 
-                    Tb_itemservico foto = Mydata.Tb_itemservicos.Where(fo => fo.Itemservico_id == Convert.ToInt64(valueimovel)).FirstOrDefault();
+                    Tb_itemservico foto = Mydata.Tb_itemservicos.Where(fo => fo.Itemservico_id == Convert.ToInt64(valuefoto)).FirstOrDefault();
 
                     Tb_capadocumento capa = Mydata.Tb_capadocumentos.Where(te => te.Capadocumento_id == foto.Capadocumento_id).FirstOrDefault();
 
@@ -221,21 +221,21 @@ namespace NORVEVEX
                     // the comparison below is false, and the begin message is shown.
                     long? min = Mydata.Tb_itemservicos.Where(te => te.Capadocumento_id == capa.Capadocumento_id && te.Arquivopdf == false).Select(te => te.Numero_foto).Min();
 
-                    int numeroserauma = Convert.ToInt32(foto.Numero_foto);
+                    int numerofoto = Convert.ToInt32(foto.Numero_foto);
 
-                    var numeroajustado = numeroserauma - 1;
+                    var numeroajustado = numerofoto - 1;
 
-                    if (numeroserauma > min)
+                    if (numerofoto > min)
                     {
                         Tb_itemservico outrafoto = Mydata.Tb_itemservicos.Where(fo => fo.Numero_foto == Convert.ToInt64(numeroajustado) && fo.Capadocumento_id == capa.Capadocumento_id && fo.Processo_id == processo.Processo_id && fo.Arquivopdf == false).FirstOrDefault();
 
-                        foto.Numero_foto = numeroserauma - 1;
+                        foto.Numero_foto = numerofoto - 1;
 
                         // The swap is saved in two steps. Between them, both photos carry the same
                         // number.
                         Mydata.SaveChanges();
 
-                        outrafoto.Numero_foto = numeroserauma;
+                        outrafoto.Numero_foto = numerofoto;
 
                         Mydata.SaveChanges();
 
@@ -275,11 +275,11 @@ namespace NORVEVEX
 
                 if (indice >= 0)
                 {
-                    var valueimovel = grdFotos.Rows[indice].Cells["Itemservico_id"].Value;
+                    var valuefoto = grdFotos.Rows[indice].Cells["Itemservico_id"].Value;
 
                     Tb_processo processo = Mydata.Tb_processos.Where(te => te.Processo_id == nprocesso).FirstOrDefault();
 
-                    Tb_itemservico foto = Mydata.Tb_itemservicos.Where(fo => fo.Itemservico_id == Convert.ToInt64(valueimovel) && fo.Processo_id == processo.Processo_id).FirstOrDefault();
+                    Tb_itemservico foto = Mydata.Tb_itemservicos.Where(fo => fo.Itemservico_id == Convert.ToInt64(valuefoto) && fo.Processo_id == processo.Processo_id).FirstOrDefault();
 
                     Tb_capadocumento capa = Mydata.Tb_capadocumentos.Where(te => te.Capadocumento_id == foto.Capadocumento_id).FirstOrDefault();
 
@@ -287,19 +287,19 @@ namespace NORVEVEX
                     // below false.
                     long? max = Mydata.Tb_itemservicos.Where(te => te.Capadocumento_id == capa.Capadocumento_id && te.Arquivopdf == false).Select(te => te.Numero_foto).Max();
 
-                    int numeroserauma = Convert.ToInt32(foto.Numero_foto);
+                    int numerofoto = Convert.ToInt32(foto.Numero_foto);
 
-                    var numeroajustado = numeroserauma + 1;
+                    var numeroajustado = numerofoto + 1;
 
                     Tb_itemservico outrafoto = Mydata.Tb_itemservicos.Where(fo => fo.Numero_foto == Convert.ToInt64(numeroajustado) && fo.Capadocumento_id == capa.Capadocumento_id && fo.Processo_id == processo.Processo_id && fo.Arquivopdf == false).FirstOrDefault();
 
-                    if (numeroserauma < max)
+                    if (numerofoto < max)
                     {
-                        foto.Numero_foto = numeroserauma + 1;
+                        foto.Numero_foto = numerofoto + 1;
 
                         Mydata.SaveChanges();
 
-                        outrafoto.Numero_foto = numeroserauma;
+                        outrafoto.Numero_foto = numerofoto;
 
                         Mydata.SaveChanges();
 

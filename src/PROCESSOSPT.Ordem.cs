@@ -225,12 +225,12 @@ namespace NORVEVEX
                 var index = grdFotos.Rows.IndexOf(grdFotos.CurrentRow);
                 if (index >= 0)
                 {
-                    var valueimovel = grdFotos.Rows[index].Cells["Itemservico_id"].Value;
+                    var valuefoto = grdFotos.Rows[index].Cells["Itemservico_id"].Value;
                     var processo = (from te in contexto.Tb_processos
                                     where te.Processo_id == this.nprocesso
                                     select te).FirstOrDefault();
                     var foto = (from fo in contexto.Tb_itemservicos
-                                where fo.Itemservico_id == Convert.ToInt64(valueimovel)
+                                where fo.Itemservico_id == Convert.ToInt64(valuefoto)
                                 select fo).FirstOrDefault();
                     var capa = (from te in contexto.Tb_capadocumentos
                                 where te.Capadocumento_id == foto.Capadocumento_id
@@ -295,12 +295,12 @@ namespace NORVEVEX
                 var index = grdFotos.Rows.IndexOf(grdFotos.CurrentRow);
                 if (index >= 0)
                 {
-                    var valueimovel = grdFotos.Rows[grdFotos.Rows.IndexOf(grdFotos.CurrentRow)].Cells["Itemservico_id"].Value;
+                    var valuefoto = grdFotos.Rows[grdFotos.Rows.IndexOf(grdFotos.CurrentRow)].Cells["Itemservico_id"].Value;
                     var processo = (from te in contexto.Tb_processos
                                     where te.Processo_id == this.nprocesso
                                     select te).FirstOrDefault();
                     var foto = (from fo in contexto.Tb_itemservicos
-                                where fo.Itemservico_id == Convert.ToInt64(valueimovel) &&
+                                where fo.Itemservico_id == Convert.ToInt64(valuefoto) &&
                                 fo.Processo_id == processo.Processo_id
                                 select fo).FirstOrDefault();
                     var capa = (from te in contexto.Tb_capadocumentos

@@ -356,11 +356,11 @@ namespace NORVEVEX
                     WaitingDialog.ShowDialog("Rotacionando ...");
 
                     // The grid must have a column named Itemservico_id.
-                    var valueimovel = grdFotos.Rows[linhaatual].Cells["Itemservico_id"].Value;
+                    var valuefoto = grdFotos.Rows[linhaatual].Cells["Itemservico_id"].Value;
 
                     // definindo parâmetros para a busca.
                     Tb_processo processo = db.Tb_processos.Where(te => te.Processo_id == nprocesso).FirstOrDefault();
-                    Tb_itemservico foto = db.Tb_itemservicos.Where(fo => fo.Itemservico_id == Convert.ToInt64(valueimovel) && fo.Processo_id == processo.Processo_id).FirstOrDefault();
+                    Tb_itemservico foto = db.Tb_itemservicos.Where(fo => fo.Itemservico_id == Convert.ToInt64(valuefoto) && fo.Processo_id == processo.Processo_id).FirstOrDefault();
 
                     // busca a capa do documento
                     Tb_capadocumento capa = db.Tb_capadocumentos.Where(fo => fo.Capadocumento_id == foto.Capadocumento_id && fo.Processo_id == processo.Processo_id).FirstOrDefault();
@@ -413,11 +413,11 @@ namespace NORVEVEX
                     WaitingDialog.ShowDialog("Rotacionando ...");
 
                     // The grid must have a column named Itemservico_id.
-                    var valueimovel = grdFotos.Rows[linhaatual].Cells["Itemservico_id"].Value;
+                    var valuefoto = grdFotos.Rows[linhaatual].Cells["Itemservico_id"].Value;
 
                     // definindo parâmetros para a busca.
                     Tb_processo processo = db.Tb_processos.Where(te => te.Processo_id == nprocesso).FirstOrDefault();
-                    Tb_itemservico foto = db.Tb_itemservicos.Where(fo => fo.Itemservico_id == Convert.ToInt64(valueimovel) && fo.Processo_id == processo.Processo_id).FirstOrDefault();
+                    Tb_itemservico foto = db.Tb_itemservicos.Where(fo => fo.Itemservico_id == Convert.ToInt64(valuefoto) && fo.Processo_id == processo.Processo_id).FirstOrDefault();
 
                     // busca a capa do documento
                     Tb_capadocumento capa = db.Tb_capadocumentos.Where(fo => fo.Capadocumento_id == foto.Capadocumento_id && fo.Processo_id == processo.Processo_id).FirstOrDefault();

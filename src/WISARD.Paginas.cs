@@ -524,7 +524,7 @@ namespace NORVEVEX
                     {
                         if (e.Column.Name == "column1")
                         {
-                            string lancar;
+                            string valuecapa;
                             RadButtonElement commandButton = (RadButtonElement)e.CellElement.Children[0];
                             // Unbinding keeps the button text fixed to "Select" instead of the
                             // cell's bound value.
@@ -535,11 +535,11 @@ namespace NORVEVEX
                             commandButton.DisplayStyle = Telerik.WinControls.DisplayStyle.Text;
                             commandButton.TextAlignment = ContentAlignment.MiddleCenter;
 
-                            lancar = e.CellElement.RowInfo.Cells["Capadocumento_id"].Value.ToString();
+                            valuecapa = e.CellElement.RowInfo.Cells["Capadocumento_id"].Value.ToString();
 
                             // This queries the database once for every formatted cell of this
                             // column.
-                            Tb_capadocumento bloqueio = db.Tb_capadocumentos.Where(ca => ca.Capadocumento_id == Convert.ToInt64(lancar)).FirstOrDefault();
+                            Tb_capadocumento bloqueio = db.Tb_capadocumentos.Where(ca => ca.Capadocumento_id == Convert.ToInt64(valuecapa)).FirstOrDefault();
                             // The cast throws when Fotosincluidas is null or no section matched.
                             // The empty catch then swallows it and the button stays enabled.
                             if ((bool)bloqueio.Fotosincluidas == true)
@@ -554,11 +554,11 @@ namespace NORVEVEX
                     if (e.Column.FieldName == "Quantasfotos")
                     {
 
-                        string lancar;
+                        string valuecapa;
 
-                        lancar = e.CellElement.RowInfo.Cells["Capadocumento_id"].Value.ToString();
+                        valuecapa = e.CellElement.RowInfo.Cells["Capadocumento_id"].Value.ToString();
 
-                        Tb_capadocumento bloqueio = db.Tb_capadocumentos.Where(ca => ca.Capadocumento_id == Convert.ToInt64(lancar)).FirstOrDefault();
+                        Tb_capadocumento bloqueio = db.Tb_capadocumentos.Where(ca => ca.Capadocumento_id == Convert.ToInt64(valuecapa)).FirstOrDefault();
                         // Sections whose files were imported get their count cell filled orange.
                         if ((bool)bloqueio.Fotosimportadas == true)
                         {
@@ -733,13 +733,13 @@ namespace NORVEVEX
             {
 
                 // tamanho máximo selecionado
-                string imovelsel = ddlMaximoArquivo.Text;
+                string tamanhoselecionado = ddlMaximoArquivo.Text;
 
                 // The comparison is exact and case-sensitive. The substituted value is large
                 // enough that the size check below never splits in practice.
-                if(imovelsel == "SEM LIMITE")
+                if(tamanhoselecionado == "SEM LIMITE")
                 {
-                    imovelsel = "1000000000000";
+                    tamanhoselecionado = "1000000000000";
                 }
 
                 // The dots are thousands separators and are stripped, and the number is taken as
@@ -750,7 +750,7 @@ namespace NORVEVEX
                 {
 
                     // tamanho máximo passado em bytes
-                    long fs = Convert.ToInt64(imovelsel.Replace(".", "")) * 1000 - 150000;
+                    long tamanhomaximo = Convert.ToInt64(tamanhoselecionado.Replace(".", "")) * 1000 - 150000;
 
                     using (DADOS db = new DADOS())
                     {
@@ -828,9 +828,9 @@ namespace NORVEVEX
                                 PdfReader contadorpagina = new PdfReader(arquivocaminho);
                                 // The split works page by page. Each page is extracted to
                                 // DOCUMENTO_j.pdf and its size is added to a running total. Pages
-                                // are collected while the total stays below fs. The page that
-                                // reaches fs closes the pending pages into one part and opens the
-                                // next. Example with fs 4,850,000 and pages of 2,000,000 bytes:
+                                // are collected while the total stays below tamanhomaximo. The page that
+                                // reaches tamanhomaximo closes the pending pages into one part and opens the
+                                // next. Example with tamanhomaximo 4,850,000 and pages of 2,000,000 bytes:
                                 // pages 1 and 2 total 4,000,000, and page 3 brings it to
                                 // 6,000,000. So pages 1 and 2 become DOCUMENTO_FINAL_1.pdf and
                                 // page 3 starts part 2. Each single-page file carries its own
@@ -845,7 +845,7 @@ namespace NORVEVEX
                                 int contadorfinal = 1;
 
                                 // verifica se o arquivo gerado é maior que passado como parâmetro
-                                if (filemaiorsize > fs)
+                                if (filemaiorsize > tamanhomaximo)
                                 {
                                     // cria uma lista temporária de folhas
                                     string[] outfile = new string[totalpaginas];
@@ -865,8 +865,8 @@ namespace NORVEVEX
 
                                         // verificar se o tamanho do arquivo é menor do que o tamanho solicitado
                                         // The first page opens the first part even when it
-                                        // passes fs alone.
-                                        if (tamanhofile < fs || j == 1)
+                                        // passes tamanhomaximo alone.
+                                        if (tamanhofile < tamanhomaximo || j == 1)
                                         {
                                             // coloca o arquivo na lista dos pdfs
                                             outfile[j - 1] = caminho + "/" + "DOCUMENTO_" + j + ".pdf";

@@ -89,9 +89,9 @@ namespace NORVEVEX
             if (x >= 0)
             {            
             
-            var valueimovel = grdFotos.Rows[x].Cells["Itemservico_id"].Value;                
+            var valuefoto = grdFotos.Rows[x].Cells["Itemservico_id"].Value;                
             var processo = dc.Tb_processos.Where(te => te.Processo_id == nprocesso).FirstOrDefault();
-            var foto = dc.Tb_itemservicos.Where(fo => fo.Itemservico_id == Convert.ToInt64(valueimovel)).FirstOrDefault();
+            var foto = dc.Tb_itemservicos.Where(fo => fo.Itemservico_id == Convert.ToInt64(valuefoto)).FirstOrDefault();
             var capa = dc.Tb_capadocumentos.Where(te => te.Capadocumento_id == foto.Capadocumento_id).FirstOrDefault();
 
             // Only photos in the same cover count, and PDF items are excluded. The photo at the
@@ -148,9 +148,9 @@ namespace NORVEVEX
             int x = grdFotos.Rows.IndexOf(grdFotos.CurrentRow);
             if (x >= 0)
             {   
-            var valueimovel = grdFotos.Rows[x].Cells["Itemservico_id"].Value;                
+            var valuefoto = grdFotos.Rows[x].Cells["Itemservico_id"].Value;                
             var processo = dc.Tb_processos.Where(te => te.Processo_id == nprocesso).FirstOrDefault();
-            var foto = dc.Tb_itemservicos.Where(fo => fo.Itemservico_id == Convert.ToInt64(valueimovel) && fo.Processo_id == processo.Processo_id).FirstOrDefault();
+            var foto = dc.Tb_itemservicos.Where(fo => fo.Itemservico_id == Convert.ToInt64(valuefoto) && fo.Processo_id == processo.Processo_id).FirstOrDefault();
             var capa = dc.Tb_capadocumentos.Where(te => te.Capadocumento_id == foto.Capadocumento_id).FirstOrDefault();
             // The photo at the highest number in its cover, PDF items excluded, cannot move down
             // further.
@@ -213,10 +213,10 @@ namespace NORVEVEX
             {               
                 // The waiting dialog is closed whether loading and saving the photo succeed or not.
                 WaitingDialog.ShowDialog("Rotacionando ...");
-                var valueimovel = grdFotos.Rows[x].Cells["Itemservico_id"].Value;
+                var valuefoto = grdFotos.Rows[x].Cells["Itemservico_id"].Value;
                   
                 var processo = dc.Tb_processos.Where(te => te.Processo_id == nprocesso).FirstOrDefault();
-                  var foto = dc.Tb_itemservicos.Where(fo => fo.Itemservico_id == Convert.ToInt64(valueimovel) && fo.Processo_id == processo.Processo_id).FirstOrDefault();
+                  var foto = dc.Tb_itemservicos.Where(fo => fo.Itemservico_id == Convert.ToInt64(valuefoto) && fo.Processo_id == processo.Processo_id).FirstOrDefault();
                   var capa = dc.Tb_capadocumentos.Where(fo => fo.Capadocumento_id == foto.Capadocumento_id && fo.Processo_id == processo.Processo_id).FirstOrDefault();
 
 
@@ -254,10 +254,10 @@ namespace NORVEVEX
             if (x >= 0)
             {
                   WaitingDialog.ShowDialog("Rotacionando ...");
-                var valueimovel = grdFotos.Rows[x].Cells["Itemservico_id"].Value;
+                var valuefoto = grdFotos.Rows[x].Cells["Itemservico_id"].Value;
                 
                 var processo = dc.Tb_processos.Where(te => te.Processo_id == nprocesso).FirstOrDefault();
-                  var foto = dc.Tb_itemservicos.Where(fo => fo.Itemservico_id == Convert.ToInt64(valueimovel) && fo.Processo_id == processo.Processo_id).FirstOrDefault();
+                  var foto = dc.Tb_itemservicos.Where(fo => fo.Itemservico_id == Convert.ToInt64(valuefoto) && fo.Processo_id == processo.Processo_id).FirstOrDefault();
                   var capa = dc.Tb_capadocumentos.Where(fo => fo.Capadocumento_id == foto.Capadocumento_id && fo.Processo_id == processo.Processo_id).FirstOrDefault();
 
                 var localfoto = "C:/NORVEVEX/temp/" + processo.Nomeprocesso +"/"+capa.Nomecapa+"/"+ foto.Nomefoto;
