@@ -194,21 +194,18 @@ namespace NORVEVEX
                     if (ddlMaximoPagina.Text != "")
                     {
 
-                        var lprocessos = new
-                        {
-                            processo = dados.Tb_processos.Where(pr => pr.Processo_id == nprocesso).FirstOrDefault()
-                        };
+                        var processo = dados.Tb_processos.Where(pr => pr.Processo_id == nprocesso).FirstOrDefault();
 
-                        if (lprocessos.processo != null)
+                        if (processo != null)
                         {
                             // Sections already flagged Fotosimportadas are excluded. Re-entering
                             // this page therefore reprocesses only sections that have not
                             // finished, and each section is compressed at most once.
-                            var lcapa = dados.Tb_capadocumentos.Where(lc => lc.Processo_id == lprocessos.processo.Processo_id && lc.Quantasfotos > 0 && lc.Fotosimportadas == false).ToList();
+                            var lcapa = dados.Tb_capadocumentos.Where(lc => lc.Processo_id == processo.Processo_id && lc.Quantasfotos > 0 && lc.Fotosimportadas == false).ToList();
                             // A section can hold both photos and PDFs, so it may appear in both
                             // lists. The photo pass runs first and sets Fotosimportadas, which
                             // makes the PDF pass's own check skip that section.
-                            var lpdf = dados.Tb_capadocumentos.Where(lc => lc.Processo_id == lprocessos.processo.Processo_id && lc.Quantospdf > 0 && lc.Fotosimportadas == false).ToList();
+                            var lpdf = dados.Tb_capadocumentos.Where(lc => lc.Processo_id == processo.Processo_id && lc.Quantospdf > 0 && lc.Fotosimportadas == false).ToList();
 
                             if (lcapa.Count > 0)
                             {
@@ -248,7 +245,7 @@ namespace NORVEVEX
                                                 // inside the case/section working folder. The
                                                 // section folder must already exist, or SaveJpeg
                                                 // fails.
-                                                var strCaminho = Path.Combine("C:/NORVEVEX/temp/", lprocessos.processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + c.Nomefoto);
+                                                var strCaminho = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + c.Nomefoto);
                                                 var img = System.Drawing.Image.FromFile(c.Caminhooriginal);
                                                 int larguraimagem = img.Width;
                                                 int alturaimagem = img.Height;
@@ -313,7 +310,7 @@ namespace NORVEVEX
                                         var capagrava = dados.Tb_capadocumentos.Where(nc => nc.Capadocumento_id == capa.Capadocumento_id).FirstOrDefault();
                                         string filename = c.Nomefoto.Replace("%", "");
                                         string filenamesemextensao = filename.Replace(".pdf", "");
-                                        string strCaminho = Path.Combine("C:/NORVEVEX/temp/", lprocessos.processo.Nomeprocesso + "/" + capagrava.Nomecapa + "/" + RemoverAcentos(filenamesemextensao) + "_adj.pdf");
+                                        string strCaminho = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + capagrava.Nomecapa + "/" + RemoverAcentos(filenamesemextensao) + "_adj.pdf");
                                         var reader = new iTextSharp.text.pdf.PdfReader(c.Caminhooriginal);
                                         int pagecount = reader.NumberOfPages;
                                         reader.Close();
@@ -344,8 +341,8 @@ namespace NORVEVEX
                                             var capagrava = dados.Tb_capadocumentos.Where(nc => nc.Capadocumento_id == capa.Capadocumento_id).FirstOrDefault();
                                             string filename = c.Nomefoto.Replace("%", "");
                                             string filenamesemextensao = filename.Replace(".pdf", "");
-                                            string strCaminho = Path.Combine("C:/NORVEVEX/temp/", lprocessos.processo.Nomeprocesso + "/" + capagrava.Nomecapa + "/" + RemoverAcentos(filenamesemextensao) + "_adj.pdf");
-                                            string strCaminhoPasta = Path.Combine("C:/NORVEVEX/temp/", lprocessos.processo.Nomeprocesso + "/" + capagrava.Nomecapa);
+                                            string strCaminho = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + capagrava.Nomecapa + "/" + RemoverAcentos(filenamesemextensao) + "_adj.pdf");
+                                            string strCaminhoPasta = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + capagrava.Nomecapa);
                                             capadocumento = capagrava.Capadocumento_id;
                                             // The original is copied once as _adj.pdf. On a rerun
                                             // the existing copy is reused, not overwritten.
@@ -396,8 +393,8 @@ namespace NORVEVEX
                                                         // order as the split above. The reduced image is
                                                         // saved under a -N name, so the _adj_N source file
                                                         // is left as is.
-                                                        var strNome = Path.Combine("C:/NORVEVEX/temp/", lprocessos.processo.Nomeprocesso + "/" + capagrava.Nomecapa + "/" + RemoverAcentos(filenamesemextensao) + "_adj_" + pages + ".jpg");
-                                                        var strCaminhoJpg = Path.Combine("C:/NORVEVEX/temp/", lprocessos.processo.Nomeprocesso + "/" + capagrava.Nomecapa + "/" + RemoverAcentos(filenamesemextensao) + "-" + pages + ".jpg");
+                                                        var strNome = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + capagrava.Nomecapa + "/" + RemoverAcentos(filenamesemextensao) + "_adj_" + pages + ".jpg");
+                                                        var strCaminhoJpg = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + capagrava.Nomecapa + "/" + RemoverAcentos(filenamesemextensao) + "-" + pages + ".jpg");
                                                         int tamanho = Convert.ToInt32(Convert.ToDecimal(ddlMaximoPagina.Text) * Convert.ToDecimal(0.9));
 
                                                         var hipotenusaimagem = System.Drawing.Image.FromFile(strNome);
@@ -452,7 +449,7 @@ namespace NORVEVEX
                                                 // ".pdf", and that path goes into the merge list.
                                                 var arquivoImportado = processor.RenderReport("PDF", report, deviceInfo);
                                                 var saida = nomearquivo + "." + arquivoImportado.Extension;
-                                                var caminhoArquivo = Path.Combine("C:/NORVEVEX/temp/" + lprocessos.processo.Nomeprocesso + "/" + capagrava.Nomecapa, saida);
+                                                var caminhoArquivo = Path.Combine("C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + capagrava.Nomecapa, saida);
                                                 FileStream fs = new FileStream(caminhoArquivo, FileMode.Create);
                                                 fs.Write(arquivoImportado.DocumentBytes, 0, arquivoImportado.DocumentBytes.Length);
                                                 fs.Close();
@@ -467,8 +464,8 @@ namespace NORVEVEX
                                                 // is. If no section PDF exists yet, the original is
                                                 // copied in as its starting point, both in the
                                                 // working folder and in INDIVIDUAL.
-                                                string caminhotemp = "C:/NORVEVEX/temp/" + lprocessos.processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + capa.Nomecapa + ".pdf";
-                                                string caminhoindividual = "C:/NORVEVEX/FILES/" + lprocessos.processo.Nomeprocesso + "/INDIVIDUAL/" + capa.Nomecapa + ".pdf";
+                                                string caminhotemp = "C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + capa.Nomecapa + ".pdf";
+                                                string caminhoindividual = "C:/NORVEVEX/FILES/" + processo.Nomeprocesso + "/INDIVIDUAL/" + capa.Nomecapa + ".pdf";
                                                 if (!File.Exists(caminhotemp))
                                                 {
                                                     File.Copy(c.Caminhooriginal, caminhotemp);
@@ -479,7 +476,7 @@ namespace NORVEVEX
                                                 }
                                                 // In this case the merge list gets the unchanged
                                                 // _adj copy, not a rendered report.
-                                                ArrayPDFOriginalPastaTemp[Cont] = "C:/NORVEVEX/temp/" + lprocessos.processo.Nomeprocesso + "/" + capagrava.Nomecapa + "/" + RemoverAcentos(filenamesemextensao) + "_adj.pdf";
+                                                ArrayPDFOriginalPastaTemp[Cont] = "C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + capagrava.Nomecapa + "/" + RemoverAcentos(filenamesemextensao) + "_adj.pdf";
                                                 Cont++;
                                             }
                                             capagrava.Arquivojpgcriado = true;
@@ -491,8 +488,8 @@ namespace NORVEVEX
                                         // section. The same list goes to both the working folder
                                         // and the INDIVIDUAL output folder.
                                         ArrayPDFOriginalPastaTemp = ArrayPDFOriginalPastaTemp.Where(x => !string.IsNullOrEmpty(x)).ToArray();
-                                        MergeFiles("C:/NORVEVEX/temp/" + lprocessos.processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + capa.Nomecapa + ".pdf", ArrayPDFOriginalPastaTemp);
-                                        MergeFiles("C:/NORVEVEX/FILES/" + lprocessos.processo.Nomeprocesso + "/INDIVIDUAL/" + capa.Nomecapa + ".pdf", ArrayPDFOriginalPastaTemp);
+                                        MergeFiles("C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + capa.Nomecapa + ".pdf", ArrayPDFOriginalPastaTemp);
+                                        MergeFiles("C:/NORVEVEX/FILES/" + processo.Nomeprocesso + "/INDIVIDUAL/" + capa.Nomecapa + ".pdf", ArrayPDFOriginalPastaTemp);
                                         // The section is marked done only if at least one PDF item
                                         // was processed.
                                         if (VerificaSePDF == true)
@@ -540,14 +537,11 @@ namespace NORVEVEX
                     using (var dados = new DADOS())
                     {
 
-                        var criaImagem = new
-                        {
-                            processos = dados.Tb_processos.Where(pr => pr.Processo_id == nprocesso).FirstOrDefault()
-                        };
+                        var processo = dados.Tb_processos.Where(pr => pr.Processo_id == nprocesso).FirstOrDefault();
                         // Only sections with Quantospdf null, meaning photo-only sections, are
                         // rendered here. Sections with PDFs were already merged on the previous
                         // page.
-                        var lcapa = dados.Tb_capadocumentos.Where(tc => tc.Processo_id == criaImagem.processos.Processo_id && tc.Quantospdf == null && tc.Fotosincluidas == true && tc.Fotosimportadas == true).ToList();
+                        var lcapa = dados.Tb_capadocumentos.Where(tc => tc.Processo_id == processo.Processo_id && tc.Quantospdf == null && tc.Fotosincluidas == true && tc.Fotosimportadas == true).ToList();
 
                         if (lcapa.Count > 0)
                         {
@@ -581,12 +575,12 @@ namespace NORVEVEX
                                     // extension, for example foto.jpg becomes foto.jpg.pdf. The
                                     // path added to the merge list must match it.
                                     var saida = nomearquivo + "." + arquivoImportado.Extension;
-                                    var caminhoArquivo = Path.Combine("C:/NORVEVEX/temp/" + criaImagem.processos.Nomeprocesso + "/" + todas.Nomecapa, saida);
+                                    var caminhoArquivo = Path.Combine("C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + todas.Nomecapa, saida);
 
                                     FileStream fs = new FileStream(caminhoArquivo, FileMode.Create);
                                     fs.Write(arquivoImportado.DocumentBytes, 0, arquivoImportado.DocumentBytes.Length);
                                     fs.Close();
-                                    PDF[indice] = "C:/NORVEVEX/temp/" + criaImagem.processos.Nomeprocesso + "/" + todas.Nomecapa + "/" + filho.Nomefoto + ".pdf";
+                                    PDF[indice] = "C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + todas.Nomecapa + "/" + filho.Nomefoto + ".pdf";
                                     report.Dispose();
                                     creport.Dispose();
                                     indice++;
@@ -595,8 +589,8 @@ namespace NORVEVEX
                                 // The section's merged PDF is written to both the working folder
                                 // and INDIVIDUAL. A file from an earlier run is passed to
                                 // MergeFiles as the output target.
-                                MergeFiles("C:/NORVEVEX/temp/" + criaImagem.processos.Nomeprocesso + "/" + todas.Nomecapa + "/" + todas.Nomecapa + ".pdf", PDF);
-                                MergeFiles("C:/NORVEVEX/FILES/" + criaImagem.processos.Nomeprocesso + "/INDIVIDUAL/" + todas.Nomecapa + ".pdf", PDF);
+                                MergeFiles("C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + todas.Nomecapa + "/" + todas.Nomecapa + ".pdf", PDF);
+                                MergeFiles("C:/NORVEVEX/FILES/" + processo.Nomeprocesso + "/INDIVIDUAL/" + todas.Nomecapa + ".pdf", PDF);
                                 // Arquivojpgcriado is saved per section, so sections finished
                                 // before an interruption keep their flag.
                                 todas.Arquivojpgcriado = true;
