@@ -377,15 +377,15 @@ namespace NORVEVEX
                     {
                         // Items go before their document type, and every delete is committed
                         // immediately.
-                        foreach (var f in capasdoprocesso)
+                        foreach (var capa in capasdoprocesso)
                         {
-                            var fotosdacapa = _context.Tb_itemservicos.Where(fc => fc.Capadocumento_id == f.Capadocumento_id).ToList();
+                            var fotosdacapa = _context.Tb_itemservicos.Where(fc => fc.Capadocumento_id == capa.Capadocumento_id).ToList();
                             foreach (var fotodacapa in fotosdacapa)
                             {
                                 _context.Delete(fotodacapa);
                                 _context.SaveChanges();
                             }
-                            _context.Delete(f);
+                            _context.Delete(capa);
                             _context.SaveChanges();
                         }
 

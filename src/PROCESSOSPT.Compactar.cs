@@ -132,7 +132,7 @@ namespace NORVEVEX
                                     string newstr = item.Nomefoto.Replace("%", "");
                                     string newstr1 = newstr.Replace(".pdf", "");
                                     var outFileName = Path.Combine("C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + cap.Nomecapa + "/" + RemoverAcentos(newstr1) + "_adj.pdf");
-                                    var outFileNameImages = Path.Combine("C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + cap.Nomecapa); id = cap.Capadocumento_id;
+                                    id = cap.Capadocumento_id;
 
                                     if (!File.Exists(outFileName))
                                     {

@@ -247,7 +247,7 @@ namespace NORVEVEX
                     int indexatualfoto = 0;
                     if (atualnumfoto > menornumfoto)
                     {
-                        var fotojustado = (from fo in contexto.Tb_itemservicos
+                        var outrafoto = (from fo in contexto.Tb_itemservicos
                                     where fo.Numero_foto == Convert.ToInt64(numeroajustado) &&
                                     fo.Capadocumento_id == capa.Capadocumento_id &&
                                     fo.Processo_id == processo.Processo_id
@@ -258,7 +258,7 @@ namespace NORVEVEX
                         // same number.
                         foto.Numero_foto = atualnumfoto - 1;
                         contexto.SaveChanges();
-                        fotojustado.Numero_foto = atualnumfoto;
+                        outrafoto.Numero_foto = atualnumfoto;
                         contexto.SaveChanges();
 
                         PictureBox pictureimagem = new PictureBox();
@@ -317,7 +317,7 @@ namespace NORVEVEX
                     int numeroajustado = atualnumfoto + 1;// 3
                     // The neighbour is looked up before the bound check. It is used only inside
                     // the if, so a null result for the last photo is never read.
-                    var fotojustado = (from fo in contexto.Tb_itemservicos
+                    var outrafoto = (from fo in contexto.Tb_itemservicos
                                        where fo.Numero_foto == Convert.ToInt64(numeroajustado) &&
                                        fo.Capadocumento_id == capa.Capadocumento_id &&
                                        fo.Processo_id == processo.Processo_id
@@ -328,7 +328,7 @@ namespace NORVEVEX
                     {
                         foto.Numero_foto = atualnumfoto + 1;
                         contexto.SaveChanges();
-                        fotojustado.Numero_foto = atualnumfoto;
+                        outrafoto.Numero_foto = atualnumfoto;
                         contexto.SaveChanges();
 
                         PictureBox pictureimagem = new PictureBox();

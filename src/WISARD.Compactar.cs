@@ -106,12 +106,12 @@ namespace NORVEVEX
                                             System.Drawing.Image fd1 = System.Drawing.Image.FromFile(pfd.Caminhooriginal);
 
                                             int largurafoto1 = fd1.Width;
-                                            int larguraaltura1 = fd1.Height;
+                                            int alturafoto1 = fd1.Height;
 
                                             // Both sides are int, so the division truncates before
                                             // the cast: a 3000x2000 photo gives 1, and a portrait
                                             // 2000x3000 gives 0.
-                                            decimal larguraanaltura1 = (decimal)(largurafoto1 / larguraaltura1);
+                                            decimal larguraanaltura1 = (decimal)(largurafoto1 / alturafoto1);
 
                                             // The target handed to ScaleDownToKb is 90% of the
                                             // selected maximum; choosing 500 gives 450, leaving

@@ -342,7 +342,6 @@ namespace NORVEVEX
                                             string filename = c.Nomefoto.Replace("%", "");
                                             string filenamesemextensao = filename.Replace(".pdf", "");
                                             string strCaminho = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + capagrava.Nomecapa + "/" + RemoverAcentos(filenamesemextensao) + "_adj.pdf");
-                                            string strCaminhoPasta = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + capagrava.Nomecapa);
                                             capadocumento = capagrava.Capadocumento_id;
                                             // The original is copied once as _adj.pdf. On a rerun
                                             // the existing copy is reused, not overwritten.

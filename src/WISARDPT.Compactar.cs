@@ -153,7 +153,6 @@ namespace NORVEVEX
                                         var nomeFoto = nomeFotoSemMais.Replace(".pdf", "");
 
                                         string caminhopdf = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + imCapa.Nomecapa + "/" + RemoverAcentos(nomeFoto) + "_adj.pdf");
-                                        string caminhocapa = Path.Combine("C:/NORVEVEX/temp/", processo.Nomeprocesso + "/" + imCapa.Nomecapa);
 
                                         verificaOrdem = imCapa.Capadocumento_id;
                                         // The working "_adj.pdf" copy is made only once, so a

@@ -249,11 +249,11 @@ namespace NORVEVEX
                                                 // The target is 90% of the chosen size, leaving
                                                 // margin below the limit. For example, a choice of
                                                 // 500 gives 450.
-                                                int tamanho_7mb = Convert.ToInt32(Convert.ToDecimal(ddlMaximoPagina.Text) * Convert.ToDecimal(0.9));
+                                                int limiteTamanho = Convert.ToInt32(Convert.ToDecimal(ddlMaximoPagina.Text) * Convert.ToDecimal(0.9));
                                                 System.Drawing.Image img0 = System.Drawing.Image.FromFile(todasfoto.Caminhooriginal);
                                                 // Scaling starts from quality 100 and works toward
                                                 // the target size from there.
-                                                System.Drawing.Image img1 = ScaleDownToKb(img0, tamanho_7mb, 100);
+                                                System.Drawing.Image img1 = ScaleDownToKb(img0, limiteTamanho, 100);
 
 
                                                 SaveJpeg(img1, diretorio_processo, 100);
@@ -328,7 +328,6 @@ namespace NORVEVEX
                                 int y = 1;
                                 progressBar1.Maximum = Convert.ToInt32(arquivos_pendentes);
                                 progressBar1.Step = 1;
-                                Int64 teste_capa_id = 0;
                                 //Mostrar grid com as fotos
                                 foreach (Tb_capadocumento capa in listacapaspdf)
                                 {
@@ -358,8 +357,6 @@ namespace NORVEVEX
                                             //Remover acentuação
                                             String caminhopdf = "C:/NORVEVEX/temp/" + processos.Nomeprocesso + "/" + existecapa.Nomecapa + "/" + RemoverAcentos(substituir) + "_adj.pdf";
 
-                                            String xdf = "C:/NORVEVEX/temp/" + processos.Nomeprocesso + "/" + existecapa.Nomecapa;
-                                            teste_capa_id = existecapa.Capadocumento_id;
 
 
                                             //Copiar o pdf
@@ -425,10 +422,10 @@ namespace NORVEVEX
                                                         String diretorio_processo_convertido = "C:/NORVEVEX/temp/" + processos.Nomeprocesso + "/" + existecapa.Nomecapa + "/" + RemoverAcentos(substituir) + "-" + inicio + ".jpg";
 
                                                         // The same 90% margin is used as for photos.
-                                                        int tamanho_7mb = Convert.ToInt32(Convert.ToDecimal(ddlMaximoPagina.Text) * Convert.ToDecimal(0.9));
+                                                        int limiteTamanho = Convert.ToInt32(Convert.ToDecimal(ddlMaximoPagina.Text) * Convert.ToDecimal(0.9));
                                                         System.Drawing.Image img0 = System.Drawing.Image.FromFile(diretorio_processo);
 
-                                                        System.Drawing.Image img1 = ScaleDownToKb(img0, tamanho_7mb, 100);
+                                                        System.Drawing.Image img1 = ScaleDownToKb(img0, limiteTamanho, 100);
 
                                                         SaveJpeg(img1, diretorio_processo_convertido, 100);
                                                         img0.Dispose();
