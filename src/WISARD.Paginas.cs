@@ -828,13 +828,14 @@ namespace NORVEVEX
                                 PdfReader contadorpagina = new PdfReader(arquivocaminho);
                                 // The split works page by page. Each page is extracted to
                                 // DOCUMENTO_j.pdf and its size is added to a running total. Pages
-                                // are collected while the total stays below tamanhomaximo. The page that
-                                // reaches tamanhomaximo closes the pending pages into one part and opens the
-                                // next. Example with tamanhomaximo 4,850,000 and pages of 2,000,000 bytes:
-                                // pages 1 and 2 total 4,000,000, and page 3 brings it to
-                                // 6,000,000. So pages 1 and 2 become DOCUMENTO_FINAL_1.pdf and
-                                // page 3 starts part 2. Each single-page file carries its own
-                                // overhead, so the sum only approximates the merged size.
+                                // are collected while the total stays below tamanhomaximo. The page
+                                // that reaches tamanhomaximo closes the pending pages into one part
+                                // and opens the next. Example with tamanhomaximo 4,850,000 and
+                                // pages of 2,000,000 bytes: pages 1 and 2 total 4,000,000, and page
+                                // 3 brings it to 6,000,000. So pages 1 and 2 become
+                                // DOCUMENTO_FINAL_1.pdf and page 3 starts part 2. Each single-page
+                                // file carries its own overhead, so the sum only approximates the
+                                // merged size.
                                 int totalpaginas = contadorpagina.NumberOfPages;
                                 contadorpagina.Close();
 
