@@ -440,6 +440,7 @@ namespace NORVEVEX
 
                         // resetar os campos
                         lblNomeProcesso.Text = "Doc Name";
+                        nprocesso = 0;
                         grdCapas.DataSource = db.Tb_capadocumentos.Where(c => c.Processo_id == this.nprocesso).OrderBy(c => c.Indexar).ToList();
                         grdCapasReduzidos.DataSource = db.Tb_capadocumentos.Where(c => c.Processo_id == this.nprocesso && (c.Quantasfotos > 0 || c.Quantospdf > 0)).OrderBy(c => c.Indexar).ToList();
                         grdFotos.DataSource = db.Tb_itemservicos.Where(c => c.Processo_id == this.nprocesso && c.Arquivopdf == false).OrderBy(c => c.Numero_foto).ToList();

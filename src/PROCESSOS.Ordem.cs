@@ -245,7 +245,8 @@ namespace NORVEVEX
 
                         pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
 
-                        this.pictureBox1.ImageLocation = caminho;
+                        // A photo not compressed yet has no file in temp: the preview is left empty.
+                        this.pictureBox1.ImageLocation = File.Exists(caminho) ? caminho : null;
 
                         grdFotos.DataSource = Mydata.Tb_itemservicos.Where(c => c.Processo_id == nprocesso && c.Arquivopdf == false).OrderBy(c => c.Numero_foto).ToList();
 
@@ -309,7 +310,8 @@ namespace NORVEVEX
 
                         pictureBox1.SizeMode = PictureBoxSizeMode.StretchImage;
 
-                        this.pictureBox1.ImageLocation = caminho;
+                        // A photo not compressed yet has no file in temp: the preview is left empty.
+                        this.pictureBox1.ImageLocation = File.Exists(caminho) ? caminho : null;
 
                         grdFotos.DataSource = Mydata.Tb_itemservicos.Where(c => c.Processo_id == nprocesso && c.Arquivopdf == false).OrderBy(c => c.Numero_foto).ToList();
 

@@ -405,6 +405,7 @@ namespace NORVEVEX
                         // committed.
                         Directory.Delete(dir, true);
                         lblNomeProcesso.Text = "Nome do Documento";
+                        nprocesso = 0;
                         // The grids are rebound with nprocesso, which now matches no process, so
                         // they come back empty.
                         grdCapas.DataSource = _context.Tb_capadocumentos.Where(c => c.Processo_id == nprocesso).OrderBy(c => c.Indexar).ToList();

@@ -264,7 +264,8 @@ namespace NORVEVEX
                         PictureBox pictureimagem = new PictureBox();
                         string caminhoimagem = System.IO.Path.Combine("C:/NORVEVEX/temp" + System.IO.Path.DirectorySeparatorChar, processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + foto.Nomefoto);
                         pictureimagem.SizeMode = PictureBoxSizeMode.StretchImage;
-                        this.pictureBox1.ImageLocation = caminhoimagem;
+                        // A photo not compressed yet has no file in temp: the preview is left empty.
+                        this.pictureBox1.ImageLocation = System.IO.File.Exists(caminhoimagem) ? caminhoimagem : null;
 
                         grdFotos.DataSource = (from f in contexto.Tb_itemservicos
                                                where f.Processo_id == this.nprocesso && f.Arquivopdf == false
@@ -334,7 +335,8 @@ namespace NORVEVEX
                         PictureBox pictureimagem = new PictureBox();
                         string caminhoimagem = System.IO.Path.Combine("C:/NORVEVEX/temp" + System.IO.Path.DirectorySeparatorChar, processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + foto.Nomefoto);
                         pictureimagem.SizeMode = PictureBoxSizeMode.StretchImage;
-                        this.pictureBox1.ImageLocation = caminhoimagem;
+                        // A photo not compressed yet has no file in temp: the preview is left empty.
+                        this.pictureBox1.ImageLocation = System.IO.File.Exists(caminhoimagem) ? caminhoimagem : null;
 
                         grdFotos.DataSource = (from f in contexto.Tb_itemservicos
                                                where f.Processo_id == this.nprocesso && f.Arquivopdf == false

@@ -369,6 +369,14 @@ namespace NORVEVEX
                     // construindo o caminho do arquivo
                     string caminho = "C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + foto.Nomefoto;
 
+                    // A photo not compressed yet has no file in temp: nothing is rotated.
+                    if (!File.Exists(caminho))
+                    {
+                        WaitingDialog.CloseDialog();
+                        MessageBox.Show("Existem pastas com arquivos que ainda não foram compactados. É preciso compactá-los.");
+                        return;
+                    }
+
                     // rotacionar a foto
                     // The file is read into memory, so it is not held open while it is overwritten,
                     // and the waiting dialog is closed even if reading or writing fails.
@@ -425,6 +433,14 @@ namespace NORVEVEX
 
                     // construindo o caminho do arquivo
                     string caminho = "C:/NORVEVEX/temp/" + processo.Nomeprocesso + "/" + capa.Nomecapa + "/" + foto.Nomefoto;
+
+                    // A photo not compressed yet has no file in temp: nothing is rotated.
+                    if (!File.Exists(caminho))
+                    {
+                        WaitingDialog.CloseDialog();
+                        MessageBox.Show("Existem pastas com arquivos que ainda não foram compactados. É preciso compactá-los.");
+                        return;
+                    }
 
                     // rotacionar a foto
                     // The file is read into memory, so it is not held open while it is overwritten,

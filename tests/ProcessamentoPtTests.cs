@@ -83,7 +83,7 @@ namespace NORVEVEX.Tests
             Upload(0, Photos(1));
             Upload(1, Files.Pdf("a.pdf", 200));
             Tab(window, "radPageViewPage3");
-            Answer(Press("OK"), Press("OK"), Press("OK"));
+            Answer(Press("OK"), Press("OK"), Press("OK"), Press("OK"));
             Grid("grdCapas").Rows[0].IsCurrent = true;
             Click(window, "radButton10");
             Grid("grdCapas").Rows[1].IsCurrent = true;
@@ -91,7 +91,10 @@ namespace NORVEVEX.Tests
             // A doc type with no file yet has no image to turn either.
             Grid("grdCapas").Rows[2].IsCurrent = true;
             Click(window, "radButton10");
-            Assert.Equal(new[] { "Existem pastas com arquivos que ainda não foram compactados. É preciso compactá-los.", "Esta função está disponível apenas para imagens.", "Esta função está disponível apenas para imagens." }, Messages);
+            // Nor does the photo alone.
+            ClickCell(Grid("grdFotos"), 0, "Nomefoto");
+            Click(window, "radButton7");
+            Assert.Equal(new[] { "Existem pastas com arquivos que ainda não foram compactados. É preciso compactá-los.", "Esta função está disponível apenas para imagens.", "Esta função está disponível apenas para imagens.", "Existem pastas com arquivos que ainda não foram compactados. É preciso compactá-los." }, Messages);
         }
 
         [Fact]

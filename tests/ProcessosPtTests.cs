@@ -110,6 +110,7 @@ namespace NORVEVEX.Tests
                 case "Final deste passo.": return "End of this step.";
                 case "Deseja sair deste Assistente?": return "Are you sure that you want to quit this Wizard?";
                 case "Nome do Documento": return "Doc Name";
+                case "Por favor selecione um documento.": return "Please select one document.";
             }
             return portuguese;
         }
@@ -273,6 +274,10 @@ namespace NORVEVEX.Tests
                 Assert.Empty(db.Tb_capadocumentos);
                 Assert.Empty(db.Tb_itemservicos);
             }
+            // With the doc gone, a new doc type waits for a doc to be chosen.
+            Answer(Press("OK"));
+            AddType("CPF");
+            Assert.Equal(new[] { M("Por favor selecione um documento.") }, Messages);
         }
 
         [Fact]
@@ -319,6 +324,21 @@ namespace NORVEVEX.Tests
             Click(window, "radButton5");
             Click(window, "radButton5");
             Assert.Equal(new[] { M("Final deste passo.") }, Messages);
+        }
+
+        [Fact]
+        public void MovingAPhotoNotYetCompressedLeavesThePreviewEmpty()
+        {
+            AddType("RG");
+            Upload(0, Photos(2));
+            Tab(window, "radPageViewPage3");
+            ClickCell(Grid("grdFotos"), 1, "Nomefoto");
+            Click(window, "radButton4");
+            Assert.Equal(new[] { "foto2.jpg", "foto1.jpg" }, Column(Grid("grdFotos"), "Nomefoto"));
+            Assert.True(Grid("grdFotos").Rows[0].IsCurrent);
+            Click(window, "radButton5");
+            Assert.True(Grid("grdFotos").Rows[1].IsCurrent);
+            Assert.Null(Find<PictureBox>(window, "pictureBox1").ImageLocation);
         }
 
         [Fact]
